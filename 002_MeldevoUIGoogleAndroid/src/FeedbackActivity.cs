@@ -1,0 +1,65 @@
+using System;
+using System.Text;
+using System.Linq;
+using Android.OS;
+using Android.App;
+using Android.Widget;
+using Meldevo.Core;
+using Android.Views;
+
+namespace Meldevo.UI.GoogleAndroid
+{
+    [Activity]
+    public class FeedbackActivity : BaseActivity
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.FeedbackLayout);
+            Title = Resources.GetString(Resource.String.feedback);
+            SetCustomTitle(false);
+            FindViewById<Button>(Resource.Id.sendButton).Click += OnSendButtonClick;
+            // Loads the feedback type in the background; _feedbackType stays null until this
+            // finishes or if the list is empty.
+            GetFeedbackType();
+        }
+
+        async void GetFeedbackType()
+        {
+            StartProgress();
+            var types = await FeedBackType.GetFeedBackTypes(LocalSettings.CompanyID(this));
+            _feedbackType = types.FirstOrDefault();
+            EndProgress();
+        }
+
+        async void OnSendButtonClick(object sender, EventArgs e)
+        {
+            var userName = FindViewById<EditText>(Resource.Id.userNameEditText);
+            var mail = FindViewById<EditText>(Resource.Id.mailEditText);
+            var message = FindViewById<EditText>(Resource.Id.messageEditText);
+            var strBuilder = new StringBuilder();
+            // Name and message are required; mail is not checked. Validator hints name the fields
+            // in the error text.
+            InputValidators.AddErrorMessage(InputValidators.NotNullValidate(userName.Text, userName.Hint), strBuilder);
+            InputValidators.AddErrorMessage(InputValidators.NotNullValidate(message.Text, message.Hint), strBuilder);
+            // HTML tags are stripped because the alert shows plain text.
+            var str = strBuilder.ToString().HtmlClear();
+            if (!string.IsNullOrWhiteSpace(str)) {
+                // Not cancelable with an empty callback, so OK just closes the alert.
+                var alert = new CustomAlert(this, str, false, null, Resource.String.ok, () => { });
+                alert.Show(SupportFragmentManager, "alertBuilder");
+            }
+            else {
+                StartProgress();
+                var feedback = new FeedBack();
+                // Uses the first feedback type loaded at start-up; sending before that load
+                // finishes reads ID from a null field.
+                await feedback.PostFeedback(new DefaultUser(userName.Text, mail.Text), new DefaultContents(message.Text), _feedbackType.ID, DateTime.Now, LocalSettings.CompanyID(this)); 
+                EndProgress();
+                FindViewById<View>(Resource.Id.thankTextView).Visibility = ViewStates.Visible;
+            }
+        }
+
+        FeedBackType _feedbackType;
+    }
+}

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Meldevo.Controls.GoogleAndroid;
+using Android.Support.V4.App;
+
+namespace Meldevo.UI.GoogleAndroid
+{
+	/// <summary>
+	/// Popup navigation menu; shows only the entries whose ids are listed in the menuItems string
+	/// resource.
+	/// </summary>
+	public class MenuFragment : Android.Support.V4.App.DialogFragment
+	{
+		Activity _activity;
+		List<ListViewRow> _menuItems;
+		bool mapSupported;
+
+		/// <summary>
+		/// Parameterless constructor lets Android recreate the fragment; _activity is then set in
+		/// OnAttach.
+		/// </summary>
+		public MenuFragment() { }
+
+		public MenuFragment(Activity context)
+		{
+			_activity = context;
+		}
+
+		public override Dialog OnCreateDialog(Bundle savedInstanceState)
+		{
+			AlertDialog.Builder builder = new AlertDialog.Builder(_activity);
+			View view = _activity.LayoutInflater.Inflate(Resource.Layout.Menu, null);
+
+			ListView listView = view.FindViewById<ListView>(Resource.Id.listViewMenu);
+
+			//добавляем строки в список
+			_menuItems = new List<ListViewRow>();
+
+			// GetPackageInfo throws when the Google Play services package is absent, so
+			// mapSupported stays false and choosing Map only closes the menu.
+			try
+			{
+				//проверяем установлены ли сервисы Google Play
+				PackageInfo info = this._activity.PackageManager.GetPackageInfo("com.google.android.gms",	0);
+
+				//сервисы установлены - получаем карту
+				mapSupported = true;
+			}
+			catch {}
+
+			_menuItems.AddRange(new List<ListViewRow>
+			{
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_catalog)) { Value = (int)MenuItem.Catalog },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_basket)) { Value = (int)MenuItem.Basket },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_map)) { Value = (int)MenuItem.Map },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_region)) { Value= (int)MenuItem.SelectRegion },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_contacts)) { Value = (int)MenuItem.Contacts },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.exit)) {Value = (int)MenuItem.Exit }
+			});
+
+			//узнаем какие пункты меню активны
+			List<int> avalibleMenuItems = _activity.GetString(Resource.String.menuItems).Split(',').Select(int.Parse).ToList();
+
+			// Rows whose Value is not in the comma-separated menuItems resource are hidden; a
+			// non-numeric entry there makes int.Parse throw.
+			listView.Adapter = new MenuAdapter(_activity, _menuItems.Where(x => avalibleMenuItems.Contains(x.Value)).ToList());
+			listView.SetSelector(Resource.Drawable.transparent_row_selector);
+			listView.ItemClick += OnListItemClick;
+
+			AlertDialog alertDialog = builder.Create();
+			// Zero view spacing so the menu layout fills the dialog edge to edge.
+			alertDialog.SetView(view, 0, 0, 0, 0);
+			alertDialog.SetCanceledOnTouchOutside(true);
+			var layoutParams = alertDialog.Window.Attributes;
+			// Anchors the popup to the top-right corner of the screen.
+			layoutParams.Gravity = GravityFlags.Right | GravityFlags.Top;
+			layoutParams.X = 0;
+			layoutParams.Y = 0;
+
+			return alertDialog;
+		}
+
+		public override void OnAttach(Activity activity)
+		{
+			base.OnAttach(activity);
+			_activity = activity;
+		}
+
+		void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
+		{
+            // The adapter is expected to store each row's MenuItem value in the view Tag; a null
+            // Tag throws here.
+            var menuItem = (MenuItem)int.Parse(e.View.Tag.ToString());
+
+			switch (menuItem)
+			{
+				case MenuItem.Map:
+					Dialog.Close();
+
+					if (mapSupported)
+					{
+						_activity.StartActivity(typeof(NewMapActivity));
+					}
+
+					break;
+
+				case MenuItem.Catalog:
+					Dialog.Close();
+					_activity.StartActivity(typeof(CategoryActivity));
+					break;
+
+				case MenuItem.Basket:
+					Dialog.Close();
+					_activity.StartActivity(typeof(BasketPreorderActivity));
+					break;
+
+				case MenuItem.SelectRegion:
+					Dialog.Close();
+					_activity.StartActivity(typeof(NewRegionsActivity));
+					break;
+
+				case MenuItem.Contacts:
+					Dialog.Close();
+					_activity.StartActivity(typeof(ContactsActivity));
+					break;
+
+				case MenuItem.Exit:
+					Dialog.Close();
+
+					//переходим на стадию авторизации
+					if (LocalSettings.NeedAuthorization(_activity))
+					{
+						// Assumes the host is a BaseActivity; any other activity gives null and
+						// the loop below throws.
+						var mainActivity = _activity as BaseActivity;
+
+						//вырезаем все промежуточные странички
+						for (int i = 0; i < mainActivity.SupportFragmentManager.BackStackEntryCount; i++)
+						{
+							// BackStackEntryCount is reread each pass while PopBackStack only
+							// schedules a pop, so the count does not shrink during the loop.
+							mainActivity.SupportFragmentManager.PopBackStack();
+						}
+
+						//сохраняем состояние пользователя о окончании сессии
+						AuthorizationHelper.SaveUserInfo(_activity, null);
+
+						//переходим на стадию входа в приложение
+						var intent = new Intent(_activity, typeof(LogInActivity));
+						// NewTask with ClearTask empties the task so Back from the login screen
+						// cannot return to pages of the ended session.
+						intent.AddFlags(ActivityFlags.NewTask);
+						intent.AddFlags(ActivityFlags.ClearTask);
+
+						StartActivity(intent);
+					}
+					else
+						_activity.MoveTaskToBack(true);
+					// Without login the app is only sent to the background and its state is kept.
+					break;
+			}
+		}
+	}
+}

@@ -1,0 +1,1764 @@
+#pragma warning disable 1591
+
+namespace Meldevo.UI.GoogleAndroid
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public class Resource
+	{
+		static Resource()
+		{
+			Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+
+		public class Attribute
+		{
+			
+			// aapt resource value: 0x7f010001
+			public static int cameraBearing = 2130771969;
+			
+			// aapt resource value: 0x7f010002
+			public static int cameraTargetLat = 2130771970;
+			
+			// aapt resource value: 0x7f010003
+			public static int cameraTargetLng = 2130771971;
+			
+			// aapt resource value: 0x7f010004
+			public static int cameraTilt = 2130771972;
+			
+			// aapt resource value: 0x7f010005
+			public static int cameraZoom = 2130771973;
+			
+			// aapt resource value: 0x7f010000
+			public static int mapType = 2130771968;
+			
+			// aapt resource value: 0x7f01000f
+			public static int text_size = 2130771983;
+			
+			// aapt resource value: 0x7f01000e
+			public static int text_value = 2130771982;
+			
+			// aapt resource value: 0x7f010006
+			public static int uiCompass = 2130771974;
+			
+			// aapt resource value: 0x7f010007
+			public static int uiRotateGestures = 2130771975;
+			
+			// aapt resource value: 0x7f010008
+			public static int uiScrollGestures = 2130771976;
+			
+			// aapt resource value: 0x7f010009
+			public static int uiTiltGestures = 2130771977;
+			
+			// aapt resource value: 0x7f01000a
+			public static int uiZoomControls = 2130771978;
+			
+			// aapt resource value: 0x7f01000b
+			public static int uiZoomGestures = 2130771979;
+			
+			// aapt resource value: 0x7f01000c
+			public static int useViewLifecycle = 2130771980;
+			
+			// aapt resource value: 0x7f01000d
+			public static int zOrderOnTop = 2130771981;
+			
+			static Attribute()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute()
+			{
+			}
+		}
+		
+		public class Boolean
+		{
+			
+			// aapt resource value: 0x7f080000
+			public static int ga_autoActivityTracking = 2131230720;
+			
+			// aapt resource value: 0x7f080001
+			public static int ga_reportUncaughtExceptions = 2131230721;
+			
+			// aapt resource value: 0x7f080003
+			public static int isSingleSelectedShopInMap = 2131230723;
+			
+			// aapt resource value: 0x7f080002
+			public static int showAllShops = 2131230722;
+			
+			// aapt resource value: 0x7f080004
+			public static int show_regions = 2131230724;
+			
+			static Boolean()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Boolean()
+			{
+			}
+		}
+		
+		public class Color
+		{
+			
+			// aapt resource value: 0x7f040011
+			public static int black = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public static int brown = 2130968594;
+			
+			// aapt resource value: 0x7f04001a
+			public static int button_text_color = 2130968602;
+			
+			// aapt resource value: 0x7f040009
+			public static int common_action_bar_splitter = 2130968585;
+			
+			// aapt resource value: 0x7f040000
+			public static int common_signin_btn_dark_text_default = 2130968576;
+			
+			// aapt resource value: 0x7f040002
+			public static int common_signin_btn_dark_text_disabled = 2130968578;
+			
+			// aapt resource value: 0x7f040003
+			public static int common_signin_btn_dark_text_focused = 2130968579;
+			
+			// aapt resource value: 0x7f040001
+			public static int common_signin_btn_dark_text_pressed = 2130968577;
+			
+			// aapt resource value: 0x7f040008
+			public static int common_signin_btn_default_background = 2130968584;
+			
+			// aapt resource value: 0x7f040004
+			public static int common_signin_btn_light_text_default = 2130968580;
+			
+			// aapt resource value: 0x7f040006
+			public static int common_signin_btn_light_text_disabled = 2130968582;
+			
+			// aapt resource value: 0x7f040007
+			public static int common_signin_btn_light_text_focused = 2130968583;
+			
+			// aapt resource value: 0x7f040005
+			public static int common_signin_btn_light_text_pressed = 2130968581;
+			
+			// aapt resource value: 0x7f040022
+			public static int common_signin_btn_text_dark = 2130968610;
+			
+			// aapt resource value: 0x7f040023
+			public static int common_signin_btn_text_light = 2130968611;
+			
+			// aapt resource value: 0x7f04000d
+			public static int control_paging_background = 2130968589;
+			
+			// aapt resource value: 0x7f04000c
+			public static int control_paging_item = 2130968588;
+			
+			// aapt resource value: 0x7f04000e
+			public static int control_paging_item_current = 2130968590;
+			
+			// aapt resource value: 0x7f040018
+			public static int filter_text_color = 2130968600;
+			
+			// aapt resource value: 0x7f040010
+			public static int gray = 2130968592;
+			
+			// aapt resource value: 0x7f04001c
+			public static int highlight_color = 2130968604;
+			
+			// aapt resource value: 0x7f04000a
+			public static int iphone_dialog_ok_button_color = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public static int iphone_dialog_splitter_color = 2130968587;
+			
+			// aapt resource value: 0x7f04001b
+			public static int main_bg_color = 2130968603;
+			
+			// aapt resource value: 0x7f040019
+			public static int price_color = 2130968601;
+			
+			// aapt resource value: 0x7f040020
+			public static int region_section_color = 2130968608;
+			
+			// aapt resource value: 0x7f04001d
+			public static int search_bg_color = 2130968605;
+			
+			// aapt resource value: 0x7f04001f
+			public static int search_textbox_bg_color = 2130968607;
+			
+			// aapt resource value: 0x7f040014
+			public static int search_textbox_color = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public static int search_textbox_hint_color = 2130968597;
+			
+			// aapt resource value: 0x7f04001e
+			public static int search_textbox_text_color = 2130968606;
+			
+			// aapt resource value: 0x7f040016
+			public static int selector_background_color = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public static int selector_text_color = 2130968599;
+			
+			// aapt resource value: 0x7f040021
+			public static int splitter_color = 2130968609;
+			
+			// aapt resource value: 0x7f040013
+			public static int transparent = 2130968595;
+			
+			// aapt resource value: 0x7f04000f
+			public static int white = 2130968591;
+			
+			static Color()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
+		public class Dimension
+		{
+			
+			// aapt resource value: 0x7f060008
+			public static int control_page_item_padding = 2131099656;
+			
+			// aapt resource value: 0x7f060009
+			public static int control_page_item_size = 2131099657;
+			
+			// aapt resource value: 0x7f060003
+			public static int iphone_dialog_button_height = 2131099651;
+			
+			// aapt resource value: 0x7f060002
+			public static int iphone_dialog_corners_radius = 2131099650;
+			
+			// aapt resource value: 0x7f060000
+			public static int iphone_dialog_header_text_size = 2131099648;
+			
+			// aapt resource value: 0x7f060005
+			public static int iphone_dialog_margin_bottom = 2131099653;
+			
+			// aapt resource value: 0x7f060006
+			public static int iphone_dialog_margin_top = 2131099654;
+			
+			// aapt resource value: 0x7f060004
+			public static int iphone_dialog_min_width = 2131099652;
+			
+			// aapt resource value: 0x7f060007
+			public static int iphone_dialog_side_margin = 2131099655;
+			
+			// aapt resource value: 0x7f060001
+			public static int iphone_dialog_text_size = 2131099649;
+			
+			// aapt resource value: 0x7f06000d
+			public static int splitter_thickness = 2131099661;
+			
+			// aapt resource value: 0x7f06000a
+			public static int town_section_height = 2131099658;
+			
+			// aapt resource value: 0x7f06000b
+			public static int town_section_side_margin = 2131099659;
+			
+			// aapt resource value: 0x7f06000c
+			public static int town_selected_image_size = 2131099660;
+			
+			static Dimension()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension()
+			{
+			}
+		}
+		
+		public class Drawable
+		{
+			
+			// aapt resource value: 0x7f020000
+			public static int arrow = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public static int basket = 2130837505;
+			
+			// aapt resource value: 0x7f020002
+			public static int btn_dropdown = 2130837506;
+			
+			// aapt resource value: 0x7f020003
+			public static int btn_dropdown_normal = 2130837507;
+			
+			// aapt resource value: 0x7f020004
+			public static int btn_dropdown_pressed = 2130837508;
+			
+			// aapt resource value: 0x7f020005
+			public static int button_gray_style = 2130837509;
+			
+			// aapt resource value: 0x7f020006
+			public static int button_green_style = 2130837510;
+			
+			// aapt resource value: 0x7f020007
+			public static int button_red_style = 2130837511;
+			
+			// aapt resource value: 0x7f020008
+			public static int check = 2130837512;
+			
+			// aapt resource value: 0x7f020009
+			public static int check_icon = 2130837513;
+			
+			// aapt resource value: 0x7f02000a
+			public static int common_signin_btn_icon_dark = 2130837514;
+			
+			// aapt resource value: 0x7f02000b
+			public static int common_signin_btn_icon_disabled_dark = 2130837515;
+			
+			// aapt resource value: 0x7f02000c
+			public static int common_signin_btn_icon_disabled_focus_dark = 2130837516;
+			
+			// aapt resource value: 0x7f02000d
+			public static int common_signin_btn_icon_disabled_focus_light = 2130837517;
+			
+			// aapt resource value: 0x7f02000e
+			public static int common_signin_btn_icon_disabled_light = 2130837518;
+			
+			// aapt resource value: 0x7f02000f
+			public static int common_signin_btn_icon_focus_dark = 2130837519;
+			
+			// aapt resource value: 0x7f020010
+			public static int common_signin_btn_icon_focus_light = 2130837520;
+			
+			// aapt resource value: 0x7f020011
+			public static int common_signin_btn_icon_light = 2130837521;
+			
+			// aapt resource value: 0x7f020012
+			public static int common_signin_btn_icon_normal_dark = 2130837522;
+			
+			// aapt resource value: 0x7f020013
+			public static int common_signin_btn_icon_normal_light = 2130837523;
+			
+			// aapt resource value: 0x7f020014
+			public static int common_signin_btn_icon_pressed_dark = 2130837524;
+			
+			// aapt resource value: 0x7f020015
+			public static int common_signin_btn_icon_pressed_light = 2130837525;
+			
+			// aapt resource value: 0x7f020016
+			public static int common_signin_btn_text_dark = 2130837526;
+			
+			// aapt resource value: 0x7f020017
+			public static int common_signin_btn_text_disabled_dark = 2130837527;
+			
+			// aapt resource value: 0x7f020018
+			public static int common_signin_btn_text_disabled_focus_dark = 2130837528;
+			
+			// aapt resource value: 0x7f020019
+			public static int common_signin_btn_text_disabled_focus_light = 2130837529;
+			
+			// aapt resource value: 0x7f02001a
+			public static int common_signin_btn_text_disabled_light = 2130837530;
+			
+			// aapt resource value: 0x7f02001b
+			public static int common_signin_btn_text_focus_dark = 2130837531;
+			
+			// aapt resource value: 0x7f02001c
+			public static int common_signin_btn_text_focus_light = 2130837532;
+			
+			// aapt resource value: 0x7f02001d
+			public static int common_signin_btn_text_light = 2130837533;
+			
+			// aapt resource value: 0x7f02001e
+			public static int common_signin_btn_text_normal_dark = 2130837534;
+			
+			// aapt resource value: 0x7f02001f
+			public static int common_signin_btn_text_normal_light = 2130837535;
+			
+			// aapt resource value: 0x7f020020
+			public static int common_signin_btn_text_pressed_dark = 2130837536;
+			
+			// aapt resource value: 0x7f020021
+			public static int common_signin_btn_text_pressed_light = 2130837537;
+			
+			// aapt resource value: 0x7f020022
+			public static int custom_row_selector = 2130837538;
+			
+			// aapt resource value: 0x7f020023
+			public static int delete_icon = 2130837539;
+			
+			// aapt resource value: 0x7f020024
+			public static int editor_background_style = 2130837540;
+			
+			// aapt resource value: 0x7f020025
+			public static int ic_plusone_medium_off_client = 2130837541;
+			
+			// aapt resource value: 0x7f020026
+			public static int ic_plusone_small_off_client = 2130837542;
+			
+			// aapt resource value: 0x7f020027
+			public static int ic_plusone_standard_off_client = 2130837543;
+			
+			// aapt resource value: 0x7f020028
+			public static int ic_plusone_tall_off_client = 2130837544;
+			
+			// aapt resource value: 0x7f020029
+			public static int icon = 2130837545;
+			
+			// aapt resource value: 0x7f02002a
+			public static int iphone_dialog_background = 2130837546;
+			
+			// aapt resource value: 0x7f02002b
+			public static int loading_300 = 2130837547;
+			
+			// aapt resource value: 0x7f02002c
+			public static int loading_94_59 = 2130837548;
+			
+			// aapt resource value: 0x7f02002d
+			public static int logo_for_preferences = 2130837549;
+			
+			// aapt resource value: 0x7f02002e
+			public static int mappin = 2130837550;
+			
+			// aapt resource value: 0x7f02002f
+			public static int menu_button = 2130837551;
+			
+			// aapt resource value: 0x7f020030
+			public static int menu_catalog = 2130837552;
+			
+			// aapt resource value: 0x7f020031
+			public static int nophoto_300 = 2130837553;
+			
+			// aapt resource value: 0x7f020032
+			public static int nophoto_9459 = 2130837554;
+			
+			// aapt resource value: 0x7f020033
+			public static int nophoto_94_59 = 2130837555;
+			
+			// aapt resource value: 0x7f020034
+			public static int numberIcon = 2130837556;
+			
+			// aapt resource value: 0x7f020035
+			public static int pager_darkgray = 2130837557;
+			
+			// aapt resource value: 0x7f020036
+			public static int pager_gray = 2130837558;
+			
+			// aapt resource value: 0x7f020037
+			public static int radio_button = 2130837559;
+			
+			// aapt resource value: 0x7f020038
+			public static int radio_checked = 2130837560;
+			
+			// aapt resource value: 0x7f020039
+			public static int radio_pressed = 2130837561;
+			
+			// aapt resource value: 0x7f02003a
+			public static int radio_unchecked = 2130837562;
+			
+			// aapt resource value: 0x7f02003b
+			public static int required_text_star = 2130837563;
+			
+			// aapt resource value: 0x7f02003c
+			public static int search_background_style = 2130837564;
+			
+			// aapt resource value: 0x7f02003d
+			public static int search_bg = 2130837565;
+			
+			// aapt resource value: 0x7f02003e
+			public static int search_close = 2130837566;
+			
+			// aapt resource value: 0x7f02003f
+			public static int search_icon = 2130837567;
+			
+			// aapt resource value: 0x7f020040
+			public static int shape_pagging = 2130837568;
+			
+			// aapt resource value: 0x7f020041
+			public static int shape_pagging_current = 2130837569;
+			
+			// aapt resource value: 0x7f020042
+			public static int SpinnerItem = 2130837570;
+			
+			// aapt resource value: 0x7f020043
+			public static int splash = 2130837571;
+			
+			// aapt resource value: 0x7f020044
+			public static int text_transparent = 2130837572;
+			
+			// aapt resource value: 0x7f020045
+			public static int text_transparent_style = 2130837573;
+			
+			// aapt resource value: 0x7f020046
+			public static int title_bar = 2130837574;
+			
+			// aapt resource value: 0x7f020047
+			public static int title_logo = 2130837575;
+			
+			// aapt resource value: 0x7f020048
+			public static int titlebar_background_style = 2130837576;
+			
+			// aapt resource value: 0x7f020049
+			public static int to_basket_button_icon = 2130837577;
+			
+			// aapt resource value: 0x7f02004a
+			public static int transparent = 2130837578;
+			
+			// aapt resource value: 0x7f02004b
+			public static int transparent_row_selector = 2130837579;
+			
+			// aapt resource value: 0x7f02004c
+			public static int zoom = 2130837580;
+			
+			static Drawable()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+		}
+		
+		public class Id
+		{
+			
+			// aapt resource value: 0x7f0a0005
+			public static int actionPanel = 2131361797;
+			
+			// aapt resource value: 0x7f0a008a
+			public static int addToBasketButton = 2131361930;
+			
+			// aapt resource value: 0x7f0a0092
+			public static int addressTextView = 2131361938;
+			
+			// aapt resource value: 0x7f0a003d
+			public static int applyFilterButton = 2131361853;
+			
+			// aapt resource value: 0x7f0a000c
+			public static int articleText = 2131361804;
+			
+			// aapt resource value: 0x7f0a0076
+			public static int avalibleShopsButton = 2131361910;
+			
+			// aapt resource value: 0x7f0a0071
+			public static int badgesLayout = 2131361905;
+			
+			// aapt resource value: 0x7f0a009c
+			public static int basketLayout = 2131361948;
+			
+			// aapt resource value: 0x7f0a0024
+			public static int bookProductLayout = 2131361828;
+			
+			// aapt resource value: 0x7f0a0056
+			public static int bottomPanel = 2131361878;
+			
+			// aapt resource value: 0x7f0a003c
+			public static int brandFilter = 2131361852;
+			
+			// aapt resource value: 0x7f0a009d
+			public static int buttonBasket = 2131361949;
+			
+			// aapt resource value: 0x7f0a0015
+			public static int buttonBasketClear = 2131361813;
+			
+			// aapt resource value: 0x7f0a0014
+			public static int buttonBasketEdit = 2131361812;
+			
+			// aapt resource value: 0x7f0a0025
+			public static int buttonBookProduct = 2131361829;
+			
+			// aapt resource value: 0x7f0a006e
+			public static int buttonCall = 2131361902;
+			
+			// aapt resource value: 0x7f0a0074
+			public static int buttonClearFilters = 2131361908;
+			
+			// aapt resource value: 0x7f0a0021
+			public static int buttonCreateOrder = 2131361825;
+			
+			// aapt resource value: 0x7f0a007c
+			public static int buttonDeleteRow = 2131361916;
+			
+			// aapt resource value: 0x7f0a006c
+			public static int buttonDescription = 2131361900;
+			
+			// aapt resource value: 0x7f0a0006
+			public static int buttonMinus = 2131361798;
+			
+			// aapt resource value: 0x7f0a0098
+			public static int buttonOrderDetails = 2131361944;
+			
+			// aapt resource value: 0x7f0a006d
+			public static int buttonParams = 2131361901;
+			
+			// aapt resource value: 0x7f0a0008
+			public static int buttonPlus = 2131361800;
+			
+			// aapt resource value: 0x7f0a0018
+			public static int buttonSetDelivery = 2131361816;
+			
+			// aapt resource value: 0x7f0a0075
+			public static int buttonShowComments = 2131361909;
+			
+			// aapt resource value: 0x7f0a006b
+			public static int buttonToBasket = 2131361899;
+			
+			// aapt resource value: 0x7f0a003e
+			public static int clearFilter = 2131361854;
+			
+			// aapt resource value: 0x7f0a002b
+			public static int commentHeader = 2131361835;
+			
+			// aapt resource value: 0x7f0a002c
+			public static int commentText = 2131361836;
+			
+			// aapt resource value: 0x7f0a002f
+			public static int content = 2131361839;
+			
+			// aapt resource value: 0x7f0a0087
+			public static int countEditText = 2131361927;
+			
+			// aapt resource value: 0x7f0a0007
+			public static int countText = 2131361799;
+			
+			// aapt resource value: 0x7f0a000f
+			public static int currencyText = 2131361807;
+			
+			// aapt resource value: 0x7f0a0009
+			public static int deleteButton = 2131361801;
+			
+			// aapt resource value: 0x7f0a000d
+			public static int descriptionText = 2131361805;
+			
+			// aapt resource value: 0x7f0a008c
+			public static int descriptionTextView = 2131361932;
+			
+			// aapt resource value: 0x7f0a008b
+			public static int descriptionTitleTextView = 2131361931;
+			
+			// aapt resource value: 0x7f0a0030
+			public static int dialogText = 2131361840;
+			
+			// aapt resource value: 0x7f0a001f
+			public static int editTextAddress = 2131361823;
+			
+			// aapt resource value: 0x7f0a0020
+			public static int editTextComment = 2131361824;
+			
+			// aapt resource value: 0x7f0a001e
+			public static int editTextEmail = 2131361822;
+			
+			// aapt resource value: 0x7f0a001c
+			public static int editTextPersonName = 2131361820;
+			
+			// aapt resource value: 0x7f0a001d
+			public static int editTextPhone = 2131361821;
+			
+			// aapt resource value: 0x7f0a00a1
+			public static int filterImageButton = 2131361953;
+			
+			// aapt resource value: 0x7f0a004b
+			public static int gallery = 2131361867;
+			
+			// aapt resource value: 0x7f0a0019
+			public static int goToCatalogButton = 2131361817;
+			
+			// aapt resource value: 0x7f0a0000
+			public static int hybrid = 2131361792;
+			
+			// aapt resource value: 0x7f0a0046
+			public static int iPhoneDialogButton = 2131361862;
+			
+			// aapt resource value: 0x7f0a0048
+			public static int iPhoneDialogCancelButton = 2131361864;
+			
+			// aapt resource value: 0x7f0a005f
+			public static int image = 2131361887;
+			
+			// aapt resource value: 0x7f0a00a0
+			public static int imageButtonMenu = 2131361952;
+			
+			// aapt resource value: 0x7f0a0043
+			public static int imageView = 2131361859;
+			
+			// aapt resource value: 0x7f0a002a
+			public static int imageViewArrow = 2131361834;
+			
+			// aapt resource value: 0x7f0a0028
+			public static int imageViewCategoryImage = 2131361832;
+			
+			// aapt resource value: 0x7f0a009a
+			public static int imageViewLogo = 2131361946;
+			
+			// aapt resource value: 0x7f0a0068
+			public static int imageViewProduct = 2131361896;
+			
+			// aapt resource value: 0x7f0a0080
+			public static int imageViewProductSectionImage = 2131361920;
+			
+			// aapt resource value: 0x7f0a0069
+			public static int imageViewZoom = 2131361897;
+			
+			// aapt resource value: 0x7f0a009f
+			public static int inBasketCountText = 2131361951;
+			
+			// aapt resource value: 0x7f0a009e
+			public static int inBasketCountView = 2131361950;
+			
+			// aapt resource value: 0x7f0a0095
+			public static int itemsPanel = 2131361941;
+			
+			// aapt resource value: 0x7f0a005e
+			public static int layout = 2131361886;
+			
+			// aapt resource value: 0x7f0a004e
+			public static int layout_root = 2131361870;
+			
+			// aapt resource value: 0x7f0a0085
+			public static int linearLayout = 2131361925;
+			
+			// aapt resource value: 0x7f0a0090
+			public static int linearLayout3 = 2131361936;
+			
+			// aapt resource value: 0x7f0a0010
+			public static int linearLayoutBasketPreorder = 2131361808;
+			
+			// aapt resource value: 0x7f0a0013
+			public static int linearLayoutBasketPreorderButtons = 2131361811;
+			
+			// aapt resource value: 0x7f0a0012
+			public static int linearLayoutBasketPreorderData = 2131361810;
+			
+			// aapt resource value: 0x7f0a001b
+			public static int linearLayoutBasketUserData = 2131361819;
+			
+			// aapt resource value: 0x7f0a0027
+			public static int linearLayoutCategory = 2131361831;
+			
+			// aapt resource value: 0x7f0a004c
+			public static int linearLayoutGalleryPager = 2131361868;
+			
+			// aapt resource value: 0x7f0a004a
+			public static int linearLayoutHeader = 2131361866;
+			
+			// aapt resource value: 0x7f0a0055
+			public static int linearLayoutMain = 2131361877;
+			
+			// aapt resource value: 0x7f0a0078
+			public static int linearLayoutPrice = 2131361912;
+			
+			// aapt resource value: 0x7f0a0067
+			public static int linearLayoutProduct = 2131361895;
+			
+			// aapt resource value: 0x7f0a0062
+			public static int listView = 2131361890;
+			
+			// aapt resource value: 0x7f0a0016
+			public static int listViewBasketProducts = 2131361814;
+			
+			// aapt resource value: 0x7f0a005d
+			public static int listViewButton = 2131361885;
+			
+			// aapt resource value: 0x7f0a004d
+			public static int listViewFooter = 2131361869;
+			
+			// aapt resource value: 0x7f0a005a
+			public static int listViewMenu = 2131361882;
+			
+			// aapt resource value: 0x7f0a0053
+			public static int logInButton = 2131361875;
+			
+			// aapt resource value: 0x7f0a0050
+			public static int loginEditText = 2131361872;
+			
+			// aapt resource value: 0x7f0a0057
+			public static int logoButton = 2131361879;
+			
+			// aapt resource value: 0x7f0a0035
+			public static int mailEditText = 2131361845;
+			
+			// aapt resource value: 0x7f0a0059
+			public static int map = 2131361881;
+			
+			// aapt resource value: 0x7f0a005c
+			public static int mapLayout = 2131361884;
+			
+			// aapt resource value: 0x7f0a0096
+			public static int mapViewButton = 2131361942;
+			
+			// aapt resource value: 0x7f0a0036
+			public static int messageEditText = 2131361846;
+			
+			// aapt resource value: 0x7f0a0045
+			public static int messageTextView = 2131361861;
+			
+			// aapt resource value: 0x7f0a0086
+			public static int minusButton = 2131361926;
+			
+			// aapt resource value: 0x7f0a0091
+			public static int nameTextView = 2131361937;
+			
+			// aapt resource value: 0x7f0a007d
+			public static int navigationLayout = 2131361917;
+			
+			// aapt resource value: 0x7f0a0031
+			public static int negativeButton = 2131361841;
+			
+			// aapt resource value: 0x7f0a0001
+			public static int none = 2131361793;
+			
+			// aapt resource value: 0x7f0a0002
+			public static int normal = 2131361794;
+			
+			// aapt resource value: 0x7f0a002e
+			public static int pageItemImageView = 2131361838;
+			
+			// aapt resource value: 0x7f0a002d
+			public static int pagingLayout = 2131361837;
+			
+			// aapt resource value: 0x7f0a0040
+			public static int parameterName = 2131361856;
+			
+			// aapt resource value: 0x7f0a0041
+			public static int parameters = 2131361857;
+			
+			// aapt resource value: 0x7f0a0070
+			public static int parametersLayout = 2131361904;
+			
+			// aapt resource value: 0x7f0a0052
+			public static int passwordEditText = 2131361874;
+			
+			// aapt resource value: 0x7f0a0051
+			public static int phoneEditText = 2131361873;
+			
+			// aapt resource value: 0x7f0a0093
+			public static int phoneTextView = 2131361939;
+			
+			// aapt resource value: 0x7f0a0088
+			public static int plusButton = 2131361928;
+			
+			// aapt resource value: 0x7f0a0032
+			public static int positiveButton = 2131361842;
+			
+			// aapt resource value: 0x7f0a0039
+			public static int priceFilter = 2131361849;
+			
+			// aapt resource value: 0x7f0a003a
+			public static int priceFromEditText = 2131361850;
+			
+			// aapt resource value: 0x7f0a000e
+			public static int priceText = 2131361806;
+			
+			// aapt resource value: 0x7f0a0084
+			public static int priceTextView = 2131361924;
+			
+			// aapt resource value: 0x7f0a003b
+			public static int priceToEditText = 2131361851;
+			
+			// aapt resource value: 0x7f0a000a
+			public static int productImageView = 2131361802;
+			
+			// aapt resource value: 0x7f0a004f
+			public static int progressBar = 2131361871;
+			
+			// aapt resource value: 0x7f0a0073
+			public static int ratingText = 2131361907;
+			
+			// aapt resource value: 0x7f0a0072
+			public static int ratingView = 2131361906;
+			
+			// aapt resource value: 0x7f0a0022
+			public static int regionTextView = 2131361826;
+			
+			// aapt resource value: 0x7f0a0026
+			public static int relativeLayoutCategory = 2131361830;
+			
+			// aapt resource value: 0x7f0a0049
+			public static int relativeLayoutHeader = 2131361865;
+			
+			// aapt resource value: 0x7f0a0003
+			public static int satellite = 2131361795;
+			
+			// aapt resource value: 0x7f0a0066
+			public static int scrollViewProduct = 2131361894;
+			
+			// aapt resource value: 0x7f0a001a
+			public static int scrollViewUserData = 2131361818;
+			
+			// aapt resource value: 0x7f0a008f
+			public static int searchEditView = 2131361935;
+			
+			// aapt resource value: 0x7f0a008e
+			public static int searchImage = 2131361934;
+			
+			// aapt resource value: 0x7f0a008d
+			public static int searchRegionLayout = 2131361933;
+			
+			// aapt resource value: 0x7f0a0081
+			public static int sectionLayoutProduct = 2131361921;
+			
+			// aapt resource value: 0x7f0a0083
+			public static int sectionProductPrice = 2131361923;
+			
+			// aapt resource value: 0x7f0a0082
+			public static int sectionProductTitle = 2131361922;
+			
+			// aapt resource value: 0x7f0a00a2
+			public static int selectedImageView = 2131361954;
+			
+			// aapt resource value: 0x7f0a0037
+			public static int sendButton = 2131361847;
+			
+			// aapt resource value: 0x7f0a003f
+			public static int separatorLayout = 2131361855;
+			
+			// aapt resource value: 0x7f0a0099
+			public static int smallLogoButton = 2131361945;
+			
+			// aapt resource value: 0x7f0a0038
+			public static int sortFilter = 2131361848;
+			
+			// aapt resource value: 0x7f0a0089
+			public static int summaryPriceTextView = 2131361929;
+			
+			// aapt resource value: 0x7f0a0004
+			public static int terrain = 2131361796;
+			
+			// aapt resource value: 0x7f0a0061
+			public static int text = 2131361889;
+			
+			// aapt resource value: 0x7f0a00a3
+			public static int textCity = 2131361955;
+			
+			// aapt resource value: 0x7f0a0023
+			public static int textDelivery = 2131361827;
+			
+			// aapt resource value: 0x7f0a0063
+			public static int textFullPrice = 2131361891;
+			
+			// aapt resource value: 0x7f0a0042
+			public static int textView = 2131361858;
+			
+			// aapt resource value: 0x7f0a0011
+			public static int textViewEmpty = 2131361809;
+			
+			// aapt resource value: 0x7f0a005b
+			public static int textViewMenuTitle = 2131361883;
+			
+			// aapt resource value: 0x7f0a0077
+			public static int textViewOldProductPrice = 2131361911;
+			
+			// aapt resource value: 0x7f0a0097
+			public static int textViewOrderCreated = 2131361943;
+			
+			// aapt resource value: 0x7f0a0064
+			public static int textViewParamKey = 2131361892;
+			
+			// aapt resource value: 0x7f0a0065
+			public static int textViewParamValue = 2131361893;
+			
+			// aapt resource value: 0x7f0a007a
+			public static int textViewPrice = 2131361914;
+			
+			// aapt resource value: 0x7f0a0079
+			public static int textViewPriceLabel = 2131361913;
+			
+			// aapt resource value: 0x7f0a006f
+			public static int textViewProductPrice = 2131361903;
+			
+			// aapt resource value: 0x7f0a006a
+			public static int textViewProductTitle = 2131361898;
+			
+			// aapt resource value: 0x7f0a007b
+			public static int textViewQuantity = 2131361915;
+			
+			// aapt resource value: 0x7f0a0017
+			public static int textViewSum = 2131361815;
+			
+			// aapt resource value: 0x7f0a0029
+			public static int textViewTitle = 2131361833;
+			
+			// aapt resource value: 0x7f0a009b
+			public static int textViewTitleBar = 2131361947;
+			
+			// aapt resource value: 0x7f0a0033
+			public static int thankTextView = 2131361843;
+			
+			// aapt resource value: 0x7f0a007f
+			public static int tileRelativeLayout = 2131361919;
+			
+			// aapt resource value: 0x7f0a007e
+			public static int tilesLinearLayout = 2131361918;
+			
+			// aapt resource value: 0x7f0a0060
+			public static int title = 2131361888;
+			
+			// aapt resource value: 0x7f0a000b
+			public static int titleText = 2131361803;
+			
+			// aapt resource value: 0x7f0a0044
+			public static int titleTextView = 2131361860;
+			
+			// aapt resource value: 0x7f0a0034
+			public static int userNameEditText = 2131361844;
+			
+			// aapt resource value: 0x7f0a0058
+			public static int versionTextView = 2131361880;
+			
+			// aapt resource value: 0x7f0a0047
+			public static int verticalSplitter = 2131361863;
+			
+			// aapt resource value: 0x7f0a0054
+			public static int withoutLoginbutton = 2131361876;
+			
+			// aapt resource value: 0x7f0a0094
+			public static int workTimeTextView = 2131361940;
+			
+			static Id()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id()
+			{
+			}
+		}
+		
+		public class Integer
+		{
+			
+			// aapt resource value: 0x7f090000
+			public static int ga_dispatchPeriod = 2131296256;
+			
+			static Integer()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Integer()
+			{
+			}
+		}
+		
+		public class Layout
+		{
+			
+			// aapt resource value: 0x7f030000
+			public static int BasketItemForClothesSection = 2130903040;
+			
+			// aapt resource value: 0x7f030001
+			public static int BasketPreorderLayout = 2130903041;
+			
+			// aapt resource value: 0x7f030002
+			public static int BasketUserDataLayout = 2130903042;
+			
+			// aapt resource value: 0x7f030003
+			public static int BookProductLayout = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public static int CategorySection = 2130903044;
+			
+			// aapt resource value: 0x7f030005
+			public static int CommentLayout = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public static int ControlPaging = 2130903046;
+			
+			// aapt resource value: 0x7f030007
+			public static int ControltemPageIndicator = 2130903047;
+			
+			// aapt resource value: 0x7f030008
+			public static int CustomAlertLayout = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public static int FeedbackLayout = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public static int FilterLayout = 2130903050;
+			
+			// aapt resource value: 0x7f03000b
+			public static int FilterParameterLayout = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public static int FilterSelector = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public static int FragmentIPhoneDialog = 2130903053;
+			
+			// aapt resource value: 0x7f03000e
+			public static int FragmentIPhoneDoubleButtonsDialog = 2130903054;
+			
+			// aapt resource value: 0x7f03000f
+			public static int GridImageAndTextCategoryLayout = 2130903055;
+			
+			// aapt resource value: 0x7f030010
+			public static int HeaderSection = 2130903056;
+			
+			// aapt resource value: 0x7f030011
+			public static int ImageGalleryLayout = 2130903057;
+			
+			// aapt resource value: 0x7f030012
+			public static int ListViewFooterLayout = 2130903058;
+			
+			// aapt resource value: 0x7f030013
+			public static int Loader = 2130903059;
+			
+			// aapt resource value: 0x7f030014
+			public static int LogInLayout = 2130903060;
+			
+			// aapt resource value: 0x7f030015
+			public static int MainListViewLayout = 2130903061;
+			
+			// aapt resource value: 0x7f030016
+			public static int MapLayout = 2130903062;
+			
+			// aapt resource value: 0x7f030017
+			public static int Menu = 2130903063;
+			
+			// aapt resource value: 0x7f030018
+			public static int MenuSection = 2130903064;
+			
+			// aapt resource value: 0x7f030019
+			public static int NewMapLayout = 2130903065;
+			
+			// aapt resource value: 0x7f03001a
+			public static int NotificationBigContentView = 2130903066;
+			
+			// aapt resource value: 0x7f03001b
+			public static int OrderDetailLayout = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public static int ParamSection = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public static int ProductLayout = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public static int ProductParamItemLayout = 2130903070;
+			
+			// aapt resource value: 0x7f03001f
+			public static int ProductSection = 2130903071;
+			
+			// aapt resource value: 0x7f030020
+			public static int ProductsWithCategoriesLayout = 2130903072;
+			
+			// aapt resource value: 0x7f030021
+			public static int ProductTilesLayout = 2130903073;
+			
+			// aapt resource value: 0x7f030022
+			public static int ProductTilesSection = 2130903074;
+			
+			// aapt resource value: 0x7f030023
+			public static int ProductWithParamsLayout = 2130903075;
+			
+			// aapt resource value: 0x7f030024
+			public static int PushLayout = 2130903076;
+			
+			// aapt resource value: 0x7f030025
+			public static int RegionsLayout = 2130903077;
+			
+			// aapt resource value: 0x7f030026
+			public static int RequiredTextView = 2130903078;
+			
+			// aapt resource value: 0x7f030027
+			public static int SearchViewLayout = 2130903079;
+			
+			// aapt resource value: 0x7f030028
+			public static int ShopInfoLayout = 2130903080;
+			
+			// aapt resource value: 0x7f030029
+			public static int ShopsInfoListLayout = 2130903081;
+			
+			// aapt resource value: 0x7f03002a
+			public static int ThanksLayout = 2130903082;
+			
+			// aapt resource value: 0x7f03002b
+			public static int TitleBar = 2130903083;
+			
+			// aapt resource value: 0x7f03002c
+			public static int TownSection = 2130903084;
+			
+			// aapt resource value: 0x7f03002d
+			public static int UserRegionLayout = 2130903085;
+			
+			static Layout()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+		}
+		
+		public class String
+		{
+			
+			// aapt resource value: 0x7f05001d
+			public static int allowSearchRegion = 2131034141;
+			
+			// aapt resource value: 0x7f05001e
+			public static int allowSearchRegionWidthRegions = 2131034142;
+			
+			// aapt resource value: 0x7f050086
+			public static int allowSelectDelivery = 2131034246;
+			
+			// aapt resource value: 0x7f05005c
+			public static int allowSelectRegion = 2131034204;
+			
+			// aapt resource value: 0x7f050024
+			public static int app_name = 2131034148;
+			
+			// aapt resource value: 0x7f05006a
+			public static int applyFilter = 2131034218;
+			
+			// aapt resource value: 0x7f050038
+			public static int article = 2131034168;
+			
+			// aapt resource value: 0x7f050014
+			public static int auth_client_needs_enabling_title = 2131034132;
+			
+			// aapt resource value: 0x7f050015
+			public static int auth_client_needs_installation_title = 2131034133;
+			
+			// aapt resource value: 0x7f050016
+			public static int auth_client_needs_update_title = 2131034134;
+			
+			// aapt resource value: 0x7f050017
+			public static int auth_client_play_services_err_notification_msg = 2131034135;
+			
+			// aapt resource value: 0x7f050018
+			public static int auth_client_requested_by_msg = 2131034136;
+			
+			// aapt resource value: 0x7f050013
+			public static int auth_client_using_bad_version_title = 2131034131;
+			
+			// aapt resource value: 0x7f050072
+			public static int avalibleShopsMessageFormated = 2131034226;
+			
+			// aapt resource value: 0x7f050041
+			public static int basket_clear = 2131034177;
+			
+			// aapt resource value: 0x7f050043
+			public static int basket_clear_confirm = 2131034179;
+			
+			// aapt resource value: 0x7f050040
+			public static int basket_empty = 2131034176;
+			
+			// aapt resource value: 0x7f050037
+			public static int basket_sum = 2131034167;
+			
+			// aapt resource value: 0x7f05004d
+			public static int bookParoductTitle = 2131034189;
+			
+			// aapt resource value: 0x7f05004e
+			public static int bookProduct = 2131034190;
+			
+			// aapt resource value: 0x7f05004c
+			public static int bookingEnable = 2131034188;
+			
+			// aapt resource value: 0x7f050049
+			public static int callMessage = 2131034185;
+			
+			// aapt resource value: 0x7f050031
+			public static int cancel = 2131034161;
+			
+			// aapt resource value: 0x7f05006f
+			public static int categorySizeRule = 2131034223;
+			
+			// aapt resource value: 0x7f050021
+			public static int category_main_banner = 2131034145;
+			
+			// aapt resource value: 0x7f050046
+			public static int city = 2131034182;
+			
+			// aapt resource value: 0x7f05006b
+			public static int clearFilter = 2131034219;
+			
+			// aapt resource value: 0x7f05005f
+			public static int comment = 2131034207;
+			
+			// aapt resource value: 0x7f05005a
+			public static int commentsButtonFormattedText = 2131034202;
+			
+			// aapt resource value: 0x7f050059
+			public static int commentsTitle = 2131034201;
+			
+			// aapt resource value: 0x7f050006
+			public static int common_google_play_services_enable_button = 2131034118;
+			
+			// aapt resource value: 0x7f050005
+			public static int common_google_play_services_enable_text = 2131034117;
+			
+			// aapt resource value: 0x7f050004
+			public static int common_google_play_services_enable_title = 2131034116;
+			
+			// aapt resource value: 0x7f050003
+			public static int common_google_play_services_install_button = 2131034115;
+			
+			// aapt resource value: 0x7f050001
+			public static int common_google_play_services_install_text_phone = 2131034113;
+			
+			// aapt resource value: 0x7f050002
+			public static int common_google_play_services_install_text_tablet = 2131034114;
+			
+			// aapt resource value: 0x7f050000
+			public static int common_google_play_services_install_title = 2131034112;
+			
+			// aapt resource value: 0x7f05000c
+			public static int common_google_play_services_invalid_account_text = 2131034124;
+			
+			// aapt resource value: 0x7f05000b
+			public static int common_google_play_services_invalid_account_title = 2131034123;
+			
+			// aapt resource value: 0x7f05000a
+			public static int common_google_play_services_network_error_text = 2131034122;
+			
+			// aapt resource value: 0x7f050009
+			public static int common_google_play_services_network_error_title = 2131034121;
+			
+			// aapt resource value: 0x7f05000d
+			public static int common_google_play_services_unknown_issue = 2131034125;
+			
+			// aapt resource value: 0x7f05000f
+			public static int common_google_play_services_unsupported_text = 2131034127;
+			
+			// aapt resource value: 0x7f05000e
+			public static int common_google_play_services_unsupported_title = 2131034126;
+			
+			// aapt resource value: 0x7f050010
+			public static int common_google_play_services_update_button = 2131034128;
+			
+			// aapt resource value: 0x7f050008
+			public static int common_google_play_services_update_text = 2131034120;
+			
+			// aapt resource value: 0x7f050007
+			public static int common_google_play_services_update_title = 2131034119;
+			
+			// aapt resource value: 0x7f050011
+			public static int common_signin_button_text = 2131034129;
+			
+			// aapt resource value: 0x7f050012
+			public static int common_signin_button_text_long = 2131034130;
+			
+			// aapt resource value: 0x7f05001f
+			public static int company_id = 2131034143;
+			
+			// aapt resource value: 0x7f05007b
+			public static int count = 2131034235;
+			
+			// aapt resource value: 0x7f05003e
+			public static int create_order = 2131034174;
+			
+			// aapt resource value: 0x7f05008b
+			public static int currency = 2131034251;
+			
+			// aapt resource value: 0x7f050058
+			public static int currencyFormat = 2131034200;
+			
+			// aapt resource value: 0x7f05001b
+			public static int defaultLatitude = 2131034139;
+			
+			// aapt resource value: 0x7f05001c
+			public static int defaultLongitude = 2131034140;
+			
+			// aapt resource value: 0x7f05002e
+			public static int delete = 2131034158;
+			
+			// aapt resource value: 0x7f050052
+			public static int delivery = 2131034194;
+			
+			// aapt resource value: 0x7f050062
+			public static int deliveryPriceFormatted = 2131034210;
+			
+			// aapt resource value: 0x7f050053
+			public static int deliveryToAddress = 2131034195;
+			
+			// aapt resource value: 0x7f050050
+			public static int displayCategories = 2131034192;
+			
+			// aapt resource value: 0x7f05002d
+			public static int edit = 2131034157;
+			
+			// aapt resource value: 0x7f05003f
+			public static int error_basket_user_data = 2131034175;
+			
+			// aapt resource value: 0x7f050032
+			public static int exit = 2131034162;
+			
+			// aapt resource value: 0x7f050074
+			public static int feedback = 2131034228;
+			
+			// aapt resource value: 0x7f050078
+			public static int feedbackThankMessage = 2131034232;
+			
+			// aapt resource value: 0x7f050069
+			public static int filter = 2131034217;
+			
+			// aapt resource value: 0x7f050051
+			public static int fontPath = 2131034193;
+			
+			// aapt resource value: 0x7f050061
+			public static int freeShipping = 2131034209;
+			
+			// aapt resource value: 0x7f05001a
+			public static int ga_trackingId = 2131034138;
+			
+			// aapt resource value: 0x7f05005d
+			public static int goToCatalogMessage = 2131034205;
+			
+			// aapt resource value: 0x7f05005e
+			public static int goToSelectRegionMessage = 2131034206;
+			
+			// aapt resource value: 0x7f050036
+			public static int go_to_basket = 2131034166;
+			
+			// aapt resource value: 0x7f050067
+			public static int hideFirstFilterSeparator = 2131034215;
+			
+			// aapt resource value: 0x7f050070
+			public static int isCategoriesImageBgTransparent = 2131034224;
+			
+			// aapt resource value: 0x7f050073
+			public static int isFeedbackEnabled = 2131034227;
+			
+			// aapt resource value: 0x7f050068
+			public static int isProductFilterEnabled = 2131034216;
+			
+			// aapt resource value: 0x7f050020
+			public static int is_clothes_site = 2131034144;
+			
+			// aapt resource value: 0x7f050019
+			public static int library_name = 2131034137;
+			
+			// aapt resource value: 0x7f050087
+			public static int listView = 2131034247;
+			
+			// aapt resource value: 0x7f050083
+			public static int loginFailed = 2131034243;
+			
+			// aapt resource value: 0x7f050079
+			public static int mailus = 2131034233;
+			
+			// aapt resource value: 0x7f050088
+			public static int mapView = 2131034248;
+			
+			// aapt resource value: 0x7f050084
+			public static int menuItems = 2131034244;
+			
+			// aapt resource value: 0x7f050029
+			public static int menuitem_basket = 2131034153;
+			
+			// aapt resource value: 0x7f050027
+			public static int menuitem_catalog = 2131034151;
+			
+			// aapt resource value: 0x7f050028
+			public static int menuitem_contacts = 2131034152;
+			
+			// aapt resource value: 0x7f050025
+			public static int menuitem_map = 2131034149;
+			
+			// aapt resource value: 0x7f050026
+			public static int menuitem_region = 2131034150;
+			
+			// aapt resource value: 0x7f050077
+			public static int message = 2131034231;
+			
+			// aapt resource value: 0x7f05007e
+			public static int needAuthorization = 2131034238;
+			
+			// aapt resource value: 0x7f050071
+			public static int needCheckProductInShops = 2131034225;
+			
+			// aapt resource value: 0x7f05007a
+			public static int needValidateEmail = 2131034234;
+			
+			// aapt resource value: 0x7f050030
+			public static int next = 2131034160;
+			
+			// aapt resource value: 0x7f050066
+			public static int noInternetAccessMessage = 2131034214;
+			
+			// aapt resource value: 0x7f050060
+			public static int notSetMessage = 2131034208;
+			
+			// aapt resource value: 0x7f05002b
+			public static int ok = 2131034155;
+			
+			// aapt resource value: 0x7f050063
+			public static int operatorWillCallYou = 2131034211;
+			
+			// aapt resource value: 0x7f050064
+			public static int orderDetails = 2131034212;
+			
+			// aapt resource value: 0x7f050042
+			public static int order_created = 2131034178;
+			
+			// aapt resource value: 0x7f05004f
+			public static int paramsNotSetMessage = 2131034191;
+			
+			// aapt resource value: 0x7f050082
+			public static int passwordHint = 2131034242;
+			
+			// aapt resource value: 0x7f050085
+			public static int phoneFormated = 2131034245;
+			
+			// aapt resource value: 0x7f050039
+			public static int price = 2131034169;
+			
+			// aapt resource value: 0x7f050056
+			public static int productHasBooked = 2131034198;
+			
+			// aapt resource value: 0x7f050047
+			public static int product_description = 2131034183;
+			
+			// aapt resource value: 0x7f050034
+			public static int product_in_basket = 2131034164;
+			
+			// aapt resource value: 0x7f050048
+			public static int product_params = 2131034184;
+			
+			// aapt resource value: 0x7f050080
+			public static int pushConnectionString = 2131034240;
+			
+			// aapt resource value: 0x7f05007f
+			public static int pushEnabled = 2131034239;
+			
+			// aapt resource value: 0x7f050081
+			public static int pushNotificationHubPath = 2131034241;
+			
+			// aapt resource value: 0x7f050022
+			public static int region_id = 2131034146;
+			
+			// aapt resource value: 0x7f050023
+			public static int region_name = 2131034147;
+			
+			// aapt resource value: 0x7f05002f
+			public static int save = 2131034159;
+			
+			// aapt resource value: 0x7f05002a
+			public static int search = 2131034154;
+			
+			// aapt resource value: 0x7f050045
+			public static int search_city = 2131034181;
+			
+			// aapt resource value: 0x7f050033
+			public static int search_no_result = 2131034163;
+			
+			// aapt resource value: 0x7f050044
+			public static int search_product = 2131034180;
+			
+			// aapt resource value: 0x7f05006c
+			public static int selectBrand = 2131034220;
+			
+			// aapt resource value: 0x7f05006e
+			public static int selectPrice = 2131034222;
+			
+			// aapt resource value: 0x7f05006d
+			public static int selectSort = 2131034221;
+			
+			// aapt resource value: 0x7f05008a
+			public static int selectedCityFormatted = 2131034250;
+			
+			// aapt resource value: 0x7f050089
+			public static int selectedCityTitleFormatted = 2131034249;
+			
+			// aapt resource value: 0x7f050054
+			public static int selfTakeOut = 2131034196;
+			
+			// aapt resource value: 0x7f050076
+			public static int send = 2131034230;
+			
+			// aapt resource value: 0x7f05007d
+			public static int showProductImageOnBasketPreorder = 2131034237;
+			
+			// aapt resource value: 0x7f05007c
+			public static int summary = 2131034236;
+			
+			// aapt resource value: 0x7f050035
+			public static int to_basket = 2131034165;
+			
+			// aapt resource value: 0x7f050055
+			public static int tryAgain = 2131034197;
+			
+			// aapt resource value: 0x7f050065
+			public static int useProductArticleAsItIs = 2131034213;
+			
+			// aapt resource value: 0x7f05004b
+			public static int useSearcMenuInBasket = 2131034187;
+			
+			// aapt resource value: 0x7f05004a
+			public static int useShopQuantity = 2131034186;
+			
+			// aapt resource value: 0x7f05005b
+			public static int useWebViewForDescription = 2131034203;
+			
+			// aapt resource value: 0x7f05003d
+			public static int user_address = 2131034173;
+			
+			// aapt resource value: 0x7f05003c
+			public static int user_email = 2131034172;
+			
+			// aapt resource value: 0x7f05003a
+			public static int user_name = 2131034170;
+			
+			// aapt resource value: 0x7f05003b
+			public static int user_phone = 2131034171;
+			
+			// aapt resource value: 0x7f050057
+			public static int versionInfo = 2131034199;
+			
+			// aapt resource value: 0x7f050075
+			public static int writeMessage = 2131034229;
+			
+			// aapt resource value: 0x7f05002c
+			public static int yes = 2131034156;
+			
+			static String()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
+			{
+			}
+		}
+		
+		public class Style
+		{
+			
+			// aapt resource value: 0x7f07000a
+			public static int CustomWindowTitle = 2131165194;
+			
+			// aapt resource value: 0x7f070009
+			public static int CustomWindowTitleBackground = 2131165193;
+			
+			// aapt resource value: 0x7f07000b
+			public static int Theme_Meldevo = 2131165195;
+			
+			// aapt resource value: 0x7f070008
+			public static int Theme_Splash = 2131165192;
+			
+			// aapt resource value: 0x7f070002
+			public static int button = 2131165186;
+			
+			// aapt resource value: 0x7f070004
+			public static int button_iphone_dialog = 2131165188;
+			
+			// aapt resource value: 0x7f070007
+			public static int button_iphone_dialog_ok = 2131165191;
+			
+			// aapt resource value: 0x7f07000c
+			public static int button_text = 2131165196;
+			
+			// aapt resource value: 0x7f070001
+			public static int normal_text = 2131165185;
+			
+			// aapt resource value: 0x7f070003
+			public static int normal_text_iphone_dialog = 2131165187;
+			
+			// aapt resource value: 0x7f070005
+			public static int normal_text_iphone_dialog_header = 2131165189;
+			
+			// aapt resource value: 0x7f070006
+			public static int normal_text_iphone_dialog_text = 2131165190;
+			
+			// aapt resource value: 0x7f07000d
+			public static int primary_button_style = 2131165197;
+			
+			// aapt resource value: 0x7f070000
+			public static int required_text_view = 2131165184;
+			
+			static Style()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
+		
+		public class Styleable
+		{
+			
+			public static int[] MapAttrs = new int[] {
+					2130771968,
+					2130771969,
+					2130771970,
+					2130771971,
+					2130771972,
+					2130771973,
+					2130771974,
+					2130771975,
+					2130771976,
+					2130771977,
+					2130771978,
+					2130771979,
+					2130771980,
+					2130771981};
+			
+			// aapt resource value: 1
+			public static int MapAttrs_cameraBearing = 1;
+			
+			// aapt resource value: 2
+			public static int MapAttrs_cameraTargetLat = 2;
+			
+			// aapt resource value: 3
+			public static int MapAttrs_cameraTargetLng = 3;
+			
+			// aapt resource value: 4
+			public static int MapAttrs_cameraTilt = 4;
+			
+			// aapt resource value: 5
+			public static int MapAttrs_cameraZoom = 5;
+			
+			// aapt resource value: 0
+			public static int MapAttrs_mapType = 0;
+			
+			// aapt resource value: 6
+			public static int MapAttrs_uiCompass = 6;
+			
+			// aapt resource value: 7
+			public static int MapAttrs_uiRotateGestures = 7;
+			
+			// aapt resource value: 8
+			public static int MapAttrs_uiScrollGestures = 8;
+			
+			// aapt resource value: 9
+			public static int MapAttrs_uiTiltGestures = 9;
+			
+			// aapt resource value: 10
+			public static int MapAttrs_uiZoomControls = 10;
+			
+			// aapt resource value: 11
+			public static int MapAttrs_uiZoomGestures = 11;
+			
+			// aapt resource value: 12
+			public static int MapAttrs_useViewLifecycle = 12;
+			
+			// aapt resource value: 13
+			public static int MapAttrs_zOrderOnTop = 13;
+			
+			public static int[] RequiredTextView = new int[] {
+					2130771982,
+					2130771983};
+			
+			// aapt resource value: 1
+			public static int RequiredTextView_text_size = 1;
+			
+			// aapt resource value: 0
+			public static int RequiredTextView_text_value = 0;
+			
+			static Styleable()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable()
+			{
+			}
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,7 @@
+namespace Meldevo.Controls.GoogleAndroid
+{
+    /// <summary>
+    /// Parameterless callback with no return value.
+    /// </summary>
+    public delegate void PositiveCodeFunction();
+}

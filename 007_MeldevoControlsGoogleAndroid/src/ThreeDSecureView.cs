@@ -1,0 +1,6 @@
+namespace Meldevo.Controls.GoogleAndroid
+{
+    public class ThreeDSecureView
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Meldevo.Core.Utils.Events
+{
+    /// <summary>
+    /// Parameterless notification delegate with no sender or arguments.
+    /// </summary>
+    public delegate void Event();
+}

@@ -1,4 +1,3 @@
-using Meldevo.Core.Webservices.ModelsRequest;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -17,6 +17,14 @@ namespace Meldevo.Core {
         public int ShopID { get; set; }
 
         /// <summary>
+        /// Конструктор для объекта обратной связи без темы
+        /// </summary>
+        /// <param name="comment">Текст обращения</param>
+        public DefaultContents(string comment) {
+            Comment = comment;
+        }
+
+        /// <summary>
         /// Конструктор для объекта обратной связи
         /// </summary>
         /// <param name="theme">Тема обращения</param>

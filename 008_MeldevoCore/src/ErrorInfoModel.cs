@@ -16,14 +16,14 @@ namespace Meldevo.Core
 		public String AppVersion { set; get; }
 
 		/// <summary>
-		/// Posts to a fixed absolute address rather than one built from Settings.ApiUrl. Every
-		/// exception from the call is caught, so reporting never throws to the caller.
+		/// Posts to the absolute appstat address on Settings.ApiUrl. Every exception from the call
+		/// is caught, so reporting never throws to the caller.
 		/// </summary>
 		public static void Send(ErrorInfoModel model)
 		{
 			try
 			{
-				WebService.PostMethod ("http://api.meldevo.com/appstat/logerror", model);
+				WebService.PostMethod (Settings.ApiUrl + "appstat/logerror", model);
 			}
 			catch(Exception) {
 			}

@@ -50,6 +50,11 @@ namespace Meldevo.Core
         public int FeedBackTypeId { get; set; }
         [JsonProperty(PropertyName = "User")]
         public DefaultUser User { get; set; }
+        public string Author { get; set; }
+        public string Email { get; set; }
+        public string Text { get; set; }
+        public string Phone { get; set; }
+        public string BarCode { get; set; }
 
         public FeedBack()
         {

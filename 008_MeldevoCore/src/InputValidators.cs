@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
-using Meldevo.Core.Helpers;
 
 namespace Meldevo.Core
 {
@@ -173,10 +172,16 @@ namespace Meldevo.Core
                 return "Введите индекс";
             return null;
         }
+        /// <summary>
+        /// The house is kept as a number (AddressModel.House), so text such as "12a" fails.
+        /// </summary>
         public static string ValidateUserHouse(string userHouse)
         {
             if (String.IsNullOrWhiteSpace(userHouse))
                 return "Введите дом";
+            int house;
+            if (!Int32.TryParse(userHouse, out house))
+                return "Введите корректный номер дома";
             return null;
         }
 

@@ -45,7 +45,8 @@ namespace Meldevo.Core
         Android = 2,
         Windows8 = 3,
         iPad = 4,
-        WinPhone = 5
+        WinPhone = 5,
+        GoogleAndroid = 6
     }
 
     /// <summary>
@@ -75,7 +76,8 @@ namespace Meldevo.Core
         Beacon_State_Outside=12002,
         Beacon_Region_Entered= 12003,
         Beacon_Region_Left=12004,
-        Beacon_Monitoring = 12005
+        Beacon_Monitoring = 12005,
+        EnterRegion = Beacon_Region_Entered
     }
 
 
@@ -95,7 +97,9 @@ namespace Meldevo.Core
         InformationMessage = 1,
         SingleCouponCode = 2,
         PointsCollectCoupon =3,
-        Silent = 4
+        Silent = 4,
+        Coupon = PointsCollectCoupon,
+        EnterRegion = 5
     }
     public enum TagTypes
     {
@@ -110,7 +114,8 @@ namespace Meldevo.Core
         /// <summary>
         /// All is 3, the bitwise union of In (1) and Out (2).
         /// </summary>
-        All = 3
+        All = 3,
+        Product = 4
     }
 
     public enum BitrixMeldevoPropertyTypes
@@ -135,7 +140,10 @@ namespace Meldevo.Core
     public enum PromoCodeType
     {
         Card = 1,
-        Coupon = 2
+        Coupon = 2,
+        Promo = 3,
+        DiscountCard = Card,
+        Discount = Promo
     }
 
     public enum ArticleType
@@ -146,7 +154,13 @@ namespace Meldevo.Core
         Pages,
         BannerAction,
         BannerTapkiIn,
-        BannerTapkiOut
+        BannerTapkiOut,
+        InformationPage,
+        Advertisement,
+        Notes,
+        Shipping,
+        Lookbook = LookBook,
+        banner = Banners
     }
 
     public enum SortArticles

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Meldevo.Core.Webservices;
-using Meldevo.Core.Models;
 
 namespace Meldevo.Core
 {

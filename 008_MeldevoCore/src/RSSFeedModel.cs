@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Meldevo.Core.Webservices;
 using System.Threading.Tasks;
-using Meldevo.Core.Models;
 
 namespace Meldevo.Core
 {

@@ -1,4 +1,3 @@
-using Meldevo.Core.Webservices.ModelsRequest;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json;

@@ -68,9 +68,41 @@ namespace Meldevo.Core
 			return word;
 		}
 
-		public static string LastLetter(int quantity, string one, string two, string many)
+		public static string LastLetter(this int quantity, string one, string two, string many)
 		{
 			return LastLetter(quantity, new List<string> { one, two, many });
+		}
+
+		/// <summary>
+		/// The number the text holds, or 0 when it holds none.
+		/// </summary>
+		public static int ToInt32(this string value)
+		{
+			return value.GetInteger();
+		}
+
+		/// <summary>
+		/// The values joined by separator, for example "S,M".
+		/// </summary>
+		public static string GetSeparated(this string[] values, char separator)
+		{
+			return string.Join(separator.ToString(), values);
+		}
+
+		/// <summary>
+		/// The price in roubles, for example "1 250 ₽".
+		/// </summary>
+		public static string ToRubles(this decimal price)
+		{
+			return price.StringPriceFormatted("{0} ₽");
+		}
+
+		/// <summary>
+		/// Wraps HTML content into a page with the given text colour and background.
+		/// </summary>
+		public static string DecorateContentWithBackground(this string content, string color, string background)
+		{
+			return string.Format("<html><body style=\"color:{0};background-color:{1}\">{2}</body></html>", color, background, content);
 		}
 
 		public static string GetKey(this string key, List<object> cacheParams)
@@ -181,14 +213,14 @@ namespace Meldevo.Core
 		/// </summary>
 		/// <param name="sizes">Размеры</param>
 		/// <returns>Отсортированный массив размеров</returns>
-		public static List<string> SortSize(List<string> sizes)
+		public static List<string> SortSize(this List<string> sizes)
 		{
 			// Sizes are looked up in upper case, so "xl" ranks with "XL".
-			var letters = sizes.Where(item => SizesDictionary.ContainsKey(item.ToUpper()) && Regex.IsMatch(item, @"^\d*[a-zA-Z]+$"));
+			var letters = sizes.Where(item => SizesDictionary.ContainsKey(item.ToUpper()) && Regex.IsMatch(item, @"^\d*[a-zA-Z-]+$"));
 			var numbers = sizes.Where(item => Regex.IsMatch(item, @"^\d+((\.|,)\d+)?$"));
 			var others = sizes.Where(item => letters.All(l => l != item) && numbers.All(n => n != item)).ToList();
 			var orderedLetters = letters.OrderBy(item => SizesDictionary[item.ToUpper()]).ToList();
-			var orderedNumbers = numbers.OrderBy(item => float.Parse(item.Replace('.', ','))).ToList();
+			var orderedNumbers = numbers.OrderBy(item => float.Parse(item.Replace(',', '.'), CultureInfo.InvariantCulture)).ToList();
 			others.Sort();
 			// Order: numbers by value, then letter sizes by rank, then the rest.
 			return orderedNumbers.Concat(orderedLetters).Concat(others).ToList();

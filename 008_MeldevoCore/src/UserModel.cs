@@ -45,6 +45,8 @@ namespace Meldevo.Core {
         public int Gender { get; set; }
         public int UserType { get; set; }
         public string PersonalMobile { get; set; }
+        public string UserId { get; set; }
+        public string Phone { get; set; }
         public int? Discount { get; set; }
         public AddressModel LongAddress { get; set; }
         public string DiscountCard { get; set; }

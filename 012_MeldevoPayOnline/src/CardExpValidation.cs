@@ -5,8 +5,7 @@ namespace Meldevo.PayOnline
     public static class CardExpValidation
     {
         private static readonly Regex IntRegex = new Regex("[^0-9]");
-        private static readonly Regex MonthValidRegex = new Regex("^([0]{1}[1-9]{1})|([1]{1}[0-2]{1})$");
-        private static readonly Regex YearValidRegex = new Regex("^[1-2]{1}[0-9]{1}$");
+        private static readonly Regex MonthValidRegex = new Regex("^([0]{1}[1-9]{1}|[1]{1}[0-2]{1})$");
         public static string Format(string text)
         {
             text = IntRegex.Replace(text, string.Empty);
@@ -32,7 +31,7 @@ namespace Meldevo.PayOnline
 
         public static bool IsYearValid(string text)
         {
-            return YearValidRegex.IsMatch(text);
+            return Year.GetList().Contains(text);
         }
 
         public static string ErrorMonthMessage(string text)

@@ -28,7 +28,7 @@ namespace Meldevo.PayOnline
             return sb.ToString();
         }
 
-        public static string ClearSpaces(string cardNumber)
+        public static string ClearSpaces(this string cardNumber)
         {
             return RegexSpace.Replace(cardNumber, string.Empty);
         }

@@ -7,9 +7,17 @@ using Newtonsoft.Json;
 
 namespace Meldevo.PayOnline
 {
+    /// <summary>
+    /// The payment gateway's base address; the launcher and the tests point it at this machine.
+    /// </summary>
+    public static class PayOnlineSettings
+    {
+        public static string Host = "http://api.payments.example/";
+    }
+
     public static class WebServiceAsyncAwait<T>
     {
-        private const string Host = "http://api.payments.example/";
+        private static string Host => PayOnlineSettings.Host;
 
         public static async Task<T> Post(string url, object postData)
         {

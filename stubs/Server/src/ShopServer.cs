@@ -1,0 +1,137 @@
+// Stands in for the shop back end, the web service that Meldevo.Core.Settings.ApiUrl points at
+// (relative service paths are appended to it), and on the same address for the PayOnline payment
+// gateway (Meldevo.PayOnline.PayOnlineSettings.Host). Loopback only.
+// Start: dotnet run --project stubs/Server -- --urls http://127.0.0.1:5080
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Meldevo.Core;
+using DralaLio.Model.Filter;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Meldevo.Server
+{
+    public static class ShopServer
+    {
+        public const string DefaultUrl = "http://127.0.0.1:5080";
+
+        public static void Main(string[] args)
+        {
+            var app = Build(args, new ShopStore(DefaultDataPath));
+            app.Start();
+            Console.WriteLine("Meldevo shop server listening on " + string.Join(", ", app.Urls));
+            app.WaitForShutdown();
+        }
+
+        public static string DefaultDataPath => Path.Combine(AppContext.BaseDirectory, "data.json");
+
+        /// <summary>
+        /// Builds the server on the --urls given in args (127.0.0.1:5080 when none), answering from
+        /// store. Tests start it with --urls http://127.0.0.1:0 and read the bound address from Urls.
+        /// </summary>
+        public static WebApplication Build(string[] args, ShopStore store)
+        {
+            var builder = WebApplication.CreateBuilder(args);
+            if (string.IsNullOrEmpty(builder.Configuration["urls"]))
+            {
+                builder.WebHost.UseUrls(DefaultUrl);
+            }
+            builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            var app = builder.Build();
+            MapShop(app, store);
+            MapGateway(app, store);
+            return app;
+        }
+
+        static IResult Json(object value)
+        {
+            return Results.Content(JsonConvert.SerializeObject(value), "application/json; charset=utf-8");
+        }
+
+        static async Task<T> Read<T>(HttpRequest request)
+        {
+            using (var reader = new StreamReader(request.Body))
+            {
+                return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync());
+            }
+        }
+
+        static void MapShop(WebApplication app, ShopStore s)
+        {
+            app.MapGet("company/coffeeshop/getcabinetcities", () => Json(s.Data.CabinetCities));
+
+            app.MapGet("Region/GetListCompressed/{c:int}", (int c) => Json(s.Data.Regions));
+            app.MapGet("Region/GetListCompressed/{c:int}/{country:int}", (int c, int country) => Json(s.RegionsOfCountry(country)));
+            app.MapGet("Region/GetCountries/{c:int}", (int c) => Json(s.Data.Countries));
+            app.MapGet("Region/GetCurrentByGeoIP/{c:int}/{all:int}", (int c, int all) => Json(s.Data.Regions[0]));
+            app.MapPost("Region/GetListBySearchText", async (HttpRequest rq) => Json(s.SearchRegions(await Read<JObject>(rq))));
+            app.MapPost("Region/GetMetros", async (HttpRequest rq) => Json(s.SearchMetros(await Read<JObject>(rq))));
+            app.MapGet("Region/GetDeliveryPrice/{c:int}/{r:int}/{type:int}", (int c, int r, int type) => Json(s.DeliveryPrice(r, type)));
+
+            app.MapGet("Category/GetListCompressed/{c:int}/{r:int}/{parent:long}", (int c, int r, long parent) => Json(s.ChildCategories(parent)));
+            app.MapGet("Product/GetListCompressed/{c:int}/{r:int}/{cat:long}/{withParams?}", (int c, int r, long cat, string withParams) => Json(s.CategoryProducts(r, cat, withParams == "1")));
+            app.MapPost("Product/GetListWithPaging", async (HttpRequest rq) => Json(s.ProductPage(await Read<ProductPagingModel>(rq))));
+            app.MapGet("Product/Get/{c:int}/{r:int}/{id:long}/{withParams?}", (int c, int r, long id, string withParams) => Json(s.Product(r, id, withParams == "1")));
+            app.MapGet("Product/GetGrouped/{c:int}/{r:int}/{id:long}", (int c, int r, long id) => Json(s.GroupedProducts(r, id)));
+            app.MapGet("Product/GetGrouped/{id:long}", (long id) => Json(s.GroupedProducts(0, id)));
+            app.MapPost("Product/GetDetails", async (HttpRequest rq) => Json(s.ProductDetails(await Read<ProductDetailsRequestModel>(rq))));
+
+            app.MapPost("basket/verifybasket", async (HttpRequest rq) => Json(s.VerifyBasket(await Read<BasketFullVerifyModel>(rq))));
+            app.MapPost("basket/createorder", async (HttpRequest rq) => Json(s.CreateOrder(await Read<BasketModel>(rq))));
+            app.MapPost("basket/getdeliveryandpayment", async (HttpRequest rq) => Json(s.DeliveryAndPayment(await Read<BasketDeliveryAndPaymentRequest>(rq))));
+            app.MapPost("basket/getdeliverygroups", async (HttpRequest rq) => Json(s.DeliveryGroups(await Read<BasketDeliveryAndPaymentRequest>(rq))));
+
+            app.MapGet("Shop/GetListCompressed/{c:int}/{r:int}/{all:int}/{shopType:int?}", (int c, int r, int all, int? shopType) => Json(s.Shops(r, all == 1)));
+            app.MapPost("shop/getbeacons", async (HttpRequest rq) => Json(s.Beacons(await Read<BeaconRegionRequestModel>(rq))));
+            app.MapGet("shop/getlinks/{c:int}", (int c) => Json(s.Data.Links));
+            app.MapPost("shop/issuecoupon/{c:int}", async (int c, HttpRequest rq) => Json(s.IssueCoupon(await Read<CouponUserInfo>(rq))));
+            app.MapGet("ImageMap/GetImageMap/{mall:int}/{r:int}/{floor:int}", (int mall, int r, int floor) => Json(s.ImageMap(floor)));
+            app.MapGet("LocationMessages/GetList/{region:long}/{last:long}", (long region, long last) => Json(s.LocationMessages(region, last)));
+            app.MapGet("LocationMessages/Get/{c:int}/{region:long}", (int c, long region) => Json(s.LocationMessage(region)));
+
+            app.MapGet("Contact/GetListCompressed/{c:int}/{r:int}", (int c, int r) => Json(s.Contacts(r)));
+            app.MapGet("Article/{id:int}", (int id) => Json(s.Article(id)));
+            app.MapGet("Article/GetList/{c:int}/{r:int}/{type:int}/{sub:int}", (int c, int r, int type, int sub) => Json(s.Articles(type, sub)));
+            app.MapPost("Article/GetListWithPaging", async (HttpRequest rq) => Json(s.ArticlePage(await Read<ArticlePagingModel>(rq))));
+            app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(s.News()));
+
+            app.MapPost("User/Register", async (HttpRequest rq) => Json(s.Register(await Read<JObject>(rq))));
+            app.MapPost("User/CheckAuthorization", async (HttpRequest rq) => Json(s.Login(await Read<JObject>(rq))));
+            app.MapPost("user/changepassword", async (HttpRequest rq) => Json(s.ChangePassword(await Read<JObject>(rq))));
+            app.MapPost("user/updateprofile", async (HttpRequest rq) => Json(s.UpdateProfile(await Read<JObject>(rq))));
+            app.MapPost("User/GetOrders", async (HttpRequest rq) => Json(s.Orders(await Read<JObject>(rq))));
+            app.MapPost("user/cardinfo", async (HttpRequest rq) => Json(s.CardInfo(await Read<JObject>(rq))));
+            app.MapPost("user/registercard", async (HttpRequest rq) => Json(s.RegisterCard(await Read<JObject>(rq))));
+            app.MapPost("user/registerforpush", async (HttpRequest rq) => Json(s.RegisterForPush(await Read<PushRegisterModel>(rq))));
+
+            app.MapGet("push/get/{id:int}", (int id) => Json(s.Push(id)));
+            app.MapGet("push/getlast/{id}", (string id) => Json(s.LastPush()));
+            app.MapGet("push/gethistory/{c:int}/{platform:int}", (int c, int platform) => Json(s.PushHistory()));
+
+            app.MapGet("Feedback/GetTypes/{c:long}", (long c) => Json(s.Data.FeedbackTypes));
+            app.MapPost("Feedback/PostFeedback/{c:long}", async (long c, HttpRequest rq) => Json(s.PostFeedback(c, await Read<FeedBack>(rq))));
+            app.MapGet("Feedback/GetFeedback/{c:long}", (long c) => Json(s.Feedback(c)));
+            app.MapPost("Feedback/GetListWithPaging", async (HttpRequest rq) => Json(s.FeedbackPage(await Read<FeedBackPagingModel>(rq))));
+
+            app.MapPost("appstat/logerror", async (HttpRequest rq) => Json(s.LogError(await Read<ErrorInfoModel>(rq))));
+        }
+
+        /// <summary>
+        /// The PayOnline gateway: Auth and AuthWeb give the card form address only while the store
+        /// approves payments (off unless a test turns it on), otherwise null, which the app reads as
+        /// declined. The card form answers in the gateway's XML.
+        /// </summary>
+        static void MapGateway(WebApplication app, ShopStore s)
+        {
+            app.MapPost("PayOnline/Auth", async (HttpRequest rq) => Json(s.PaymentAuth(await Read<JObject>(rq), rq.Scheme + "://" + rq.Host + "/")));
+            app.MapPost("PayOnline/AuthWeb", async (HttpRequest rq) => Json(s.PaymentAuth(await Read<JObject>(rq), rq.Scheme + "://" + rq.Host + "/")));
+            app.MapPost("PayOnline/Pay", async (HttpRequest rq) => Results.Content(s.PayByCard(await rq.ReadFormAsync()), "text/xml; charset=utf-8"));
+        }
+    }
+}

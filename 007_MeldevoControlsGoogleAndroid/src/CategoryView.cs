@@ -6,9 +6,11 @@ namespace Meldevo.Controls.GoogleAndroid
 	public enum CategoryView
 	{
 		/// <summary>
-		/// Values start at 1, so a default zero is not a valid member.
+		/// Category and Product start at 1; zero is Default, the unset value.
 		/// </summary>
 		Category = 1,
-		Product = 2
+		Product = 2,
+		Default = 0,
+		Title = 3
 	}
 }

@@ -18,6 +18,20 @@ namespace Meldevo.Controls.GoogleAndroid
 		/// <summary>
 		/// The phone row.
 		/// </summary>
-		PhoneRow = 3
+		PhoneRow = 3,
+
+		Default = 0,
+		Section = 4,
+		Text = 5,
+		Item = 6,
+		Element = 7,
+		Cell = 8,
+		SECTION_ITEM = 9,
+		NORMAL_ITEM = 10,
+		SubRegion = 11,
+		Region = 12,
+		ResultText = 13,
+		HeaderLink = 14,
+		Rindex = 15
 	}
 }

@@ -1,0 +1,101 @@
+// Stands in for a phone with the app installed, for a person at the console: starts an app in the Android
+// stand-in (stubs/Android, AndroidHost) and passes it the commands typed, one a line.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+
+namespace Meldevo.Launcher
+{
+    /// <summary>
+    /// dotnet run --project stubs/Launcher -- &lt;App&gt; [--api http://127.0.0.1:5080/] [--data &lt;folder&gt;] [--layout &lt;name&gt;]
+    /// Points the shop and payment addresses at the given server, starts the app, prints its screen, then runs
+    /// one command a line from standard input (AndroidHost's commands: click, type, item, menu, dialog, back,
+    /// location, scan, push, ime, scroll, screen) and prints the screen after each; quit ends.
+    /// App: Zenritor, CoffeeShop, Concept, Garmero, Telvatro, Belvetra, Multivarka, Controls, or an assembly name.
+    /// --layout shows one layout of the app's parts in a plain activity instead of starting the app.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: <App> [--api http://127.0.0.1:5080/] [--data <folder>] [--layout <name>]");
+                return 2;
+            }
+            var api = "http://127.0.0.1:5080/";
+            string data = null, layout = null;
+            for (var i = 1; i < args.Length - 1; i++)
+            {
+                switch (args[i])
+                {
+                    case "--api": api = args[++i]; break;
+                    case "--data": data = args[++i]; break;
+                    case "--layout": layout = args[++i]; break;
+                }
+            }
+            if (!api.EndsWith("/")) api += "/";
+            Meldevo.Core.Settings.ApiUrl = api;
+            Meldevo.Core.Settings.SSLApiUrl = api;
+            Meldevo.PayOnline.PayOnlineSettings.Host = api;
+
+            var app = Load(args[0]);
+            if (app == null)
+            {
+                Console.Error.WriteLine("'" + args[0] + "' is not built: dotnet build the app's project (or Meldevo.sln) first");
+                return 2;
+            }
+
+            AndroidHost.Boot(app, data, launch: layout == null);
+            if (layout != null) AndroidHost.Execute("screen");
+            if (layout != null) AndroidHost.ShowLayout(layout);
+            Console.Write(AndroidHost.Execute("screen"));
+            string line;
+            while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+            {
+                if (line.Trim().Length == 0) continue;
+                Console.WriteLine("> " + line.Trim());
+                Console.Write(AndroidHost.Execute(line));
+            }
+            AndroidHost.Shutdown();
+            return 0;
+        }
+
+        /// <summary>The parts the launcher knows: name, assembly, folder. An app is loaded from the launcher's own output if
+        /// it is referenced there, else from its folder's build output, with its libraries and Resources beside it.</summary>
+        static readonly (string name, string assembly, string folder)[] Parts =
+        {
+            ("Zenritor", "Meldevo.Zenritor.GoogleAndroid", "001_MeldevoZenritorGoogleAndroid"),
+            ("CoffeeShop", "Meldevo.CoffeeShop.GoogleAndroid", "005_MeldevoCoffeeShopGoogleAndroid"),
+            ("Concept", "Meldevo.Concept.GoogleAndroid", "006_MeldevoConceptGoogleAndroid"),
+            ("Belvetra", "Meldevo.Belvetra.Android", "009_MeldevoBelvetraAndroid"),
+            ("Garmero", "Meldevo.Garmero.GoogleAndroid", "010_MeldevoGarmeroGoogleAndroid"),
+            ("Multivarka", "Meldevo.Multivarka.GoogleAndroid", "011_MeldevoMultivarkaGoogleAndroid"),
+            ("Telvatro", "Meldevo.Telvatro.GoogleAndroid", "014_MeldevoTelvatroGoogleAndroid"),
+            ("UIBase", "Meldevo.UI.Base.GoogleAndroid", "013_MeldevoUIBaseGoogleAndroid"),
+            ("Controls", "Meldevo.Controls.GoogleAndroid", "007_MeldevoControlsGoogleAndroid"),
+        };
+
+        static Assembly Load(string name)
+        {
+            var part = Parts.FirstOrDefault(p => string.Equals(p.name, name, StringComparison.OrdinalIgnoreCase) || p.assembly == name);
+            var assembly = part.assembly ?? name;
+            try
+            {
+                return Assembly.Load(assembly);
+            }
+            catch (FileNotFoundException)
+            {
+            }
+            var root = AppContext.BaseDirectory;
+            while (root != null && !File.Exists(Path.Combine(root, "Meldevo.sln"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            if (root == null || part.folder == null) return null;
+            var built = Directory.Exists(Path.Combine(root, part.folder, "bin"))
+                ? Directory.GetFiles(Path.Combine(root, part.folder, "bin"), assembly + ".dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTimeUtc).FirstOrDefault()
+                : null;
+            return built == null ? null : Assembly.LoadFrom(built);
+        }
+    }
+}

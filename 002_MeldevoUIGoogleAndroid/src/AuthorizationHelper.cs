@@ -2,7 +2,7 @@ using Android.App;
 using Meldevo.Core;
 using Meldevo.Controls.GoogleAndroid;
 
-namespace Meldevo.UI.GoogleAndroid {
+namespace Meldevo.UI.Base.GoogleAndroid {
 	/// <summary>
 	/// Stores the signed-in user in internal storage under one fixed key.
 	/// </summary>

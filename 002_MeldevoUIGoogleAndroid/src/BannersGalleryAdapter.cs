@@ -9,8 +9,9 @@ using Android.App;
 
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Shows banner articles full width, one image per article.
@@ -39,6 +40,11 @@ namespace Meldevo.UI.GoogleAndroid
             }
         }
 
+        public ArticleModel this[int position]
+        {
+            get { return _articles[position]; }
+        }
+
         public override Java.Lang.Object GetItem(int position)
         {
             return null;
@@ -61,9 +67,11 @@ namespace Meldevo.UI.GoogleAndroid
 
             var CurrentArticle = _articles[position];
 
-            // By default the banner is 5/13 of the screen width. For example, 1080 px width gives
-            // 415 px height.
-            int imageHeight = _imageSize.X * 5 / 13;
+            // The registered size provider gives the banner size; by default it is 5/13 of the
+            // screen width. For example, 1080 px width gives 415 px height.
+            var bannerSizeProvider = TinyIoCContainer.Current.Resolve<BannerSizeProvider>();
+            int imageWidth = bannerSizeProvider.GetWidth(_imageSize);
+            int imageHeight = bannerSizeProvider.GetHeight(_imageSize);
             // In landscape, where height is less than width, the banner is a third of the screen
             // height instead, so it does not fill the screen.
             if (_imageSize.Y < _imageSize.X)
@@ -71,7 +79,7 @@ namespace Meldevo.UI.GoogleAndroid
                 imageHeight = _imageSize.Y / 3;
             }
 
-            webImage.DownloadImage(CurrentArticle.ImageUrl(_imageSize.X, imageHeight), Resource.Drawable.transparent);
+            webImage.DownloadImage(CurrentArticle.ImageUrl(imageWidth, imageHeight), Resource.Drawable.transparent);
 
             return imageView;
         }

@@ -8,7 +8,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Adapter for the basket list; rows show quantity and price, or delete and plus/minus controls

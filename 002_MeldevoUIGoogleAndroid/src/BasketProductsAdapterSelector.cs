@@ -10,7 +10,7 @@ using Android.Graphics;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     public static class BasketProductsAdapterSelector
     {

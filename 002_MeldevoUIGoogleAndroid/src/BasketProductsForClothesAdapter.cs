@@ -11,7 +11,7 @@ using Android.Text.Method;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Basket rows for clothing shops, with article, quantity buttons, a delete button and an

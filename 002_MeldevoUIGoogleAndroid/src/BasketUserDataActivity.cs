@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Content;
 using Android.Text;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Collects buyer contact and delivery details, shows the delivery cost and saves them into the
@@ -101,7 +101,7 @@ namespace Meldevo.UI.GoogleAndroid
 			StartProgress ();
 			// The cost is always requested for DeliveryType.Self, whatever delivery type the
 			// basket holds. A null result leaves the delivery text unchanged.
-			var deliveryInfo = await DeliveryInfo.GetDeliveryInfoAsync (LocalSettings.CompanyID (this), LocalSettings.Region (this).ID, DeliveryType.Self);
+			var deliveryInfo = await DeliveryInfo.GetDeliveryInfoAsync (LocalSettings.CompanyID (this), LocalSettings.Region (this).Id, DeliveryType.Self);
 			EndProgress ();
 			if (deliveryInfo != null) 
 			{
@@ -130,7 +130,7 @@ namespace Meldevo.UI.GoogleAndroid
 					_basket.DeliveryPrice = deliveryInfo.Price;
 					// The price is persisted right away so the basket count and later screens see
 					// the delivery charge even if no order is placed.
-					Controls.GoogleAndroid.InternalStorage.Save (LocalSettings.BasketKey, this, _basket);
+					Meldevo.Controls.GoogleAndroid.InternalStorage.Save (LocalSettings.BasketKey, this, _basket);
 					UpdateBasketCount ();
 					message = string.Format (GetString (Resource.String.deliveryPriceFormatted), deliveryInfo.Price.StringPrice ());
 				}
@@ -179,10 +179,10 @@ namespace Meldevo.UI.GoogleAndroid
 				{
 					_basket.Address = _userAddress.Text;
 				}				
-				_basket.RegionID = LocalSettings.Region (this).ID;
+				_basket.RegionID = LocalSettings.Region (this).Id;
 				_basket.CompanyID = LocalSettings.CompanyID (this);
 				
-				Controls.GoogleAndroid.InternalStorage.Save (LocalSettings.BasketKey, this, _basket);
+				Meldevo.Controls.GoogleAndroid.InternalStorage.Save (LocalSettings.BasketKey, this, _basket);
 				UpdateBasketCount ();
 				
 				using (var intent = new Intent(this, typeof(ThanksActivity))) 

@@ -11,12 +11,11 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Environment = System.Environment;
-using Meldevo.Android.GoogleAnalytics;
 using String = Java.Lang.String;
 using Uri = Android.Net.Uri;
 using Android.Support.V4.App;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Screen that reserves one unit of a product in a chosen shop; it expects the shop id and
@@ -107,7 +106,7 @@ namespace Meldevo.UI.GoogleAndroid
             try
             {
                 product = await ProductModel.GetProductAsync(_productId, LocalSettings.CompanyID(this),
-                                                                    LocalSettings.Region(this).ID, httpsMode: false);
+                                                                    LocalSettings.Region(this).Id);
             }
             catch (Exception ex) { }
             
@@ -130,7 +129,7 @@ namespace Meldevo.UI.GoogleAndroid
                                   basketModel.Phone = _userPhone.Text;
                                   basketModel.Email = _userEmail.Text;
                                   basketModel.CompanyShopID = _shopID;
-                                  basketModel.RegionID = LocalSettings.Region(this).ID;
+                                  basketModel.RegionID = LocalSettings.Region(this).Id;
                                   basketModel.CompanyID = LocalSettings.CompanyID(this);
                                   // Exactly one unit of the product is reserved.
                                   basketModel.Add(product, 1, 1);

@@ -8,7 +8,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Adapter for the category list; each row shows the name with its goods count and, where

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Android.App;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -11,27 +12,33 @@ using Meldevo.Core;
 using Color = Android.Graphics.Color;
 using View = Android.Views.View;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
-    /// Grid adapter for category tiles whose cell shape depends on the configured CategorySizeRule.
+    /// Grid adapter for category tiles whose cell shape depends on the configured CategorySizeRule;
+    /// products, when given, follow the categories as image tiles.
     /// </summary>
-    public class CategoriesGridAdapter : BaseAdapter<CategoryModel>
+    public class CategoriesGridAdapter : BaseAdapter<CategoryItem>
     {
-        private readonly List<CategoryModel> _items;
+        private readonly List<CategoryItem> _items;
         private readonly Activity _context;
         private readonly LruCache _lruCache;
         private readonly Size _size;
         private readonly bool _transparent;
         private readonly CategorySizeRule _drawRule;
 
-        public CategoriesGridAdapter(Activity context, List<CategoryModel> items, bool transparent)
+        /// <summary>
+        /// TinyIoC passes the arguments by these parameter names (CategoryAdapterFactory).
+        /// </summary>
+        public CategoriesGridAdapter(Activity activity, List<CategoryModel> categories, List<ProductModel> products, bool transparent, bool useAdditionalCategoryView, bool isMainCategory)
         {
-            _context = context;
-            _items = items;
+            _context = activity;
+            _items = categories.Select(x => new CategoryItem { Item = x, CategoryView = CategoryView.Category })
+                .Concat((products ?? new List<ProductModel>()).Select(x => new CategoryItem { Item = x, CategoryView = CategoryView.Product }))
+                .ToList();
             // One image cache per adapter instance, shared by all its cells.
             _lruCache = new LruCache(MemoryCalc.CacheSize);
-            _drawRule = (CategorySizeRule)LocalSettings.CategorySizeRule(context);
+            _drawRule = (CategorySizeRule)LocalSettings.CategorySizeRule(activity);
             _transparent = transparent;
             // The cell size is computed once for the rule and reused for every cell.
             _size = MainCategoriesSizeHelper.GetSize(_drawRule, _context);
@@ -42,7 +49,7 @@ namespace Meldevo.UI.GoogleAndroid
             return position;
         }
 
-        public override CategoryModel this[int position]
+        public override CategoryItem this[int position]
         {
             get { return _items[position]; }
         }
@@ -54,7 +61,12 @@ namespace Meldevo.UI.GoogleAndroid
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var categoryModel = _items[position];
+            var categoryModel = _items[position].Item as CategoryModel;
+            if (categoryModel == null)
+            {
+                return GetProductView((ProductModel)_items[position].Item);
+            }
+
             View cellView;
             ImageView imageView;
             Size size;
@@ -93,13 +105,22 @@ namespace Meldevo.UI.GoogleAndroid
             return cellView;
         }
 
+        private View GetProductView(ProductModel product)
+        {
+            var imageView = new ImageView(_context);
+            imageView.SetBackgroundColor(_context.Resources.GetColor(Android.Resource.Color.Transparent));
+            var webImageView = new WebImageView(_context, imageView, _lruCache);
+            webImageView.DownloadImage(product.MainImageUrl(_size.Width, _size.Height), Resource.Drawable.transparent);
+            return imageView;
+        }
+
         private void LoadImage(ImageView imageView, CategoryModel category, Size size)
         {
             var webImageView = new WebImageView(_context, imageView, _lruCache);
             // Only the image-and-text layout asks for an offer image, which also depends on the
             // region.
             var url = _drawRule == CategorySizeRule.ImageAndText
-                ? category.ImageUrlFromOffer(size.Width, size.Height, LocalSettings.CompanyID(_context), LocalSettings.Region(_context).ID, _transparent)
+                ? category.ImageUrlFromOffer(size.Width, size.Height, LocalSettings.CompanyID(_context), LocalSettings.Region(_context).Id, _transparent)
 				: category.ImageUrl(size.Width, size.Height, LocalSettings.CompanyID(_context), _transparent);            
 
             // The transparent drawable fills the tile until the download arrives.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -8,8 +9,9 @@ using Android.Widget;
 using Android.Views;
 using Meldevo.Core;
 using Meldevo.Controls.GoogleAndroid;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Lists child categories of one category; ID 0, also used when the extra is missing or
@@ -18,102 +20,160 @@ namespace Meldevo.UI.GoogleAndroid
 	[Activity]
 	public class CategoryActivity : BaseActivity
 	{
-		private List<CategoryModel> _categories;
-		private long _categoryID;
+		protected const int FillParent = LinearLayout.LayoutParams.FillParent;
+
+		protected long CategoryId;
+		protected bool _useAdditionalCategoryView;
+
+		protected GridView GridView { get; set; }
 
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
-		
-			if (!long.TryParse (Intent.GetStringExtra(LocalSettings.CategoryKey), out _categoryID)) 
-			{
-				_categoryID = 0;
-			}
-			
-			SetContentView (Resource.Layout.MainListViewLayout);
-			
-			this.Title = Intent.GetStringExtra(LocalSettings.CategoryNameKey) ?? GetString (Resource.String.menuitem_catalog);
-			// The custom title mode is chosen only at the root level.
-			SetCustomTitle (_categoryID == 0);
-			
-			var layout = FindViewById<LinearLayout> (Resource.Id.linearLayoutMain);
-			
-			if (LocalSettings.AllowSetSearchMenu)
-			{
-				var searchView = new SearchView (this);
-				searchView.Set (this);
-				layout.AddView (searchView);
-			}
-			
-			// Banners appear only on the root screen and only when settings enable them.
-			if (GetBanners) 
-			{
-				var banners = new Gallery (this);
-				layout.AddView (banners);
-				var screenSize = Dimension.GetSize (this);
-				// The gallery spans the full screen width; its height follows the banner content.
-				banners.LayoutParameters.Width = screenSize.X;
-				banners.LayoutParameters.Height = LinearLayout.LayoutParams.WrapContent;
-				
-				GetBannersAsync(banners);				
-			}
-			
-			AdapterView adapterView;
-			CreateCategoriesView (out adapterView);			
-			layout.AddView (adapterView);
-			
-			OverrideFont ();
-			
-			FillData (adapterView);
+
+			OnCreateCustomize ();
 		}
 
-		private bool GetBanners 
+		/// <summary>
+		/// Builds the screen; subclasses set their own layout here.
+		/// </summary>
+		protected virtual void OnCreateCustomize ()
 		{
-			get { return _categoryID == 0 && LocalSettings.CategoryMainBanner (this); }
+			SetContentView (AppConst.EmptyContent);
+
+			if (!long.TryParse (Intent.GetStringExtra(AppConst.CategoryKey), out CategoryId)) 
+			{
+				CategoryId = 0;
+			}
+
+			this.Title = Intent.GetStringExtra(AppConst.CategoryNameKey) ?? GetString (Resource.String.menuitem_catalog);
+
+			// The search bar is hidden only on the root screen, and only when the settings ask for it.
+			if (!LocalSettings.HideSearchBarOnMainCategoryView (this) || CategoryId != 0)
+			{
+				SetSearchView ();
+			}
+
+			CheckBanners (CategoryId);
+			CreateCategoriesView (CategoryId);
+
+			OverrideFont ();
 		}
 
-		private async void GetBannersAsync 
+		/// <summary>
+		/// Banners appear only on the root screen and only when settings enable them.
+		/// </summary>
+		protected virtual void CheckBanners (long categoryId)
+		{
+			if (categoryId != 0 || !LocalSettings.IsBannerEnabled) 
+				return;
+
+			var banners = new Gallery (this);
+			ContentLayout.AddView (banners);
+			var screenSize = Dimension.GetSize (this);
+			// The gallery spans the full screen width; its height follows the banner content.
+			banners.LayoutParameters.Width = screenSize.X;
+			banners.LayoutParameters.Height = LinearLayout.LayoutParams.WrapContent;
+
+			GetBannersAsync(banners);
+		}
+
+		protected virtual async void GetBannersAsync 
 			(Gallery banners)
 		{
 			// Banners load in the background, and the gallery stays empty if the list is null or
 			// empty.
-			var banners1 = await ArticleModel.GetList (LocalSettings.CompanyID (this), 0, ArticleType.banner, 0);
+			var banners1 = new List<ArticleModel> ();
+			try
+			{
+				banners1 = await ArticleModel.GetList (LocalSettings.CompanyId, 0, ArticleType.banner, 0);
+			}
+			catch (Exception ex)
+			{
+				HandleException (this, ex);
+			}
+
 			if (banners1 != null && banners1.Count > 0) 
 			{
 				banners.SetCallbackDuringFling (false);
 				banners.Adapter = new BannersGalleryAdapter (this, banners1);
-			}
-		}
-		
-		private async void FillCategories (AdapterView adapterView)
-		{
-			StartProgress ();
-			
-			var categories = await CategoryModel.ChildList (_categoryID, LocalSettings.CompanyID (this), LocalSettings.Region (this).ID);
-			
-			EndProgress ();
-			if (categories != null && categories.Count > 0) 
-			{
-				_categories = categories;
-				
-				// This rule check must match the one in CreateCategoriesView, because the casts
-				// below assume the view type chosen there; a mismatch makes the cast yield null
-				// and the adapter set throw.
-				var rule = LocalSettings.DisplayCategories (this);
-				
-				if (rule == LocalSettings.DisplayCategoriesRule.GridViewForAllCategories || 
-				    		(rule == LocalSettings.DisplayCategoriesRule.GridViewForRootCategoriesOnly && _categoryID == 0))
+				if (LocalSettings.IsBannerClickable)
 				{
-					(adapterView as GridView).Adapter = new CategoriesGridAdapter (this, categories, LocalSettings.IsCategoriesImageBgTransparent (this));
-				}
-				else 
-				{
-					(adapterView as ListView).Adapter = new CategoriesAdapter (this, categories);
+					banners.ItemClick += OnBannerClick;
 				}
 			}
 		}
 
-		private async void FillData (AdapterView adapterView)
+		/// <summary>
+		/// Opens the special offer of the tapped banner.
+		/// </summary>
+		protected void OnBannerClick (object sender, AdapterView.ItemClickEventArgs e)
+		{
+			var adapter = ((Gallery)sender).Adapter as BannersGalleryAdapter;
+			var article = adapter[e.Position];
+			var screenSize = Dimension.GetSize (this);
+
+			var intent = new Intent (this, TinyIoCContainer.Current.Resolve<SpecialOfferActivity> ().GetType ());
+			intent.PutExtra (SpecialOfferActivity.ArticleId, article.ID);
+			intent.PutExtra (SpecialOfferActivity.ImageUrlStrKey, article.ImageUrl (screenSize.X, screenSize.X * 5 / 13));
+			StartActivity (intent);
+		}
+
+		protected virtual void AddCategoryTitle (long categoryId)
+		{
+			// The custom title mode is chosen only at the root level.
+			SetCustomTitle (categoryId == 0);
+		}
+
+		protected virtual void CreateCategoriesView (long categoryId)
+		{
+			AddCategoryTitle (categoryId);
+
+			var rule = LocalSettings.DisplayCategories;
+			_useAdditionalCategoryView = rule == DisplayCategoriesRule.AdditionalCategoriesForAllViews ||
+			                             (rule == DisplayCategoriesRule.AdditionalCategoriesForMainViewOnly && categoryId == 0);
+
+			GridView = new GridView (this);
+			GridView.Id = Resource.Id.gridView;
+			GridView.LayoutParameters = new LinearLayout.LayoutParams (FillParent, FillParent);
+			CustomizeGridView ();
+			GridView.ItemClick += OnListItemClick;
+			ContentLayout.AddView (GridView);
+
+			FillData ();
+		}
+
+		protected virtual void CustomizeGridView ()
+		{
+			GridView.SetColumnWidth (CategoriesColumWidthHelper.GetWidth (this, _useAdditionalCategoryView));
+			// AutoFit fits as many columns of the configured width as the screen allows.
+			GridView.SetNumColumns (GridView.AutoFit);
+			GridView.SetPadding (0, 2, 0, 0);
+			GridView.SetSelector (Resource.Drawable.custom_row_selector);
+		}
+
+		protected virtual async Task FillCategories ()
+		{
+			StartProgress ();
+
+			var categories = new List<CategoryModel> ();
+			try
+			{
+				categories = await CategoryModel.ChildList (CategoryId, LocalSettings.CompanyId, LocalSettings.Region (this).Id);
+			}
+			catch (Exception ex)
+			{
+				HandleException (this, ex);
+			}
+
+			EndProgress ();
+			if (categories != null && categories.Count > 0) 
+			{
+				GridView.Adapter = CategoryAdapterFactory.GetCategoryAdapter (this, categories, null, _useAdditionalCategoryView, CategoryId == 0);
+			}
+		}
+
+		private async void FillData ()
 		{
 			// The city offer shows only when region choice is allowed and no region has been saved
 			// yet. Categories then load only after the user accepts the detected city; declining
@@ -127,84 +187,64 @@ namespace Meldevo.UI.GoogleAndroid
 				{
 					var alert = new CustomAlert(this, string.Format(GetString(Resource.String.city), region.Name), true, Resource.String.goToSelectRegionMessage, Resource.String.yes, delegate
 					{
-						InternalStorage.Save (LocalSettings.RegionKey, this, new Region() { ID = region.ID, Name = region.Name});
-						FillCategories (adapterView);
+						InternalStorage.Save (LocalSettings.RegionKey, this, new Region() { Id = region.ID, Name = region.Name});
+						FillCategories ();
 					}, delegate
 					{
-						StartActivity (typeof(NewRegionsActivity));
+						StartActivity (TinyIoCContainer.Current.Resolve<RegionsActivity> ().GetType ());
 					});
 					alert.Show(SupportFragmentManager,"alertBuilder");
 				}
 			}
 			else 
 			{
-				FillCategories (adapterView);
+				FillCategories ();
 			}
 		}
-		
-		private void CreateCategoriesView (out AdapterView adapterView)
-		{
-			var rule = LocalSettings.DisplayCategories (this);
-			
-			if (rule == LocalSettings.DisplayCategoriesRule.GridViewForAllCategories || 
-				    		(rule == LocalSettings.DisplayCategoriesRule.GridViewForRootCategoriesOnly && _categoryID == 0))
+
+		/// <summary>
+		/// Folders open another category screen; leaf categories open grouped or plain products
+		/// depending on settings, and products open their product screen.
+		/// </summary>
+		protected virtual void OnListItemClick (object sender, AdapterView.ItemClickEventArgs e)
+   		{
+			var adapter = ((GridView)sender).Adapter as BaseAdapter<CategoryItem>;
+			var item = adapter[e.Position];
+
+			var product = item.Item as ProductModel;
+			if (product != null)
 			{
-				var gridCategories = new GridView (this);
-				var sizeRule = (CategorySizeRule)LocalSettings.CategorySizeRule (this);
-				var imageSize = MainCategoriesSizeHelper.GetSize (sizeRule, this);
-				gridCategories.SetColumnWidth (imageSize.Width);
-				// AutoFit fits as many columns of the configured image width as the screen allows.
-				gridCategories.SetNumColumns (GridView.AutoFit);
-				gridCategories.SetPadding (0, 2, 0, 0);
-				gridCategories.SetSelector (Resource.Drawable.custom_row_selector);
-				var layoutParams1 = new LinearLayout.LayoutParams (LinearLayout.LayoutParams.FillParent, LinearLayout.LayoutParams.FillParent);
-				gridCategories.LayoutParameters = layoutParams1;
-				
-				adapterView = gridCategories;
-			}
-			else 
-			{
-   				var listCategories = new ListView (this);
-				listCategories.Set (this, true);
-				adapterView = listCategories;
+				ProductActivity.StartProductActivity (product.ID, this);
+				return;
 			}
 
-			adapterView.ItemClick += OnListItemClick;
-		}
-	
-		protected void OnListItemClick (object sender, AdapterView.ItemClickEventArgs e)
-   		{
-			// The position indexes _categories, so clicks are only valid after FillCategories has
-			// assigned it.
-			var category = _categories[e.Position];
-			
+			var category = (CategoryModel)item.Item;
 			if (category.IsFolder) 
 			{
-				using (var intent = new Intent (this, typeof(CategoryActivity)))
+				using (var intent = new Intent (this, TinyIoCContainer.Current.Resolve<CategoryActivity> ().GetType ()))
 				{
-					intent.PutExtra (LocalSettings.CategoryKey, category.ID.ToString());
-					intent.PutExtra (LocalSettings.CategoryNameKey, category.Name);
+					intent.PutExtra (AppConst.CategoryKey, category.ID.ToString());
+					intent.PutExtra (AppConst.CategoryNameKey, category.Name);
+					StartActivity (intent);
+				}
+			}
+			else if (LocalSettings.IsProductGrouppedByParams)
+			{
+				using (var intent = new Intent (this, TinyIoCContainer.Current.Resolve<ProductsAdditionalActivity> ().GetType ()))
+				{
+					intent.PutExtra (AppConst.ParentCategoryKey, category.ParentID.ToString());
+					intent.PutExtra (AppConst.CategoryKey, category.ID.ToString());
+					intent.PutExtra (AppConst.CategoryNameKey, category.Name);
 					StartActivity (intent);
 				}
 			}
 			else 
 			{
-				// Leaf categories open the product-with-params screen only in all-grid mode; in
-				// every other mode they open the plain product list.
-				if (LocalSettings.DisplayCategories (this) == LocalSettings.DisplayCategoriesRule.GridViewForAllCategories)
+				using (var intent = new Intent (this, TinyIoCContainer.Current.Resolve<ProductsActivity> ().GetType ()))
 				{
-					var intent = new Intent (this, typeof(ProductWithParamsActivity));
-					intent.PutExtra (LocalSettings.CategoryKey, category.ID.ToString());
+					intent.PutExtra (AppConst.CategoryKey, category.ID.ToString());
+					intent.PutExtra (AppConst.CategoryNameKey, category.Name);
 					StartActivity (intent);
-				}
-				else 
-				{
-					using (var intent = new Intent (this, typeof(ProductsActivity)))
-					{
-						intent.PutExtra (LocalSettings.CategoryKey, category.ID.ToString());
-						intent.PutExtra (LocalSettings.CategoryNameKey, category.Name);
-						StartActivity (intent);
-					}
 				}
 			}
    		}

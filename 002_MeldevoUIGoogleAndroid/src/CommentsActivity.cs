@@ -7,7 +7,7 @@ using Android.Content;
 using Android.Views;
 using System.Collections.Generic;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Shows the comments of a product looked up by the product key extra.

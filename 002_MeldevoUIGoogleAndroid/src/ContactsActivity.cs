@@ -9,18 +9,19 @@ using Android.Views;
 using Android.Content;
 using Android.Content.PM;
 using Android.Net;
+using TinyIoC;
 using Uri = Android.Net.Uri;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
-	/// Shows company contacts for the current region; tapping a row calls, mails or opens feedback
-	/// according to the row's Value.
+	/// Shows company contacts for the current region; tapping a section calls, mails, opens the
+	/// site or opens feedback according to the ContactType in its Tag.
 	/// </summary>
 	[Activity]			
 	public class ContactsActivity : BaseActivity
 	{
-		private ListView _listView;
+		protected ViewGroup ItemsPanel { get; private set; }
 		
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -33,10 +34,10 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			var layout = FindViewById<LinearLayout> (Resource.Id.linearLayoutMain);
 			
-			_listView = new ListView (this);
-			_listView.Set (this, true);
-			_listView.ItemClick += OnListItemClick;
-			layout.AddView (_listView);
+			var scrollView = new ScrollView (this);
+			ItemsPanel = new LinearLayout (this) { Orientation = Orientation.Vertical };
+			scrollView.AddView (ItemsPanel);
+			layout.AddView (scrollView);
 			
 			ShowVersionInfo();
 		
@@ -45,38 +46,82 @@ namespace Meldevo.UI.GoogleAndroid
 			GetContacts ();
 		}
 		
-		protected void OnListItemClick (object sender, AdapterView.ItemClickEventArgs e)
+		protected void OnSectionClick (object sender, EventArgs e)
 		{
 			try
 			{
-				var adapter = (ContactsAdapter)_listView.Adapter;
-				
-				var treeViewRow = adapter.Rows[e.Position];
-				// Value 1 is a phone, 2 an e-mail and 3 feedback; any other value is ignored.
-				if (treeViewRow.Value == 1)
+				var section = (View)sender;
+				var text = section.FindViewById<TextView> (Resource.Id.title).Text;
+				switch ((ContactType)(int)section.Tag)
 				{
-					// The phone text is cleaned before it becomes a tel: URI.
-					OnCallClick (treeViewRow.Text.GetCleanStr());
-				}
-				if (treeViewRow.Value == 2)
-				{
-		            OnMailClick(treeViewRow.Text);
-				}
-				if (treeViewRow.Value == 3) 
-				{
-					StartActivity (typeof(FeedbackActivity));
+					case ContactType.Phone:
+						// The phone text is cleaned before it becomes a tel: URI.
+						OnCallClick (text.GetCleanStr());
+						break;
+					case ContactType.Email:
+						OnMailClick (text);
+						break;
+					case ContactType.Url:
+						StartActivity (new Intent (Intent.ActionView, Uri.Parse (text)));
+						break;
+					case ContactType.Feedback:
+						StartActivity (TinyIoCContainer.Current.Resolve<FeedbackActivity> ().GetType ());
+						break;
 				}
 			}
 			catch (ActivityNotFoundException){}
+		}
+
+		/// <summary>
+		/// Phones go first, then the e-mail, the site and, when enabled, feedback.
+		/// </summary>
+		protected virtual void BuildPhoneView (ContactsModel model)
+		{
+			foreach (var phone in model.Phones)
+			{
+				ItemsPanel.AddView (GetContactSection (phone.Phone, phone.Description, ContactType.Phone));
+			}
+		}
+
+		protected virtual void BuildEmailView (ContactsModel model)
+		{
+			ItemsPanel.AddView (GetContactSection (model.Email, "Email", ContactType.Email));
+		}
+
+		protected virtual void BuildWebSiteView (ViewGroup itemsPanel, ContactsModel model)
+		{
+			if (!string.IsNullOrEmpty (model.Url))
+			{
+				itemsPanel.AddView (GetContactSection (model.Url, GetString (Resource.String.websiteTitle), ContactType.Url));
+			}
+		}
+
+		private View GetContactSection (string title, string type, ContactType contactType)
+		{
+			var section = LayoutInflater.Inflate (Resource.Layout.ContactSection, null);
+			section.FindViewById<TextView> (Resource.Id.title).Text = title;
+			section.FindViewById<TextView> (Resource.Id.type).Text = type;
+			// OnSectionClick reads the contact type from the tag to choose the action.
+			section.Tag = (int)contactType;
+			section.Click += OnSectionClick;
+			return section;
 		}
 		
 		private async void GetContacts ()
 		{
 			StartProgress ();
-			var contacts = await ContactsModel.GetContacts (LocalSettings.CompanyID(this), LocalSettings.Region(this).ID);
+			var contacts = await ContactsModel.GetContacts (LocalSettings.CompanyID(this), LocalSettings.Region(this).Id);
 			if (contacts != null) 
 			{
-				_listView.Adapter = new ContactsAdapter (this, contacts);
+				BuildPhoneView (contacts);
+				BuildEmailView (contacts);
+				BuildWebSiteView (ItemsPanel, contacts);
+				// The feedback entry appears only when enabled in local settings, and always last.
+				if (LocalSettings.IsFeedbackEnabled (this))
+				{
+					ItemsPanel.AddView (GetContactSection (GetString (Resource.String.writeMessage), GetString (Resource.String.feedback), ContactType.Feedback));
+				}
+				OverrideFont ();
 			}
 			EndProgress ();
 		}

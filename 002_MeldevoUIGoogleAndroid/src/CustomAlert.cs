@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 using System.Runtime.CompilerServices;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Alert built on a custom layout with one positive button and an optional negative button.

@@ -11,7 +11,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// NoHistory drops this screen from the back stack, so returning from the thanks screen does
@@ -39,7 +39,7 @@ namespace Meldevo.UI.GoogleAndroid
             SetCustomTitle(false);
 
             var listView = new ListView(this);
-            listView.Set(this, isClushable: true);
+            listView.SetStyle(this, true);
             this.FindViewById<ViewGroup>(Resource.Id.linearLayoutMain).AddView(listView);
 
             FillData(listView);
@@ -94,7 +94,7 @@ namespace Meldevo.UI.GoogleAndroid
                 basket.Address = fitAddress.Address;
             }
 
-            basket.RegionID = LocalSettings.Region(this).ID;
+            basket.RegionID = LocalSettings.Region(this).Id;
             basket.CompanyID = LocalSettings.CompanyID(this);
            
             // The basket must be saved before the thanks screen starts, which reads the completed

@@ -1,13 +1,14 @@
 using System;
 using System.Text;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.OS;
 using Android.App;
 using Android.Widget;
 using Meldevo.Core;
 using Android.Views;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [Activity]
     public class FeedbackActivity : BaseActivity
@@ -15,13 +16,41 @@ namespace Meldevo.UI.GoogleAndroid
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
+            OnCreateCustomize();
+            // Loads the feedback type in the background; _feedbackType stays null until this
+            // finishes or if the list is empty.
+            GetFeedbackType();
+        }
+
+        /// <summary>
+        /// Builds the screen; subclasses set their own layout here.
+        /// </summary>
+        protected virtual void OnCreateCustomize()
+        {
             SetContentView(Resource.Layout.FeedbackLayout);
             Title = Resources.GetString(Resource.String.feedback);
             SetCustomTitle(false);
             FindViewById<Button>(Resource.Id.sendButton).Click += OnSendButtonClick;
-            // Loads the feedback type in the background; _feedbackType stays null until this
-            // finishes or if the list is empty.
-            GetFeedbackType();
+        }
+
+        /// <summary>
+        /// The signed-in user, or null.
+        /// </summary>
+        protected UserModel CurrentUser
+        {
+            get { return AuthorizationHelper.GetUserModel(this); }
+        }
+
+        /// <summary>
+        /// Posts feedback whose author, e-mail, phone and text are already set, then thanks the
+        /// user. Uses the feedback type loaded at start-up, as OnSendButtonClick does.
+        /// </summary>
+        protected async Task TrySendFeedback(FeedBack feedback)
+        {
+            StartProgress();
+            await feedback.PostFeedback(new DefaultUser(feedback.Author, feedback.Email, feedback.Phone, LocalSettings.Region(this).Id), new DefaultContents(feedback.Text), _feedbackType.ID, DateTime.Now, LocalSettings.CompanyId);
+            EndProgress();
+            this.ShowMessageDialog(GetString(Resource.String.feedbackThankMessage));
         }
 
         async void GetFeedbackType()

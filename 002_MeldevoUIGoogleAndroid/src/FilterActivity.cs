@@ -13,7 +13,7 @@ using Android.Support.V4.View;
 using Meldevo.Core;
 using Android.Content.Res;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Screen that edits a product filter and reopens the product list with it; expects the base

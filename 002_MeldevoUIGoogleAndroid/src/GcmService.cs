@@ -9,13 +9,17 @@ using Meldevo.Core;
 using Android.Provider;
 using System.Diagnostics;
 using System.Text;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
+	/// <summary>
+	/// The apps' GCM receivers derive from this one and add their package's intent filters.
+	/// </summary>
 	[BroadcastReceiver(Permission = "com.google.android.c2dm.permission.SEND")]
-	public class MyBroadcastReceiver : PushHandlerBroadcastReceiverBase<PushHandlerService>
+	public class PushReceiver : PushHandlerBroadcastReceiverBase<PushHandlerService>
 	{
-		public const string TAG = "MyBroadcastReceiver-GCM";
+		public const string TAG = "PushReceiver-GCM";
 		public static string[] SENDER_IDS = new string[] { "YOUR_GCM_SENDER_ID" }; //GOOGLE_APIS_PROJECT_NUMBER
 	}
 
@@ -39,7 +43,7 @@ namespace Meldevo.UI.GoogleAndroid
 		/// </summary>
 		public PushHandlerService() : base(new string[] { "YOUR_GCM_SENDER_ID" })
 		{
-			Log.Info(MyBroadcastReceiver.TAG, "PushHandlerService() constructor");
+			Log.Info(PushReceiver.TAG, "PushHandlerService() constructor");
 		}
 
         protected override void OnError(Context context, string errorId)
@@ -51,11 +55,16 @@ namespace Meldevo.UI.GoogleAndroid
 		/// registration service. A failure stops in the debugger only when one is attached;
 		/// otherwise it is ignored.
 		/// </summary>
-		protected override async void OnRegistered(Context context, string registrationId)
+		protected override void OnRegistered(Context context, string registrationId)
 		{
-			Log.Verbose(MyBroadcastReceiver.TAG, "GCM Registered: " + registrationId);
+			Log.Verbose(PushReceiver.TAG, "GCM Registered: " + registrationId);
 
-            string deviceId = Settings.Secure.GetString(ContentResolver, Settings.Secure.AndroidId);
+            SendIdOnServer(context, registrationId);
+		}
+
+		public static async void SendIdOnServer(Context context, string registrationId)
+		{
+            string deviceId = Android.Provider.Settings.Secure.GetString(context.ContentResolver, Android.Provider.Settings.Secure.AndroidId);
             bool isDebug = false;
 
             var pushRegisterModel = new PushRegisterModel
@@ -90,7 +99,7 @@ namespace Meldevo.UI.GoogleAndroid
         /// </summary>
         protected override void OnMessage(Context context, Intent intent)
         {
-            Log.Info(MyBroadcastReceiver.TAG, "GCM Message Received!");
+            Log.Info(PushReceiver.TAG, "GCM Message Received!");
 
             var msg = new StringBuilder();
 
@@ -101,8 +110,12 @@ namespace Meldevo.UI.GoogleAndroid
 
             string title = string.Format("Сообщение от {0}", GetString(Resource.String.app_name));
             string desc = intent.Extras.GetString("msg");
+            string pushId = intent.Extras.GetString(AppConst.PushIdKey);
 
-            if (!string.IsNullOrEmpty(desc))
+            // A message with a push id gets its navigation settings from the server first.
+            if (!string.IsNullOrEmpty(pushId))
+                new LoadPushInfoAsyncTask(title, desc, pushId, this).Execute();
+            else if (!string.IsNullOrEmpty(desc))
                 CreateNotification(title, desc);
             else
                 CreateNotification(title, msg.ToString());
@@ -114,12 +127,40 @@ namespace Meldevo.UI.GoogleAndroid
 		/// </summary>
 		private void CreateNotification(string title, string desc)
         {
+            //Create an intent to show ui
+            var uiIntent = new Intent(this, TinyIoCContainer.Current.Resolve<PushActivity>().GetType());
+            uiIntent.PutExtra(LocalSettings.PushKey, desc);
+
+            ShowNotification(title, desc, uiIntent);
+        }
+
+		/// <summary>
+		/// A push that leads to a product opens its product screen, which loads the product;
+		/// any other opens PushActivity with the text and the push id.
+		/// </summary>
+		public void CreateNotification(string title, string desc, string id, PushInfo pushInfo)
+        {
+            Intent uiIntent;
+            if (!PushInfoUtils.IsEmptyNavSettins(pushInfo) && pushInfo.Settings.NavigationSettings.Type == PushNavigationType.Product)
+            {
+                uiIntent = new Intent(this, TinyIoCContainer.Current.Resolve<ProductActivity>().GetType());
+                uiIntent.PutExtra(AppConst.IsLoadedFromPush, true);
+                uiIntent.PutExtra(AppConst.ProductKey, pushInfo.Settings.NavigationSettings.DestinationID);
+            }
+            else
+            {
+                uiIntent = new Intent(this, TinyIoCContainer.Current.Resolve<PushActivity>().GetType());
+                uiIntent.PutExtra(AppConst.PushKey, desc);
+                uiIntent.PutExtra(AppConst.PushIdKey, id);
+            }
+
+            ShowNotification(title, desc, uiIntent);
+        }
+
+		private void ShowNotification(string title, string desc, Intent uiIntent)
+        {
             //Create notification
             var notificationManager = GetSystemService(Context.NotificationService) as NotificationManager; 
-
-            //Create an intent to show ui
-            var uiIntent = new Intent(this, typeof(PushActivity));
-            uiIntent.PutExtra(LocalSettings.PushKey, desc);
 
 			var notification = new Notification(17301647, title);
 			notification.Flags = NotificationFlags.AutoCancel;

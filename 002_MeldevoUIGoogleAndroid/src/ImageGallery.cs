@@ -4,7 +4,7 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Swipeable gallery of one product's pictures, found by the product key passed in the intent.

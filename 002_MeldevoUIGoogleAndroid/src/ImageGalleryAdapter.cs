@@ -7,7 +7,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Pages a product's images; when there is more than one image it also fills the pager strip
@@ -21,9 +21,9 @@ namespace Meldevo.UI.GoogleAndroid
         private LinearLayout _galleryPager;
         private int _imageID = -1;
 
-        public ImageGalleryAdapter(Activity c, ProductModel productModel)
+        public ImageGalleryAdapter(Activity context, ProductModel productModel)
         {
-            _context = c;
+            _context = context;
             _product = productModel;
 
             _lruCache = new LruCache (MemoryCalc.CacheSize);

@@ -3,7 +3,7 @@ using Android.Graphics.Drawables;
 using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     public static class ListViewExtension
     {

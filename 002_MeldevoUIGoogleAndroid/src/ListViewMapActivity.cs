@@ -12,7 +12,8 @@ using Android.Content.PM;
 using Android.Runtime;
 using Android.Widget;
 using Meldevo.Core;
-namespace Meldevo.UI.GoogleAndroid
+using TinyIoC;
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [Activity]
     public class ListViewMapActivity : BaseActivity
@@ -49,7 +50,7 @@ namespace Meldevo.UI.GoogleAndroid
         /// Async void: any exception is swallowed here, and an empty or failed load simply leaves
         /// the panel empty.
         /// </summary>
-        private async void FillData()
+        protected virtual async void FillData()
         {
             List<CompanyShop> shops = new List<CompanyShop>();
             try
@@ -81,7 +82,7 @@ namespace Meldevo.UI.GoogleAndroid
 
         protected void OnGoToMapViewButtonClick(object sender, EventArgs e)
         {
-            StartActivity(typeof(NewMapActivity));
+            StartActivity(TinyIoCContainer.Current.Resolve<MapActivity>().GetType());
             // This list is finished so the map replaces it rather than stacking on top of it.
             this.Finish();
         }
@@ -180,7 +181,7 @@ namespace Meldevo.UI.GoogleAndroid
                 }
                 else
                 {
-                    NewMapActivity.StartMapActivity(pointToNavigate, this);
+                    MapActivity.StartMapActivity(pointToNavigate, this);
                 }
 
             }

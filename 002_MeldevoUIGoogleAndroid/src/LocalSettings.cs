@@ -1,22 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.IO.IsolatedStorage;
+using System.Linq;
 
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
-using Android.Gms.GoogleAnalytics;
+using Android.Graphics.Drawables;
 
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	[Serializable()]
 	public class Region
 	{
-		public int ID {
+		public int Id {
 			get;
 			set;
 		}
@@ -63,13 +65,6 @@ namespace Meldevo.UI.GoogleAndroid
         public static readonly string PushKey = "Push";
         public static readonly string UserKey = "User";
 
-        public enum DisplayCategoriesRule
-        {
-            Default = 0,
-            GridViewForRootCategoriesOnly = 1,
-            GridViewForAllCategories = 2,
-        }
-
         private static Context Context
         {
             get
@@ -94,7 +89,7 @@ namespace Meldevo.UI.GoogleAndroid
 			Region region = InternalStorage.Get<Region>(activity, RegionKey);
 			if (region != null)
 			{
-                result = region.ID;
+                result = region.Id;
 			}
 
 			return result;
@@ -114,7 +109,7 @@ namespace Meldevo.UI.GoogleAndroid
 			return "Санкт-Петербург";
 		}
 
-		public static Region Region(Activity activity)
+		public static Region Region(this Context activity)
 		{
 			Region result = InternalStorage.Get<Region>(activity, RegionKey);
 
@@ -123,7 +118,7 @@ namespace Meldevo.UI.GoogleAndroid
 				// Built from the same defaults as RegionID and RegionName, so the name and ID
 				// agree when nothing is stored.
 				result = new Region ();
-				result.ID = RegionID (activity);
+				result.Id = RegionID (activity);
 				result.Name = RegionName (activity);
 			}
 
@@ -137,7 +132,7 @@ namespace Meldevo.UI.GoogleAndroid
             {
                 // A new basket is stamped with the current region and company, so an order is tied
                 // to them.
-                basket = new BasketModel { RegionID = Region(activity).ID,  CompanyID = CompanyID(activity) };
+                basket = new BasketModel { RegionID = Region(activity).Id,  CompanyID = CompanyID(activity) };
             }
 
             return basket;
@@ -188,14 +183,16 @@ namespace Meldevo.UI.GoogleAndroid
             return result;
         }
 
-        public static DisplayCategoriesRule DisplayCategories(Context activity)
+        public static DisplayCategoriesRule DisplayCategories
         {
-            int intDisplayCategoriesRule = 0;
-            int.TryParse(activity.GetString(Resource.String.displayCategories), out intDisplayCategoriesRule);
+            get
+            {
+                int intDisplayCategoriesRule = 0;
+                int.TryParse(Context.GetString(Resource.String.displayCategories), out intDisplayCategoriesRule);
 
-            // Values outside the enum are cast without checking. Any value other than 2 takes the
-            // non-grid branch in the tile click handler.
-            return (DisplayCategoriesRule)intDisplayCategoriesRule;
+                // Values outside the enum are cast without checking.
+                return (DisplayCategoriesRule)intDisplayCategoriesRule;
+            }
         }
 
         public static bool UseSearchMenuForBasket(Context activity)
@@ -294,13 +291,9 @@ namespace Meldevo.UI.GoogleAndroid
 			return result;
 		}
 
-		public static bool IsProductFilterEnabled(Context activity)
+		public static bool IsProductFilterEnabled
 		{
-			bool result = false;
-
-			bool.TryParse(activity.GetString (Resource.String.isProductFilterEnabled), out result);
-
-			return result;
+			get { return StringFlag(Context, Resource.String.isProductFilterEnabled); }
 		}
 
         public static int CategorySizeRule(Context activity)
@@ -473,6 +466,244 @@ namespace Meldevo.UI.GoogleAndroid
             bool result = false;
             bool.TryParse(activity.GetString(Resource.String.allowSearchRegionWidthRegions), out result);
             return result;
+        }
+
+        /// <summary>
+        /// A string flag that is missing or fails to parse is false, as in the members above.
+        /// </summary>
+        private static bool StringFlag(Context activity, int stringId)
+        {
+            bool result = false;
+            bool.TryParse(activity.GetString(stringId), out result);
+            return result;
+        }
+
+        private static int StringNumber(Context activity, int stringId)
+        {
+            int result = 0;
+            int.TryParse(activity.GetString(stringId), out result);
+            return result;
+        }
+
+        private static bool BooleanFlag(int booleanId)
+        {
+            return Context.Resources.GetBoolean(booleanId);
+        }
+
+        public static int CompanyId
+        {
+            get { return CompanyID(Context); }
+        }
+
+        public static int RegionId(Context activity)
+        {
+            return RegionID(activity);
+        }
+
+        public static string CurrentRegionName
+        {
+            get { return Region(Context).Name; }
+        }
+
+        public static bool IsTablet(Activity activity)
+        {
+            return activity.Resources.GetBoolean(Resource.Boolean.isTablet);
+        }
+
+        /// <summary>
+        /// Comma-separated OrientationStrings values, or AppConst.Orientations.All.
+        /// </summary>
+        public static string[] GetOrientationTypes
+        {
+            get { return Context.GetString(Resource.String.app_orientation).Split(',').Select(x => x.Trim()).ToArray(); }
+        }
+
+        public static bool IsModernApp { get { return BooleanFlag(Resource.Boolean.isModernApp); } }
+
+        public static bool IsBottomBar { get { return BooleanFlag(Resource.Boolean.isBottomBar); } }
+
+        public static bool IsNavigationDrawerApp { get { return BooleanFlag(Resource.Boolean.isNavigationDrawerApp); } }
+
+        public static bool IsOneHeaderApp { get { return BooleanFlag(Resource.Boolean.isOneHeaderApp); } }
+
+        public static bool IsBackHeaderButton { get { return BooleanFlag(Resource.Boolean.isBackButton); } }
+
+        public static bool AddSearchInOneHeaderApp { get { return BooleanFlag(Resource.Boolean.addSearchInOneHeaderApp); } }
+
+        public static bool IsSearchOnTitleEnabled { get { return StringFlag(Context, Resource.String.isSearchOnTitleEnabled); } }
+
+        public static bool IsSearchOnHeaderEnabled { get { return StringFlag(Context, Resource.String.isSearchOnHeaderEnabled); } }
+
+        public static bool AlwaysShowBasket { get { return BooleanFlag(Resource.Boolean.alwaysShowBasket); } }
+
+        public static bool HasManyBasketStates { get { return BooleanFlag(Resource.Boolean.hasManyBasketStates); } }
+
+        public static bool ShowZeroInBasket { get { return BooleanFlag(Resource.Boolean.showZeroInBasket); } }
+
+        public static bool IsBasketItemCounterEnabled { get { return StringFlag(Context, Resource.String.isBasketItemCounterEnabled); } }
+
+        public static bool UseStartScreen { get { return BooleanFlag(Resource.Boolean.useStartScreen); } }
+
+        public static bool UseTwoAnalytics { get { return BooleanFlag(Resource.Boolean.useTwoAnalytics); } }
+
+        public static bool IsBannerEnabled { get { return StringFlag(Context, Resource.String.isBannerEnabled); } }
+
+        public static bool IsBannerClickable { get { return StringFlag(Context, Resource.String.isBannerClickable); } }
+
+        public static bool UseV2CategoryAdapters { get { return BooleanFlag(Resource.Boolean.useV2CategoryAdapter); } }
+
+        public static bool IsProductGrouppedByParams { get { return StringFlag(Context, Resource.String.isProductGrouppedByParams); } }
+
+        public static bool IsStandartProductTitle { get { return BooleanFlag(Resource.Boolean.isStandartProductTitle); } }
+
+        public static bool IsSearchFilterEnabled { get { return BooleanFlag(Resource.Boolean.isSearchFilterEnabled); } }
+
+        public static bool IsSearchViewOnGrouppedProductEnabled { get { return StringFlag(Context, Resource.String.isSearchViewOnGrouppedProductEnabled); } }
+
+        public static bool HideParentInProductsAdditionalActivity { get { return BooleanFlag(Resource.Boolean.hideParentInProductsAdditionalActivity); } }
+
+        public static bool UseGridSearchActivity { get { return BooleanFlag(Resource.Boolean.useGridSearchActivity); } }
+
+        public static bool UseSimpleProductScreen { get { return StringFlag(Context, Resource.String.useSimpleProductScreen); } }
+
+        public static bool UseProductTitleInHeader { get { return StringFlag(Context, Resource.String.useProductTitleInHeader); } }
+
+        public static bool UseDescriptionTabActivity { get { return BooleanFlag(Resource.Boolean.useDescriptionTabActivity); } }
+
+        public static bool HideParametersDescription { get { return BooleanFlag(Resource.Boolean.hideParametersDescription); } }
+
+        public static bool ShowParamsOnProduct { get { return StringFlag(Context, Resource.String.showParamsOnProduct); } }
+
+        public static bool ShowParamsOnProductSection { get { return StringFlag(Context, Resource.String.showParamsOnProductSection); } }
+
+        public static bool ShowArticleOnProductScreen { get { return BooleanFlag(Resource.Boolean.showArticleOnProductScreen); } }
+
+        public static bool ShowBadgesOnProductsScreen { get { return BooleanFlag(Resource.Boolean.showBadgesOnProductsScreen); } }
+
+        public static bool CalcPercentOnBadges { get { return BooleanFlag(Resource.Boolean.calcPercentOnBadges); } }
+
+        public static bool BookDetails { get { return BooleanFlag(Resource.Boolean.bookDetails); } }
+
+        public static bool ShowDeleteButton { get { return StringFlag(Context, Resource.String.showDeleteButton); } }
+
+        public static bool NoNeedCreateOrder { get { return BooleanFlag(Resource.Boolean.noNeedCreateOrder); } }
+
+        public static bool UsePromoCode { get { return StringFlag(Context, Resource.String.usePromocode); } }
+
+        public static bool HideEmailInputForAuthorizedUser { get { return StringFlag(Context, Resource.String.hideEmailInputForAuthorizedUser); } }
+
+        public static bool IsOtherCityEnabled { get { return BooleanFlag(Resource.Boolean.isOtherCityEnabled); } }
+
+        public static bool UseFlagsBeforePageActivityStarts { get { return BooleanFlag(Resource.Boolean.useFlagsBeforePageActivityStarts); } }
+
+        public static bool UseTabStripMap { get { return BooleanFlag(Resource.Boolean.useTabStripMap); } }
+
+        public static bool IsPushEnabled(Context activity) { return StringFlag(activity, Resource.String.isPushEnabled); }
+
+        public static bool IsAuthorizationEnabled(Context activity) { return StringFlag(activity, Resource.String.isAuthorizationEnabled); }
+
+        public static bool IsSelectRegionEnabled(Context activity) { return StringFlag(activity, Resource.String.isSelectRegionEnabled); }
+
+        public static bool HideSearchBarOnMainCategoryView(Context activity) { return StringFlag(activity, Resource.String.hideSearchBarOnMainCategoryView); }
+
+        public static bool IsQuantityOnProductViewEnabled(Context activity) { return StringFlag(activity, Resource.String.isQuantityOnProductViewEnabled); }
+
+        public static bool IsProductSectionArrowVisible(Context activity) { return StringFlag(activity, Resource.String.isProductSectionArrowVisible); }
+
+        public static bool IsGeofencingEnabled(Context activity) { return StringFlag(activity, Resource.String.isGeofencingEnabled); }
+
+        public static bool IsBeaconEnabled(Context activity) { return StringFlag(activity, Resource.String.isBeaconEnabled); }
+
+        public static int GetForegroundBetweenScanPeriod(Context activity) { return StringNumber(activity, Resource.String.beaconForegroundBetweenScanPeriod); }
+
+        public static int GetBackgroundScanPeriod(Context activity) { return StringNumber(activity, Resource.String.beaconBackgroundScanPeriod); }
+
+        public static string GetRangingID(Context activity) { return activity.GetString(Resource.String.beaconRangingId); }
+
+        public static string GetBeaconParserLayout(Context activity) { return activity.GetString(Resource.String.beaconParserLayout); }
+
+        public static ImageSize ProductImageSize(Context activity) { return (ImageSize)StringNumber(activity, Resource.String.productImageSize); }
+
+        public static ImageSize ProductPreviewSize(Context activity) { return (ImageSize)StringNumber(activity, Resource.String.productPreviewSize); }
+
+        public static ImageSize GrouppedProductImageSize(Context activity) { return (ImageSize)StringNumber(activity, Resource.String.grouppedProductImageSize); }
+
+        public static ImageSize CategoryImageSize { get { return (ImageSize)StringNumber(Context, Resource.String.categoryImageSize); } }
+
+        public static ImageSize AdditionalCategoryImageSize { get { return (ImageSize)StringNumber(Context, Resource.String.additionalCategoryImageSize); } }
+
+        public static CategoryWidth CategoryWidth(Context activity) { return (CategoryWidth)StringNumber(activity, Resource.String.categoryWidth); }
+
+        public static CategoryWidth AdditionalCategoryWidth(Context activity) { return (CategoryWidth)StringNumber(activity, Resource.String.additionalCategoryWidth); }
+
+        /// <summary>
+        /// The deliveryNames array is indexed by the DeliveryType number: item 1 names type 1.
+        /// </summary>
+        public static Dictionary<DeliveryType, string> DeliveryNames(Context activity)
+        {
+            var names = activity.Resources.GetStringArray(Resource.Array.deliveryNames);
+            return Enumerable.Range(0, names.Length).ToDictionary(i => (DeliveryType)i, i => names[i]);
+        }
+
+        public static Drawable BasketDefaultStateImage { get { return Context.GetDrawableByName(Context.GetString(Resource.String.basketDefaultStateImage)); } }
+
+        public static Drawable BasketEmptyStateImage { get { return Context.GetDrawableByName(Context.GetString(Resource.String.basketEmptyStateImage)); } }
+
+        public static Drawable BasketEmptyWithoutCountStateImage { get { return Context.GetDrawableByName(Context.GetString(Resource.String.basketEmptyWithoutCountStateImage)); } }
+
+        public static Drawable BasketNotEmptyStateImage { get { return Context.GetDrawableByName(Context.GetString(Resource.String.basketNotEmptyStateImage)); } }
+
+        // Names of the product parameters the screens look up.
+        public static string PublisherParam { get { return Context.GetString(Resource.String.publisherParam); } }
+        public static string SeriesParam { get { return Context.GetString(Resource.String.seriesParam); } }
+        public static string AuthorParam { get { return Context.GetString(Resource.String.authorParam); } }
+        public static string IsbnParam { get { return Context.GetString(Resource.String.ISBNparam); } }
+        public static string BindingParam { get { return Context.GetString(Resource.String.bindingParam); } }
+        public static string YearParam { get { return Context.GetString(Resource.String.yearParam); } }
+        public static string PageExtentParam { get { return Context.GetString(Resource.String.pageExtentParam); } }
+        public static string CountryParam { get { return Context.GetString(Resource.String.countryParam); } }
+        public static string ColorParam { get { return Context.GetString(Resource.String.colorParam); } }
+        public static string SugarParam { get { return Context.GetString(Resource.String.sugarParam); } }
+        public static string VolumeParam { get { return Context.GetString(Resource.String.volumeParam); } }
+        public static string FortressParam { get { return Context.GetString(Resource.String.fortressParam); } }
+        public static string ExtractParam { get { return Context.GetString(Resource.String.extractParam); } }
+
+        // Display texts of the sort orders.
+        public static string SortPriceAsc { get { return Context.GetString(Resource.String.sortPriceAsc); } }
+        public static string SortPriceDesc { get { return Context.GetString(Resource.String.sortPriceDesc); } }
+        public static string SortNameAsc { get { return Context.GetString(Resource.String.sortNameAsc); } }
+        public static string SortNameDesc { get { return Context.GetString(Resource.String.sortNameDesc); } }
+        public static string SortYamarketAsc { get { return Context.GetString(Resource.String.sortYamarketAsc); } }
+        public static string SortYamarketDesc { get { return Context.GetString(Resource.String.sortYamarketDesc); } }
+        public static string SortDefaultAsc { get { return Context.GetString(Resource.String.sortDefaultAsc); } }
+        public static string SortDefaultDesc { get { return Context.GetString(Resource.String.sortDefaultDesc); } }
+        public static string SortNoneValue { get { return Context.GetString(Resource.String.sortNoneValue); } }
+
+        /// <summary>
+        /// Marketing tracker switches (MatManager).
+        /// </summary>
+        public static class Mat
+        {
+            public static bool UseMat { get { return BooleanFlag(Resource.Boolean.mat_use); } }
+            public static bool UseSearch { get { return BooleanFlag(Resource.Boolean.mat_search); } }
+            public static bool AddToBasket { get { return BooleanFlag(Resource.Boolean.mat_addToBasket); } }
+            public static bool RemoveFromBasket { get { return BooleanFlag(Resource.Boolean.mat_removeFromBasket); } }
+            public static bool MatGoToBasket { get { return BooleanFlag(Resource.Boolean.mat_goToBasket); } }
+            public static bool MatBuy { get { return BooleanFlag(Resource.Boolean.mat_buy); } }
+            public static bool Contacts { get { return BooleanFlag(Resource.Boolean.mat_contacts); } }
+            public static bool Shops { get { return BooleanFlag(Resource.Boolean.mat_shops); } }
+            public static bool GetDiscount { get { return BooleanFlag(Resource.Boolean.mat_getDiscount); } }
+            public static bool PhoneClick { get { return BooleanFlag(Resource.Boolean.mat_phoneClick); } }
+        }
+
+        /// <summary>
+        /// Switches of the V2 product screens.
+        /// </summary>
+        public static class V2
+        {
+            public static bool ShowOldPriceInProductList { get { return BooleanFlag(Resource.Boolean.v2_showOldPriceInProductList); } }
+            public static bool IsOldPriceInProduct { get { return BooleanFlag(Resource.Boolean.v2_isOldPriceInProduct); } }
+            public static int ProductV2ParamsType { get { return Context.Resources.GetInteger(Resource.Integer.v2_productParamsType); } }
         }
     }
 }

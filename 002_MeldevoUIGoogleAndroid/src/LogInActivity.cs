@@ -7,7 +7,7 @@ using Meldevo.Core;
 using System.Text;
 using Android.Views;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// NoHistory keeps this screen off the back stack once the user leaves it.

@@ -1,7 +1,7 @@
 using Android.App;
 using System.Drawing;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Tile sizes for the category start screen, derived from the current screen size.
@@ -10,7 +10,7 @@ namespace Meldevo.UI.GoogleAndroid
     {
         public static Size GetSize(CategorySizeRule rule, Activity activity)
         {
-            var point = Controls.GoogleAndroid.Dimension.GetSize(activity);
+            var point = Meldevo.Controls.GoogleAndroid.Dimension.GetSize(activity);
             switch (rule) {
                 case CategorySizeRule.SingleLineImage:
                     var imageWidth = point.X;

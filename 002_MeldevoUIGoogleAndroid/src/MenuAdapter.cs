@@ -6,7 +6,7 @@ using Meldevo.Controls.GoogleAndroid;
 using System.Collections.Generic;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Adapter for the menu; each row's Value is stored as a string in the view's Tag for the click

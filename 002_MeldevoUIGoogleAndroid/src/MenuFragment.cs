@@ -9,8 +9,10 @@ using Android.Views;
 using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Android.Support.V4.App;
+using Meldevo.Core;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Popup navigation menu; shows only the entries whose ids are listed in the menuItems string
@@ -20,7 +22,7 @@ namespace Meldevo.UI.GoogleAndroid
 	{
 		Activity _activity;
 		List<ListViewRow> _menuItems;
-		bool mapSupported;
+		protected bool mapSupported;
 
 		/// <summary>
 		/// Parameterless constructor lets Android recreate the fragment; _activity is then set in
@@ -44,7 +46,7 @@ namespace Meldevo.UI.GoogleAndroid
 			_menuItems = new List<ListViewRow>();
 
 			// GetPackageInfo throws when the Google Play services package is absent, so
-			// mapSupported stays false and choosing Map only closes the menu.
+			// mapSupported stays false and choosing Map opens the list of shops.
 			try
 			{
 				//проверяем установлены ли сервисы Google Play
@@ -55,22 +57,8 @@ namespace Meldevo.UI.GoogleAndroid
 			}
 			catch {}
 
-			_menuItems.AddRange(new List<ListViewRow>
-			{
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_catalog)) { Value = (int)MenuItem.Catalog },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_basket)) { Value = (int)MenuItem.Basket },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_map)) { Value = (int)MenuItem.Map },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_region)) { Value= (int)MenuItem.SelectRegion },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_contacts)) { Value = (int)MenuItem.Contacts },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.exit)) {Value = (int)MenuItem.Exit }
-			});
-
-			//узнаем какие пункты меню активны
-			List<int> avalibleMenuItems = _activity.GetString(Resource.String.menuItems).Split(',').Select(int.Parse).ToList();
-
-			// Rows whose Value is not in the comma-separated menuItems resource are hidden; a
-			// non-numeric entry there makes int.Parse throw.
-			listView.Adapter = new MenuAdapter(_activity, _menuItems.Where(x => avalibleMenuItems.Contains(x.Value)).ToList());
+			AddMenuRanges(_menuItems);
+			AddAdapter(listView, _menuItems);
 			listView.SetSelector(Resource.Drawable.transparent_row_selector);
 			listView.ItemClick += OnListItemClick;
 
@@ -87,13 +75,36 @@ namespace Meldevo.UI.GoogleAndroid
 			return alertDialog;
 		}
 
+		protected virtual void AddMenuRanges(List<ListViewRow> menuItems)
+		{
+			menuItems.AddRange(new List<ListViewRow>
+			{
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_catalog)) { Value = (int)MenuItem.Catalog },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_basket)) { Value = (int)MenuItem.Basket },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_map)) { Value = (int)MenuItem.Map },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_region)) { Value= (int)MenuItem.SelectRegion },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_contacts)) { Value = (int)MenuItem.Contacts },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.exit)) {Value = (int)MenuItem.Exit }
+			});
+		}
+
+		protected virtual void AddAdapter(ListView listView, List<ListViewRow> menuItems)
+		{
+			//узнаем какие пункты меню активны
+			List<int> avalibleMenuItems = _activity.GetString(Resource.String.menuItems).Split(',').Select(int.Parse).ToList();
+
+			// Rows whose Value is not in the comma-separated menuItems resource are hidden; a
+			// non-numeric entry there makes int.Parse throw.
+			listView.Adapter = new MenuAdapter(_activity, menuItems.Where(x => avalibleMenuItems.Contains(x.Value)).ToList());
+		}
+
 		public override void OnAttach(Activity activity)
 		{
 			base.OnAttach(activity);
 			_activity = activity;
 		}
 
-		void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
+		protected virtual void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
 		{
             // The adapter is expected to store each row's MenuItem value in the view Tag; a null
             // Tag throws here.
@@ -102,33 +113,50 @@ namespace Meldevo.UI.GoogleAndroid
 			switch (menuItem)
 			{
 				case MenuItem.Map:
-					Dialog.Close();
-
-					if (mapSupported)
-					{
-						_activity.StartActivity(typeof(NewMapActivity));
-					}
-
+					OnMapMenuClick();
 					break;
 
 				case MenuItem.Catalog:
-					Dialog.Close();
-					_activity.StartActivity(typeof(CategoryActivity));
+					OnCatalogMenuClick();
 					break;
 
+				// The activity types are resolved through the container, so registered
+				// subclasses open instead of the base screens.
 				case MenuItem.Basket:
-					Dialog.Close();
-					_activity.StartActivity(typeof(BasketPreorderActivity));
+					StartMenuActivity(TinyIoCContainer.Current.Resolve<BasketActivity>().GetType());
 					break;
 
 				case MenuItem.SelectRegion:
-					Dialog.Close();
-					_activity.StartActivity(typeof(NewRegionsActivity));
+					StartMenuActivity(TinyIoCContainer.Current.Resolve<RegionsActivity>().GetType());
 					break;
 
 				case MenuItem.Contacts:
+					StartMenuActivity(TinyIoCContainer.Current.Resolve<ContactsActivity>().GetType());
+					break;
+
+				case MenuItem.Rss:
+					StartMenuActivity(typeof(NewsActivity));
+					break;
+
+				case MenuItem.Feedback:
+					StartMenuActivity(TinyIoCContainer.Current.Resolve<FeedbackActivity>().GetType());
+					break;
+
+				case MenuItem.Profile:
+					OnProfileMenuClick();
+					break;
+
+				case MenuItem.QrCodeScanner:
+					OnQrCodeScannerClick();
+					break;
+
+				case MenuItem.Pushes:
+					OnPushesMenuClick();
+					break;
+
+				case MenuItem.ShippingAndPayment:
 					Dialog.Close();
-					_activity.StartActivity(typeof(ContactsActivity));
+					GetInfoArticles();
 					break;
 
 				case MenuItem.Exit:
@@ -166,6 +194,84 @@ namespace Meldevo.UI.GoogleAndroid
 					// Without login the app is only sent to the background and its state is kept.
 					break;
 			}
+		}
+
+		protected virtual void OnCatalogMenuClick()
+		{
+			StartMenuActivity(TinyIoCContainer.Current.Resolve<CategoryActivity>().GetType());
+		}
+
+		/// <summary>
+		/// Without Google Play services the list of shops opens instead of the map.
+		/// </summary>
+		protected virtual void OnMapMenuClick()
+		{
+			Dialog.Close();
+			MapActivityLoadFactory.StartMapActivity(mapSupported, _activity);
+		}
+
+		protected virtual void OnProfileMenuClick()
+		{
+			StartMenuActivity(TinyIoCContainer.Current.Resolve<ProfileActivity>().GetType());
+		}
+
+		protected virtual void OnQrCodeScannerClick()
+		{
+			Dialog.Close();
+			BarCodeScanner.ScanCode(_activity, CodeScanTarget.FindProduct);
+		}
+
+		protected virtual void OnPushesMenuClick()
+		{
+			StartMenuActivity(TinyIoCContainer.Current.Resolve<PushActivity>().GetType());
+		}
+
+		/// <summary>
+		/// A single shipping article opens directly; several go to the list page as JSON under
+		/// "ArticlesKey".
+		/// </summary>
+		protected virtual async void GetInfoArticles()
+		{
+			var activity = _activity as BaseActivity;
+			activity.StartProgress();
+
+			var articles = new List<ArticleModel>();
+			try
+			{
+				articles = await ArticleModel.GetList(LocalSettings.CompanyId, LocalSettings.RegionId(activity), ArticleType.Shipping);
+			}
+			catch { }
+
+			activity.EndProgress();
+
+			if (articles == null || !articles.Any())
+			{
+				activity.ShowMessageDialog("Повторите попытку позднее");
+				return;
+			}
+
+			if (articles.Count == 1)
+			{
+				PageActivity.StartPageActivity(articles[0].ID, articles[0].Text, activity);
+			}
+			else
+			{
+				var intent = new Intent(activity, TinyIoCContainer.Current.Resolve<PagesActivity>().GetType());
+				intent.PutExtra("ArticlesKey", JsonHelper.Serialize(articles));
+				intent.AddFlags(ActivityFlags.SingleTop);
+				activity.StartActivity(intent);
+			}
+		}
+
+		/// <summary>
+		/// Closes the menu and opens the screen on top, reusing it when it is already there.
+		/// </summary>
+		protected void StartMenuActivity(Type type)
+		{
+			Dialog.Close();
+			var intent = new Intent(_activity, type);
+			intent.AddFlags(ActivityFlags.SingleTop);
+			_activity.StartActivity(intent);
 		}
 	}
 }

@@ -12,16 +12,17 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Widget;
 using Meldevo.Core;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	[Activity]
-	public class NewMapActivity : BaseActivity, GoogleMap.IOnMarkerClickListener
+	public class MapActivity : BaseActivity, GoogleMap.IOnMarkerClickListener, GoogleMap.IOnInfoWindowClickListener
 	{
 
 		protected GoogleMap Map { get; set; }
 		protected LocationManager _locationManager = Application.Context.GetSystemService("location") as LocationManager;
-		private List<CompanyShop> _shops;
+		protected List<CompanyShop> _shops;
 
 		/// <summary>
 		/// The shop is passed as its string form and read back with CompanyShop.Deserialize when
@@ -29,7 +30,7 @@ namespace Meldevo.UI.GoogleAndroid
 		/// </summary>
 		public static void StartMapActivity(CompanyShop shop, BaseActivity currentContext)
 		{
-			var intent = new Intent(currentContext, typeof (NewMapActivity));
+			var intent = new Intent(currentContext, TinyIoCContainer.Current.Resolve<MapActivity>().GetType());
 			currentContext.StartProgress();
 			intent.PutExtra("shop_location", shop.ToString());
 			currentContext.StartActivity(intent);
@@ -53,17 +54,12 @@ namespace Meldevo.UI.GoogleAndroid
 			CreateMap();
 			// Map setup polls on a worker thread because the fragment committed by CreateMap is
 			// attached asynchronously.
-			var task = new Task<bool>(TryInitializeMap);
-		    var antecedent = task.ContinueWith((t) =>
-		    {
-		        AddMarkers(t.Result);
-		    });
-		    task.Start();
+			TryInitializeMap().ContinueWith(t => AddMarkers(t.Result));
 		}
 
 		protected void OnGoToListViewButtonClick(object sender, EventArgs e)
 		{
-			var intent = new Intent(this, typeof (ListViewMapActivity));
+			var intent = new Intent(this, TinyIoCContainer.Current.Resolve<ListViewMapActivity>().GetType());
 			StartActivity(intent);
 			Finish();
 		}
@@ -111,7 +107,7 @@ namespace Meldevo.UI.GoogleAndroid
 			transaction.Commit();
 		}
 
-		private async Task<Location> GetLocation()
+		protected virtual async Task<Location> GetLocation()
 		{
             // The provider name is only a label; the coordinates are set below.
             var location = new Location("provider");
@@ -157,6 +153,16 @@ namespace Meldevo.UI.GoogleAndroid
 			}
 		}
 
+		/// <summary>
+		/// Opens the shop's place in the device's maps app.
+		/// </summary>
+		public virtual void OnInfoWindowClick(Marker marker)
+		{
+			var position = marker.Position;
+			var geo = string.Format(System.Globalization.CultureInfo.InvariantCulture, "geo:{0},{1}?q={0},{1}", position.Latitude, position.Longitude);
+			StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(geo)));
+		}
+
 		public virtual bool OnMarkerClick(Marker marker)
 		{
 			var position = marker.Position;
@@ -167,7 +173,7 @@ namespace Meldevo.UI.GoogleAndroid
 			return true;
 		}
 
-		protected virtual bool TryInitializeMap()
+		protected virtual Task<bool> TryInitializeMap() => Task.Run(() =>
 		{
 		    bool result = false;
 
@@ -204,7 +210,7 @@ namespace Meldevo.UI.GoogleAndroid
             }
 
 		    return result;
-		}
+		});
 
 		protected void AddMarkers(bool isMapInitialize)
 		{
@@ -216,11 +222,11 @@ namespace Meldevo.UI.GoogleAndroid
 			FillData();
 		}
 
-		private void FillData()
+		protected virtual void FillData()
 		{
 		    // Blocks this worker thread on the fetch; it runs inside the continuation, never on
 		    // the UI thread.
-		    var shops = CompanyShop.GetCompainiesShopAsync(LocalSettings.ShowAllShops, LocalSettings.CompanyID(this), LocalSettings.Region(this).ID).Result;
+		    var shops = CompanyShop.GetCompainiesShopAsync(LocalSettings.ShowAllShops, LocalSettings.CompanyID(this), LocalSettings.Region(this).Id).Result;
 
             if (shops.Any())
             {
@@ -235,7 +241,7 @@ namespace Meldevo.UI.GoogleAndroid
 
 		}
 
-		private void OnMyLocationChange(object sender, GoogleMap.MyLocationChangeEventArgs e)
+		protected void OnMyLocationChange(object sender, GoogleMap.MyLocationChangeEventArgs e)
 		{
 			// Unsubscribes at once so the camera jumps to the nearest shop only on the first
 			// location fix.

@@ -13,7 +13,7 @@ using Meldevo.Core;
 using Meldevo.Controls.GoogleAndroid;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [Activity]
     public class NewRegionsActivity : BaseActivity
@@ -148,7 +148,7 @@ namespace Meldevo.UI.GoogleAndroid
             // The region is saved before the adapter is told, so rows redrawn by
             // NotifyDataSetChanged see the new selection.
             SetNewRegion(item);
-            adapter.RegionIDSelected = item.Value;
+            adapter.SelectedRegionId = item.Value;
             adapter.NotifyDataSetChanged();
 
             // The basket is cleared because its contents belong to the previous region; it is
@@ -167,7 +167,7 @@ namespace Meldevo.UI.GoogleAndroid
 
         protected virtual void SetNewRegion(ListViewRow item)
         {
-            Region region = new Region { ID = item.Value, Name = item.Text };
+            Region region = new Region { Id = item.Value, Name = item.Text };
             InternalStorage.Save(LocalSettings.RegionKey, this, region);
         }
 
@@ -213,7 +213,7 @@ namespace Meldevo.UI.GoogleAndroid
             }
 
             // LocalSettings.Region must return a region here; a null one would throw.
-            RegionsAdapter.RegionIDSelected = LocalSettings.Region(this).ID;
+            RegionsAdapter.SelectedRegionId = LocalSettings.Region(this).Id;
 
             ListView.Adapter = (IListAdapter)RegionsAdapter;
         }

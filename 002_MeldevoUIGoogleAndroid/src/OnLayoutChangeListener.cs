@@ -5,7 +5,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// For each child holding a parameters RadioGroup, scrolls the enclosing HorizontalScrollView

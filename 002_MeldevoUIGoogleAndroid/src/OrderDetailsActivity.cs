@@ -10,7 +10,7 @@ using Uri = Android.Net.Uri;
 using Android.Graphics.Drawables;
 using Java.Lang;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Read-only view of a past order: the items and the total, taken from a serialized basket in

@@ -15,7 +15,7 @@ using Meldevo.UI.GoogleAndroid.Helpers;
 using Meldevo.UI.GoogleAndroid.Receivers;
 using Meldevo.UI.Shared;
 
-namespace Meldevo.UI.GoogleAndroid {
+namespace Meldevo.UI.Base.GoogleAndroid {
 	[Activity]
 	public class ProductActivity : BaseActivity {
 		/// <summary>

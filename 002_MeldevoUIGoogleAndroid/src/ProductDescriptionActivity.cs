@@ -4,7 +4,7 @@ using Meldevo.Core;
 using Android.Views;
 using Android.Widget;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Shows a product's description either as HTML in a WebView or as plain text.

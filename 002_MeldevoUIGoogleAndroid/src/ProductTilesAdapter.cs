@@ -9,12 +9,11 @@ using Android.Support.V4.Util;
 using Android.Views;
 using Android.Widget;
 
-using Android.Gms.GoogleAnalytics;
 
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Lays products out as rows of tiles: each adapter item is one row holding up to _columnsCount
@@ -203,7 +202,7 @@ namespace Meldevo.UI.GoogleAndroid
 
             var currentProduct = ProductModel.Get((string)currentView.Tag);
 
-            if (LocalSettings.DisplayCategories(_context) == LocalSettings.DisplayCategoriesRule.GridViewForAllCategories)
+            if (LocalSettings.DisplayCategories == DisplayCategoriesRule.AdditionalCategoriesForAllViews)
             {
                 var productIntent = new Intent(_context, typeof(ProductWithParamsActivity));
                 productIntent.PutExtra(LocalSettings.CategoryKey, currentProduct.CategoryID.ToString());

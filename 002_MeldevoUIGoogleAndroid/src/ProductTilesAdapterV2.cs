@@ -8,7 +8,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Shows one tile per product group plus every ungrouped product; _allProducts keeps the full

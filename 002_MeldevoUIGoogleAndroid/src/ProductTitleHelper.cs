@@ -1,7 +1,7 @@
 using Android.Content;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Builds the product screen title from the article code.

@@ -10,9 +10,8 @@ using System;
 using Android.Views;
 using Android.Support.V4.Util;
 using Android.Graphics;
-using Meldevo.Android.GoogleAnalytics;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	[Activity]
 	public class ProductWithParamsActivity : BaseActivity
@@ -86,7 +85,7 @@ namespace Meldevo.UI.GoogleAndroid
 		private async void FillData()
 		{
 			long categoryID = long.Parse(Intent.GetStringExtra(LocalSettings.CategoryKey));
-			_products = await CategoryModel.Products(categoryID, LocalSettings.CompanyID(this), LocalSettings.Region(this).ID);
+			_products = await CategoryModel.Products(categoryID, LocalSettings.CompanyID(this), LocalSettings.Region(this).Id);
 			if (_products.Count == 0)
 			{
 				return;

@@ -7,7 +7,7 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Adapter for the product list with name, price and a cached web image per row.

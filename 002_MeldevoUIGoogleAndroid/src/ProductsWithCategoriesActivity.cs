@@ -12,7 +12,7 @@ using Android.Support.V4.Content;
 using Android.Support.V4.App;
 using Android.Support.V4.View;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [Activity]
     public class ProductsWithCategoriesActivity : BaseActivity

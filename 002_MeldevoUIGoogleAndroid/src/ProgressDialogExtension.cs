@@ -1,7 +1,7 @@
 using Android.App;
 using Android.Content;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     public static class ProgressDialogExtension
     {

@@ -3,11 +3,11 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Meldevo.Android.GoogleAnalytics;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
+using TinyIoC;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [Activity]
 	public class PushActivity : BaseActivity
@@ -28,9 +28,9 @@ namespace Meldevo.UI.GoogleAndroid
 
         }
 
-		private void OnGoToCatalogButtonClick(object sender, EventArgs e)
+		protected virtual void OnGoToCatalogButtonClick(object sender, EventArgs e)
 		{
-			StartActivity(typeof(CategoryActivity));
+			StartActivity(TinyIoCContainer.Current.Resolve<CategoryActivity>().GetType());
 		}
     }
 }

@@ -11,7 +11,7 @@ using Android.Views.InputMethods;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Lets the user pick the delivery city, either from a search box or from the full list, and

@@ -6,10 +6,10 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
-    /// Adapter for the region list; the row whose Value equals RegionIDSelected is shaded light
+    /// Adapter for the region list; the row whose Value equals SelectedRegionId is shaded light
     /// gray.
     /// </summary>
     public class RegionsAdapter : BaseAdapter<ListViewRow>
@@ -26,7 +26,7 @@ namespace Meldevo.UI.GoogleAndroid
         /// <summary>
         /// Set this before the list is redrawn; the shading is only applied when rows are built.
         /// </summary>
-        public int RegionIDSelected { get; set; } 
+        public int SelectedRegionId { get; set; } 
 
         public override long GetItemId(int position)
         {
@@ -55,7 +55,7 @@ namespace Meldevo.UI.GoogleAndroid
                 break;
             case TableRowType.Item:
                 view = _context.LayoutInflater.Inflate(Resource.Layout.CategorySection, null);
-                if (item.Value == RegionIDSelected) {
+                if (item.Value == SelectedRegionId) {
                     view.SetBackgroundColor (Color.LightGray);
                 }
                 break;

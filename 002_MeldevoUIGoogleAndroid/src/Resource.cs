@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public class Resource
@@ -8,6 +8,28 @@ namespace Meldevo.UI.GoogleAndroid
 		static Resource()
 		{
 			Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+		
+		public class Array
+		{
+			
+			// aapt resource value: 0x7f0b0000
+			public static int deliveryNames = 2131427328;
+			
+			// aapt resource value: 0x7f0b0001
+			public static int filterItems = 2131427329;
+			
+			// aapt resource value: 0x7f0b0002
+			public static int sortItems = 2131427330;
+			
+			static Array()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array()
+			{
+			}
 		}
 
 		public class Attribute
@@ -74,20 +96,140 @@ namespace Meldevo.UI.GoogleAndroid
 		public class Boolean
 		{
 			
+			// aapt resource value: 0x7f080005
+			public static int addSearchInOneHeaderApp = 2131230725;
+			
+			// aapt resource value: 0x7f080006
+			public static int alwaysShowBasket = 2131230726;
+			
+			// aapt resource value: 0x7f080007
+			public static int bookDetails = 2131230727;
+			
+			// aapt resource value: 0x7f080008
+			public static int calcPercentOnBadges = 2131230728;
+			
 			// aapt resource value: 0x7f080000
 			public static int ga_autoActivityTracking = 2131230720;
+			
+			// aapt resource value: 0x7f080009
+			public static int ga_enableAdvertisingIdCollection = 2131230729;
 			
 			// aapt resource value: 0x7f080001
 			public static int ga_reportUncaughtExceptions = 2131230721;
 			
+			// aapt resource value: 0x7f08000a
+			public static int hasManyBasketStates = 2131230730;
+			
+			// aapt resource value: 0x7f08000b
+			public static int hideParametersDescription = 2131230731;
+			
+			// aapt resource value: 0x7f08000c
+			public static int hideParentInProductsAdditionalActivity = 2131230732;
+			
+			// aapt resource value: 0x7f08000d
+			public static int isBackButton = 2131230733;
+			
+			// aapt resource value: 0x7f08000e
+			public static int isBottomBar = 2131230734;
+			
+			// aapt resource value: 0x7f08000f
+			public static int isModernApp = 2131230735;
+			
+			// aapt resource value: 0x7f080010
+			public static int isNavigationDrawerApp = 2131230736;
+			
+			// aapt resource value: 0x7f080011
+			public static int isOneHeaderApp = 2131230737;
+			
+			// aapt resource value: 0x7f080012
+			public static int isOtherCityEnabled = 2131230738;
+			
+			// aapt resource value: 0x7f080013
+			public static int isSearchFilterEnabled = 2131230739;
+			
 			// aapt resource value: 0x7f080003
 			public static int isSingleSelectedShopInMap = 2131230723;
+			
+			// aapt resource value: 0x7f080014
+			public static int isStandartProductTitle = 2131230740;
+			
+			// aapt resource value: 0x7f080015
+			public static int isTablet = 2131230741;
+			
+			// aapt resource value: 0x7f080016
+			public static int mat_addToBasket = 2131230742;
+			
+			// aapt resource value: 0x7f080017
+			public static int mat_buy = 2131230743;
+			
+			// aapt resource value: 0x7f080018
+			public static int mat_contacts = 2131230744;
+			
+			// aapt resource value: 0x7f080019
+			public static int mat_getDiscount = 2131230745;
+			
+			// aapt resource value: 0x7f08001a
+			public static int mat_goToBasket = 2131230746;
+			
+			// aapt resource value: 0x7f08001b
+			public static int mat_phoneClick = 2131230747;
+			
+			// aapt resource value: 0x7f08001c
+			public static int mat_removeFromBasket = 2131230748;
+			
+			// aapt resource value: 0x7f08001d
+			public static int mat_search = 2131230749;
+			
+			// aapt resource value: 0x7f08001e
+			public static int mat_shops = 2131230750;
+			
+			// aapt resource value: 0x7f08001f
+			public static int mat_use = 2131230751;
+			
+			// aapt resource value: 0x7f080020
+			public static int noNeedCreateOrder = 2131230752;
 			
 			// aapt resource value: 0x7f080002
 			public static int showAllShops = 2131230722;
 			
 			// aapt resource value: 0x7f080004
 			public static int show_regions = 2131230724;
+			
+			// aapt resource value: 0x7f080021
+			public static int showArticleOnProductScreen = 2131230753;
+			
+			// aapt resource value: 0x7f080022
+			public static int showBadgesOnProductsScreen = 2131230754;
+			
+			// aapt resource value: 0x7f080023
+			public static int showZeroInBasket = 2131230755;
+			
+			// aapt resource value: 0x7f080024
+			public static int useDescriptionTabActivity = 2131230756;
+			
+			// aapt resource value: 0x7f080025
+			public static int useFlagsBeforePageActivityStarts = 2131230757;
+			
+			// aapt resource value: 0x7f080026
+			public static int useGridSearchActivity = 2131230758;
+			
+			// aapt resource value: 0x7f080027
+			public static int useStartScreen = 2131230759;
+			
+			// aapt resource value: 0x7f080028
+			public static int useTabStripMap = 2131230760;
+			
+			// aapt resource value: 0x7f080029
+			public static int useTwoAnalytics = 2131230761;
+			
+			// aapt resource value: 0x7f08002a
+			public static int useV2CategoryAdapter = 2131230762;
+			
+			// aapt resource value: 0x7f08002b
+			public static int v2_isOldPriceInProduct = 2131230763;
+			
+			// aapt resource value: 0x7f08002c
+			public static int v2_showOldPriceInProductList = 2131230764;
 			
 			static Boolean()
 			{
@@ -171,6 +313,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f04000b
 			public static int iphone_dialog_splitter_color = 2130968587;
 			
+			// aapt resource value: 0x7f040024
+			public static int main_app_color = 2130968612;
+			
 			// aapt resource value: 0x7f04001b
 			public static int main_bg_color = 2130968603;
 			
@@ -198,6 +343,12 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f040016
 			public static int selector_background_color = 2130968598;
 			
+			// aapt resource value: 0x7f040025
+			public static int selector_divider_color = 2130968613;
+			
+			// aapt resource value: 0x7f040026
+			public static int selector_pressed_color = 2130968614;
+			
 			// aapt resource value: 0x7f040017
 			public static int selector_text_color = 2130968599;
 			
@@ -209,6 +360,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f04000f
 			public static int white = 2130968591;
+			
+			// aapt resource value: 0x7f040027
+			public static int window_bg_color = 2130968615;
 			
 			static Color()
 			{
@@ -228,6 +382,12 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f060009
 			public static int control_page_item_size = 2131099657;
+			
+			// aapt resource value: 0x7f06000e
+			public static int groupped_product_badge_height = 2131099662;
+			
+			// aapt resource value: 0x7f06000f
+			public static int groupped_product_badge_width = 2131099663;
 			
 			// aapt resource value: 0x7f060003
 			public static int iphone_dialog_button_height = 2131099651;
@@ -252,6 +412,12 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f060001
 			public static int iphone_dialog_text_size = 2131099649;
+			
+			// aapt resource value: 0x7f060010
+			public static int product_item_v2_image_height = 2131099664;
+			
+			// aapt resource value: 0x7f060011
+			public static int product_item_v2_image_width = 2131099665;
 			
 			// aapt resource value: 0x7f06000d
 			public static int splitter_thickness = 2131099661;
@@ -401,11 +567,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f020028
 			public static int ic_plusone_tall_off_client = 2130837544;
 			
+			// aapt resource value: 0x7f02004d
+			public static int ico_notification = 2130837581;
+			
 			// aapt resource value: 0x7f020029
 			public static int icon = 2130837545;
 			
+			// aapt resource value: 0x7f02004e
+			public static int image_loading = 2130837582;
+			
 			// aapt resource value: 0x7f02002a
 			public static int iphone_dialog_background = 2130837546;
+			
+			// aapt resource value: 0x7f02004f
+			public static int loader = 2130837583;
+			
+			// aapt resource value: 0x7f020050
+			public static int loader_album = 2130837584;
 			
 			// aapt resource value: 0x7f02002b
 			public static int loading_300 = 2130837547;
@@ -419,11 +597,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f02002e
 			public static int mappin = 2130837550;
 			
+			// aapt resource value: 0x7f020051
+			public static int mapping = 2130837585;
+			
 			// aapt resource value: 0x7f02002f
 			public static int menu_button = 2130837551;
 			
 			// aapt resource value: 0x7f020030
 			public static int menu_catalog = 2130837552;
+			
+			// aapt resource value: 0x7f020052
+			public static int no_photo = 2130837586;
 			
 			// aapt resource value: 0x7f020031
 			public static int nophoto_300 = 2130837553;
@@ -470,11 +654,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f02003f
 			public static int search_icon = 2130837567;
 			
+			// aapt resource value: 0x7f020053
+			public static int search_mag_icon = 2130837587;
+			
 			// aapt resource value: 0x7f020040
 			public static int shape_pagging = 2130837568;
 			
 			// aapt resource value: 0x7f020041
 			public static int shape_pagging_current = 2130837569;
+			
+			// aapt resource value: 0x7f020054
+			public static int spinner_item = 2130837588;
 			
 			// aapt resource value: 0x7f020042
 			public static int SpinnerItem = 2130837570;
@@ -487,6 +677,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f020045
 			public static int text_transparent_style = 2130837573;
+			
+			// aapt resource value: 0x7f020055
+			public static int title = 2130837589;
 			
 			// aapt resource value: 0x7f020046
 			public static int title_bar = 2130837574;
@@ -522,8 +715,23 @@ namespace Meldevo.UI.GoogleAndroid
 		public class Id
 		{
 			
+			// aapt resource value: 0x7f0a00a4
+			public static int actionBasketButton = 2131361956;
+			
+			// aapt resource value: 0x7f0a00a5
+			public static int action_basket = 2131361957;
+			
+			// aapt resource value: 0x7f0a00a6
+			public static int action_filter = 2131361958;
+			
+			// aapt resource value: 0x7f0a00a7
+			public static int action_search = 2131361959;
+			
 			// aapt resource value: 0x7f0a0005
 			public static int actionPanel = 2131361797;
+			
+			// aapt resource value: 0x7f0a00a8
+			public static int additionalMenuTextView = 2131361960;
 			
 			// aapt resource value: 0x7f0a008a
 			public static int addToBasketButton = 2131361930;
@@ -531,23 +739,62 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0092
 			public static int addressTextView = 2131361938;
 			
+			// aapt resource value: 0x7f0a00a9
+			public static int applyButton = 2131361961;
+			
 			// aapt resource value: 0x7f0a003d
 			public static int applyFilterButton = 2131361853;
+			
+			// aapt resource value: 0x7f0a00aa
+			public static int arrowImageView = 2131361962;
 			
 			// aapt resource value: 0x7f0a000c
 			public static int articleText = 2131361804;
 			
+			// aapt resource value: 0x7f0a00ab
+			public static int authorFilter = 2131361963;
+			
+			// aapt resource value: 0x7f0a00ac
+			public static int authorTextView = 2131361964;
+			
+			// aapt resource value: 0x7f0a00ad
+			public static int availableShopsButton = 2131361965;
+			
 			// aapt resource value: 0x7f0a0076
 			public static int avalibleShopsButton = 2131361910;
 			
+			// aapt resource value: 0x7f0a00ae
+			public static int backButton = 2131361966;
+			
+			// aapt resource value: 0x7f0a00af
+			public static int backToCatalogButton = 2131361967;
+			
 			// aapt resource value: 0x7f0a0071
 			public static int badgesLayout = 2131361905;
+			
+			// aapt resource value: 0x7f0a00b0
+			public static int basket = 2131361968;
+			
+			// aapt resource value: 0x7f0a00b1
+			public static int basketActions = 2131361969;
+			
+			// aapt resource value: 0x7f0a00b2
+			public static int basketEmptyTextView = 2131361970;
 			
 			// aapt resource value: 0x7f0a009c
 			public static int basketLayout = 2131361948;
 			
 			// aapt resource value: 0x7f0a0024
 			public static int bookProductLayout = 2131361828;
+			
+			// aapt resource value: 0x7f0a00b3
+			public static int bottomBarItemOne = 2131361971;
+			
+			// aapt resource value: 0x7f0a00b4
+			public static int bottomBarItemThree = 2131361972;
+			
+			// aapt resource value: 0x7f0a00b5
+			public static int bottomBarItemTwo = 2131361973;
 			
 			// aapt resource value: 0x7f0a0056
 			public static int bottomPanel = 2131361878;
@@ -603,20 +850,68 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a006b
 			public static int buttonToBasket = 2131361899;
 			
+			// aapt resource value: 0x7f0a00b6
+			public static int cardImageView = 2131361974;
+			
+			// aapt resource value: 0x7f0a00b7
+			public static int cardNumberTextView = 2131361975;
+			
+			// aapt resource value: 0x7f0a00b8
+			public static int catalog = 2131361976;
+			
+			// aapt resource value: 0x7f0a00b9
+			public static int categoryImageView = 2131361977;
+			
+			// aapt resource value: 0x7f0a00ba
+			public static int categoryNameTextView = 2131361978;
+			
+			// aapt resource value: 0x7f0a00bb
+			public static int cityEditText = 2131361979;
+			
+			// aapt resource value: 0x7f0a00bc
+			public static int clearBasket = 2131361980;
+			
+			// aapt resource value: 0x7f0a00bd
+			public static int clearButton = 2131361981;
+			
 			// aapt resource value: 0x7f0a003e
 			public static int clearFilter = 2131361854;
+			
+			// aapt resource value: 0x7f0a00be
+			public static int clearFiltersButton = 2131361982;
+			
+			// aapt resource value: 0x7f0a00bf
+			public static int closeButton = 2131361983;
+			
+			// aapt resource value: 0x7f0a00c0
+			public static int commentEditText = 2131361984;
 			
 			// aapt resource value: 0x7f0a002b
 			public static int commentHeader = 2131361835;
 			
+			// aapt resource value: 0x7f0a00c1
+			public static int commentsButton = 2131361985;
+			
 			// aapt resource value: 0x7f0a002c
 			public static int commentText = 2131361836;
+			
+			// aapt resource value: 0x7f0a00c2
+			public static int container = 2131361986;
 			
 			// aapt resource value: 0x7f0a002f
 			public static int content = 2131361839;
 			
+			// aapt resource value: 0x7f0a00c3
+			public static int contentLayout = 2131361987;
+			
+			// aapt resource value: 0x7f0a00c4
+			public static int coordinatorLayout = 2131361988;
+			
 			// aapt resource value: 0x7f0a0087
 			public static int countEditText = 2131361927;
+			
+			// aapt resource value: 0x7f0a00c5
+			public static int counterTextView = 2131361989;
 			
 			// aapt resource value: 0x7f0a0007
 			public static int countText = 2131361799;
@@ -627,6 +922,24 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0009
 			public static int deleteButton = 2131361801;
 			
+			// aapt resource value: 0x7f0a00c6
+			public static int deleteImageButton = 2131361990;
+			
+			// aapt resource value: 0x7f0a00c7
+			public static int deliveryAddressEditText = 2131361991;
+			
+			// aapt resource value: 0x7f0a00c8
+			public static int deliveryInfoTextView = 2131361992;
+			
+			// aapt resource value: 0x7f0a00c9
+			public static int deliveryLayout = 2131361993;
+			
+			// aapt resource value: 0x7f0a00ca
+			public static int deliveryListView = 2131361994;
+			
+			// aapt resource value: 0x7f0a00cb
+			public static int descriptionButton = 2131361995;
+			
 			// aapt resource value: 0x7f0a000d
 			public static int descriptionText = 2131361805;
 			
@@ -636,8 +949,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a008b
 			public static int descriptionTitleTextView = 2131361931;
 			
+			// aapt resource value: 0x7f0a00cc
+			public static int descriptionWebView = 2131361996;
+			
 			// aapt resource value: 0x7f0a0030
 			public static int dialogText = 2131361840;
+			
+			// aapt resource value: 0x7f0a00cd
+			public static int drawerLayout = 2131361997;
+			
+			// aapt resource value: 0x7f0a00ce
+			public static int edit_latitude = 2131361998;
+			
+			// aapt resource value: 0x7f0a00cf
+			public static int edit_longitude = 2131361999;
+			
+			// aapt resource value: 0x7f0a00d0
+			public static int edit_radius = 2131362000;
 			
 			// aapt resource value: 0x7f0a001f
 			public static int editTextAddress = 2131361823;
@@ -654,8 +982,26 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a001d
 			public static int editTextPhone = 2131361821;
 			
+			// aapt resource value: 0x7f0a00d1
+			public static int emailEditText = 2131362001;
+			
+			// aapt resource value: 0x7f0a00d2
+			public static int filterHeader = 2131362002;
+			
 			// aapt resource value: 0x7f0a00a1
 			public static int filterImageButton = 2131361953;
+			
+			// aapt resource value: 0x7f0a00d3
+			public static int filterLayout = 2131362003;
+			
+			// aapt resource value: 0x7f0a00d4
+			public static int filterPanel = 2131362004;
+			
+			// aapt resource value: 0x7f0a00d5
+			public static int filterParamsLayout = 2131362005;
+			
+			// aapt resource value: 0x7f0a00d6
+			public static int fullPriceTextView = 2131362006;
 			
 			// aapt resource value: 0x7f0a004b
 			public static int gallery = 2131361867;
@@ -663,8 +1009,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0019
 			public static int goToCatalogButton = 2131361817;
 			
+			// aapt resource value: 0x7f0a00d7
+			public static int gridView = 2131362007;
+			
+			// aapt resource value: 0x7f0a00d8
+			public static int headerLayout = 2131362008;
+			
+			// aapt resource value: 0x7f0a00d9
+			public static int houseEditText = 2131362009;
+			
 			// aapt resource value: 0x7f0a0000
 			public static int hybrid = 2131361792;
+			
+			// aapt resource value: 0x7f0a00da
+			public static int imagePager = 2131362010;
 			
 			// aapt resource value: 0x7f0a0046
 			public static int iPhoneDialogButton = 2131361862;
@@ -705,6 +1063,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a009e
 			public static int inBasketCountView = 2131361950;
 			
+			// aapt resource value: 0x7f0a00db
+			public static int itemsListView = 2131362011;
+			
 			// aapt resource value: 0x7f0a0095
 			public static int itemsPanel = 2131361941;
 			
@@ -713,6 +1074,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f0a004e
 			public static int layout_root = 2131361870;
+			
+			// aapt resource value: 0x7f0a00dc
+			public static int leftDrawer = 2131362012;
 			
 			// aapt resource value: 0x7f0a0085
 			public static int linearLayout = 2131361925;
@@ -774,8 +1138,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0057
 			public static int logoButton = 2131361879;
 			
+			// aapt resource value: 0x7f0a00dd
+			public static int lookbokRecyclerView = 2131362013;
+			
+			// aapt resource value: 0x7f0a00de
+			public static int lookbookImageView = 2131362014;
+			
 			// aapt resource value: 0x7f0a0035
 			public static int mailEditText = 2131361845;
+			
+			// aapt resource value: 0x7f0a00df
+			public static int mainLayout = 2131362015;
 			
 			// aapt resource value: 0x7f0a0059
 			public static int map = 2131361881;
@@ -786,6 +1159,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0096
 			public static int mapViewButton = 2131361942;
 			
+			// aapt resource value: 0x7f0a00e0
+			public static int menuButton = 2131362016;
+			
 			// aapt resource value: 0x7f0a0036
 			public static int messageEditText = 2131361846;
 			
@@ -794,6 +1170,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f0a0086
 			public static int minusButton = 2131361926;
+			
+			// aapt resource value: 0x7f0a00e1
+			public static int nameEditText = 2131362017;
 			
 			// aapt resource value: 0x7f0a0091
 			public static int nameTextView = 2131361937;
@@ -810,8 +1189,32 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0002
 			public static int normal = 2131361794;
 			
+			// aapt resource value: 0x7f0a00e2
+			public static int oldPriceLayout = 2131362018;
+			
+			// aapt resource value: 0x7f0a00e3
+			public static int oldPriceTextView = 2131362019;
+			
+			// aapt resource value: 0x7f0a00e4
+			public static int oldTextView = 2131362020;
+			
+			// aapt resource value: 0x7f0a00e5
+			public static int orderButton = 2131362021;
+			
+			// aapt resource value: 0x7f0a00e6
+			public static int orderDetailsButton = 2131362022;
+			
+			// aapt resource value: 0x7f0a00e7
+			public static int orderInfoText = 2131362023;
+			
 			// aapt resource value: 0x7f0a002e
 			public static int pageItemImageView = 2131361838;
+			
+			// aapt resource value: 0x7f0a00e8
+			public static int pager = 2131362024;
+			
+			// aapt resource value: 0x7f0a00e9
+			public static int paggingView = 2131362025;
 			
 			// aapt resource value: 0x7f0a002d
 			public static int pagingLayout = 2131361837;
@@ -822,8 +1225,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0041
 			public static int parameters = 2131361857;
 			
+			// aapt resource value: 0x7f0a00ed
+			public static int parametersButton = 2131362029;
+			
 			// aapt resource value: 0x7f0a0070
 			public static int parametersLayout = 2131361904;
+			
+			// aapt resource value: 0x7f0a00ea
+			public static int paramNameTextView = 2131362026;
+			
+			// aapt resource value: 0x7f0a00eb
+			public static int paramValueTextView = 2131362027;
+			
+			// aapt resource value: 0x7f0a00ec
+			public static int paramValueView = 2131362028;
+			
+			// aapt resource value: 0x7f0a00ee
+			public static int paramsTextView = 2131362030;
 			
 			// aapt resource value: 0x7f0a0052
 			public static int passwordEditText = 2131361874;
@@ -833,6 +1251,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f0a0093
 			public static int phoneTextView = 2131361939;
+			
+			// aapt resource value: 0x7f0a00ef
+			public static int pickUpTextView = 2131362031;
 			
 			// aapt resource value: 0x7f0a0088
 			public static int plusButton = 2131361928;
@@ -846,11 +1267,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a003a
 			public static int priceFromEditText = 2131361850;
 			
+			// aapt resource value: 0x7f0a00f0
+			public static int priceLabelTextView = 2131362032;
+			
+			// aapt resource value: 0x7f0a00f1
+			public static int priceLayout = 2131362033;
+			
 			// aapt resource value: 0x7f0a000e
 			public static int priceText = 2131361806;
 			
 			// aapt resource value: 0x7f0a0084
 			public static int priceTextView = 2131361924;
+			
+			// aapt resource value: 0x7f0a00f2
+			public static int priceTillEditText = 2131362034;
 			
 			// aapt resource value: 0x7f0a003b
 			public static int priceToEditText = 2131361851;
@@ -858,8 +1288,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a000a
 			public static int productImageView = 2131361802;
 			
+			// aapt resource value: 0x7f0a00f3
+			public static int productInfoButton = 2131362035;
+			
 			// aapt resource value: 0x7f0a004f
 			public static int progressBar = 2131361871;
+			
+			// aapt resource value: 0x7f0a00f4
+			public static int progressBarLayout = 2131362036;
+			
+			// aapt resource value: 0x7f0a00f5
+			public static int promoCodeEditText = 2131362037;
+			
+			// aapt resource value: 0x7f0a00f6
+			public static int quantityTextView = 2131362038;
 			
 			// aapt resource value: 0x7f0a0073
 			public static int ratingText = 2131361907;
@@ -867,8 +1309,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0072
 			public static int ratingView = 2131361906;
 			
+			// aapt resource value: 0x7f0a00f7
+			public static int recycler = 2131362039;
+			
+			// aapt resource value: 0x7f0a00f8
+			public static int regionInfoTextView = 2131362040;
+			
 			// aapt resource value: 0x7f0a0022
 			public static int regionTextView = 2131361826;
+			
+			// aapt resource value: 0x7f0a00f9
+			public static int registerButton = 2131362041;
 			
 			// aapt resource value: 0x7f0a0026
 			public static int relativeLayoutCategory = 2131361830;
@@ -876,8 +1327,14 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0049
 			public static int relativeLayoutHeader = 2131361865;
 			
+			// aapt resource value: 0x7f0a00fa
+			public static int repasswordEditText = 2131362042;
+			
 			// aapt resource value: 0x7f0a0003
 			public static int satellite = 2131361795;
+			
+			// aapt resource value: 0x7f0a00fb
+			public static int scanCodeButton = 2131362043;
 			
 			// aapt resource value: 0x7f0a0066
 			public static int scrollViewProduct = 2131361894;
@@ -885,11 +1342,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a001a
 			public static int scrollViewUserData = 2131361818;
 			
+			// aapt resource value: 0x7f0a00fc
+			public static int searchContainer = 2131362044;
+			
+			// aapt resource value: 0x7f0a00fe
+			public static int search_src_text = 2131362046;
+			
 			// aapt resource value: 0x7f0a008f
 			public static int searchEditView = 2131361935;
 			
 			// aapt resource value: 0x7f0a008e
 			public static int searchImage = 2131361934;
+			
+			// aapt resource value: 0x7f0a00fd
+			public static int searchImageButton = 2131362045;
 			
 			// aapt resource value: 0x7f0a008d
 			public static int searchRegionLayout = 2131361933;
@@ -903,6 +1369,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0082
 			public static int sectionProductTitle = 2131361922;
 			
+			// aapt resource value: 0x7f0a00ff
+			public static int select_size_radio_button = 2131362047;
+			
 			// aapt resource value: 0x7f0a00a2
 			public static int selectedImageView = 2131361954;
 			
@@ -912,14 +1381,38 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a003f
 			public static int separatorLayout = 2131361855;
 			
+			// aapt resource value: 0x7f0a0100
+			public static int set_geofence = 2131362048;
+			
+			// aapt resource value: 0x7f0a0101
+			public static int shops = 2131362049;
+			
+			// aapt resource value: 0x7f0a0102
+			public static int sizesPanel = 2131362050;
+			
+			// aapt resource value: 0x7f0a0103
+			public static int slideImageView = 2131362051;
+			
 			// aapt resource value: 0x7f0a0099
 			public static int smallLogoButton = 2131361945;
 			
 			// aapt resource value: 0x7f0a0038
 			public static int sortFilter = 2131361848;
 			
+			// aapt resource value: 0x7f0a0104
+			public static int spinner = 2131362052;
+			
+			// aapt resource value: 0x7f0a0105
+			public static int streetEditText = 2131362053;
+			
+			// aapt resource value: 0x7f0a0106
+			public static int submitButton = 2131362054;
+			
 			// aapt resource value: 0x7f0a0089
 			public static int summaryPriceTextView = 2131361929;
+			
+			// aapt resource value: 0x7f0a0107
+			public static int tabs = 2131362055;
 			
 			// aapt resource value: 0x7f0a0004
 			public static int terrain = 2131361796;
@@ -981,6 +1474,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a009b
 			public static int textViewTitleBar = 2131361947;
 			
+			// aapt resource value: 0x7f0a0108
+			public static int thanksTextView = 2131362056;
+			
 			// aapt resource value: 0x7f0a0033
 			public static int thankTextView = 2131361843;
 			
@@ -993,14 +1489,29 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0060
 			public static int title = 2131361888;
 			
+			// aapt resource value: 0x7f0a0109
+			public static int titleImageView = 2131362057;
+			
 			// aapt resource value: 0x7f0a000b
 			public static int titleText = 2131361803;
 			
 			// aapt resource value: 0x7f0a0044
 			public static int titleTextView = 2131361860;
 			
+			// aapt resource value: 0x7f0a010a
+			public static int toolbar = 2131362058;
+			
+			// aapt resource value: 0x7f0a010b
+			public static int txtArticle = 2131362059;
+			
+			// aapt resource value: 0x7f0a010c
+			public static int type = 2131362060;
+			
 			// aapt resource value: 0x7f0a0034
 			public static int userNameEditText = 2131361844;
+			
+			// aapt resource value: 0x7f0a010d
+			public static int valueTextView = 2131362061;
 			
 			// aapt resource value: 0x7f0a0058
 			public static int versionTextView = 2131361880;
@@ -1008,8 +1519,14 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f0a0047
 			public static int verticalSplitter = 2131361863;
 			
+			// aapt resource value: 0x7f0a010e
+			public static int webView = 2131362062;
+			
 			// aapt resource value: 0x7f0a0054
 			public static int withoutLoginbutton = 2131361876;
+			
+			// aapt resource value: 0x7f0a010f
+			public static int withoutLoginButton = 2131362063;
 			
 			// aapt resource value: 0x7f0a0094
 			public static int workTimeTextView = 2131361940;
@@ -1027,8 +1544,35 @@ namespace Meldevo.UI.GoogleAndroid
 		public class Integer
 		{
 			
+			// aapt resource value: 0x7f090001
+			public static int filterActivityVersion = 2131296257;
+			
 			// aapt resource value: 0x7f090000
 			public static int ga_dispatchPeriod = 2131296256;
+			
+			// aapt resource value: 0x7f090002
+			public static int grouppedProductAdapterVersion = 2131296258;
+			
+			// aapt resource value: 0x7f090003
+			public static int obdeZaCompanyId = 2131296259;
+			
+			// aapt resource value: 0x7f090004
+			public static int orderDetailsActivityVersion = 2131296260;
+			
+			// aapt resource value: 0x7f090005
+			public static int productActivityVersion = 2131296261;
+			
+			// aapt resource value: 0x7f090006
+			public static int productAdapterVersion = 2131296262;
+			
+			// aapt resource value: 0x7f090007
+			public static int regionsAdapterVersion = 2131296263;
+			
+			// aapt resource value: 0x7f090008
+			public static int userDataVersion = 2131296264;
+			
+			// aapt resource value: 0x7f090009
+			public static int v2_productParamsType = 2131296265;
 			
 			static Integer()
 			{
@@ -1046,6 +1590,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030000
 			public static int BasketItemForClothesSection = 2130903040;
 			
+			// aapt resource value: 0x7f03002e
+			public static int BasketLayout = 2130903086;
+			
 			// aapt resource value: 0x7f030001
 			public static int BasketPreorderLayout = 2130903041;
 			
@@ -1058,8 +1605,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030004
 			public static int CategorySection = 2130903044;
 			
+			// aapt resource value: 0x7f03002f
+			public static int CategoryTitleLayout = 2130903087;
+			
 			// aapt resource value: 0x7f030005
 			public static int CommentLayout = 2130903045;
+			
+			// aapt resource value: 0x7f030030
+			public static int ContactSection = 2130903088;
+			
+			// aapt resource value: 0x7f03006e
+			public static int control_select_size_button = 2130903150;
 			
 			// aapt resource value: 0x7f030006
 			public static int ControlPaging = 2130903046;
@@ -1070,8 +1626,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030008
 			public static int CustomAlertLayout = 2130903048;
 			
+			// aapt resource value: 0x7f030031
+			public static int DeliveryLayout = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public static int DescriptionTabLayout = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public static int DialogCvv = 2130903091;
+			
 			// aapt resource value: 0x7f030009
 			public static int FeedbackLayout = 2130903049;
+			
+			// aapt resource value: 0x7f030034
+			public static int FilterItem = 2130903092;
 			
 			// aapt resource value: 0x7f03000a
 			public static int FilterLayout = 2130903050;
@@ -1082,20 +1650,86 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f03000c
 			public static int FilterSelector = 2130903052;
 			
+			// aapt resource value: 0x7f030035
+			public static int FragmentGeofancing = 2130903093;
+			
 			// aapt resource value: 0x7f03000d
 			public static int FragmentIPhoneDialog = 2130903053;
 			
 			// aapt resource value: 0x7f03000e
 			public static int FragmentIPhoneDoubleButtonsDialog = 2130903054;
 			
+			// aapt resource value: 0x7f030036
+			public static int FragmentMap = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public static int FragmentScreenSlideImage = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public static int GalleryLayout = 2130903096;
+			
 			// aapt resource value: 0x7f03000f
 			public static int GridImageAndTextCategoryLayout = 2130903055;
+			
+			// aapt resource value: 0x7f030039
+			public static int GrouppedProductLayout = 2130903097;
 			
 			// aapt resource value: 0x7f030010
 			public static int HeaderSection = 2130903056;
 			
+			// aapt resource value: 0x7f03003a
+			public static int HistoryDetailSection = 2130903098;
+			
 			// aapt resource value: 0x7f030011
 			public static int ImageGalleryLayout = 2130903057;
+			
+			// aapt resource value: 0x7f03003b
+			public static int ItemBanner = 2130903099;
+			
+			// aapt resource value: 0x7f03003c
+			public static int ItemDelivery = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public static int ItemFilterParam = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public static int ItemFilterPrice = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public static int ItemLookbook = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public static int ItemOrderDetails = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public static int LayoutBasketRecycler = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public static int LayoutCategoryRecycler = 2130903106;
+			
+			// aapt resource value: 0x7f030043
+			public static int LayoutCategoryV2 = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public static int LayoutFilterV2 = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public static int LayoutLookbook = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public static int LayoutMapTabs = 2130903110;
+			
+			// aapt resource value: 0x7f030047
+			public static int LayoutOrderDetailsV2 = 2130903111;
+			
+			// aapt resource value: 0x7f030048
+			public static int LayoutProductsRecycler = 2130903112;
+			
+			// aapt resource value: 0x7f030049
+			public static int LayoutSearchGrid = 2130903113;
+			
+			// aapt resource value: 0x7f03004a
+			public static int LayoutThreeDSecure = 2130903114;
 			
 			// aapt resource value: 0x7f030012
 			public static int ListViewFooterLayout = 2130903058;
@@ -1105,6 +1739,15 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f030014
 			public static int LogInLayout = 2130903060;
+			
+			// aapt resource value: 0x7f03004b
+			public static int MainLayout = 2130903115;
+			
+			// aapt resource value: 0x7f03004c
+			public static int MainLayoutBottomBar = 2130903116;
+			
+			// aapt resource value: 0x7f03004d
+			public static int MainLayoutModernApp = 2130903117;
 			
 			// aapt resource value: 0x7f030015
 			public static int MainListViewLayout = 2130903061;
@@ -1118,8 +1761,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030018
 			public static int MenuSection = 2130903064;
 			
+			// aapt resource value: 0x7f03004e
+			public static int MfcCardLayout = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public static int NavigationDrawerMainLayout = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public static int NavigationDrawerMenuSection = 2130903120;
+			
 			// aapt resource value: 0x7f030019
 			public static int NewMapLayout = 2130903065;
+			
+			// aapt resource value: 0x7f030051
+			public static int NewsSection = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public static int NoInternetConnectionLayout = 2130903122;
 			
 			// aapt resource value: 0x7f03001a
 			public static int NotificationBigContentView = 2130903066;
@@ -1127,17 +1785,56 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f03001b
 			public static int OrderDetailLayout = 2130903067;
 			
+			// aapt resource value: 0x7f030053
+			public static int OrderDetailsLayout = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public static int OrderInfoLayout = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public static int PageHeaderLayout = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public static int PageLayout = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public static int PagesLayout = 2130903127;
+			
 			// aapt resource value: 0x7f03001c
 			public static int ParamSection = 2130903068;
+			
+			// aapt resource value: 0x7f030058
+			public static int ProductAdditionalSection = 2130903128;
 			
 			// aapt resource value: 0x7f03001d
 			public static int ProductLayout = 2130903069;
 			
+			// aapt resource value: 0x7f030059
+			public static int ProductLayoutV2 = 2130903129;
+			
 			// aapt resource value: 0x7f03001e
 			public static int ProductParamItemLayout = 2130903070;
 			
+			// aapt resource value: 0x7f03005a
+			public static int ProductParamSection = 2130903130;
+			
+			// aapt resource value: 0x7f03005b
+			public static int ProductParamsLayout = 2130903131;
+			
+			// aapt resource value: 0x7f03005c
+			public static int ProductsAdditionalLayout = 2130903132;
+			
+			// aapt resource value: 0x7f03005d
+			public static int ProductsAdditionalSectionV2 = 2130903133;
+			
 			// aapt resource value: 0x7f03001f
 			public static int ProductSection = 2130903071;
+			
+			// aapt resource value: 0x7f03005e
+			public static int ProductsItemV2 = 2130903134;
+			
+			// aapt resource value: 0x7f03005f
+			public static int ProductsLayout = 2130903135;
 			
 			// aapt resource value: 0x7f030020
 			public static int ProductsWithCategoriesLayout = 2130903072;
@@ -1151,17 +1848,35 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030023
 			public static int ProductWithParamsLayout = 2130903075;
 			
+			// aapt resource value: 0x7f030060
+			public static int ProgressBarLayout = 2130903136;
+			
 			// aapt resource value: 0x7f030024
 			public static int PushLayout = 2130903076;
+			
+			// aapt resource value: 0x7f030061
+			public static int RegionSection = 2130903137;
 			
 			// aapt resource value: 0x7f030025
 			public static int RegionsLayout = 2130903077;
 			
+			// aapt resource value: 0x7f030062
+			public static int RegistrationLayout = 2130903138;
+			
 			// aapt resource value: 0x7f030026
 			public static int RequiredTextView = 2130903078;
 			
+			// aapt resource value: 0x7f030063
+			public static int ScreenSlideActivity = 2130903139;
+			
 			// aapt resource value: 0x7f030027
 			public static int SearchViewLayout = 2130903079;
+			
+			// aapt resource value: 0x7f030064
+			public static int SelectShopSection = 2130903140;
+			
+			// aapt resource value: 0x7f030065
+			public static int ShipmentAndPaymentLayout = 2130903141;
 			
 			// aapt resource value: 0x7f030028
 			public static int ShopInfoLayout = 2130903080;
@@ -1169,14 +1884,38 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f030029
 			public static int ShopsInfoListLayout = 2130903081;
 			
+			// aapt resource value: 0x7f030066
+			public static int SingleProductsLogo = 2130903142;
+			
+			// aapt resource value: 0x7f030067
+			public static int SingleTitleLayout = 2130903143;
+			
+			// aapt resource value: 0x7f030068
+			public static int SpecialOfferLayout = 2130903144;
+			
+			// aapt resource value: 0x7f030069
+			public static int StartLayout = 2130903145;
+			
+			// aapt resource value: 0x7f03006a
+			public static int TempGeofanceLayout = 2130903146;
+			
 			// aapt resource value: 0x7f03002a
 			public static int ThanksLayout = 2130903082;
 			
 			// aapt resource value: 0x7f03002b
 			public static int TitleBar = 2130903083;
 			
+			// aapt resource value: 0x7f03006b
+			public static int TitleLayout = 2130903147;
+			
 			// aapt resource value: 0x7f03002c
 			public static int TownSection = 2130903084;
+			
+			// aapt resource value: 0x7f03006c
+			public static int UserDataLayout = 2130903148;
+			
+			// aapt resource value: 0x7f03006d
+			public static int UserDataLayoutV2 = 2130903149;
 			
 			// aapt resource value: 0x7f03002d
 			public static int UserRegionLayout = 2130903085;
@@ -1191,8 +1930,42 @@ namespace Meldevo.UI.GoogleAndroid
 			}
 		}
 		
+		public class Menu
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public static int menu_bottom = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public static int menu_filter = 2131492865;
+			
+			// aapt resource value: 0x7f0c0002
+			public static int menu_main = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public static int menu_search = 2131492867;
+			
+			static Menu()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu()
+			{
+			}
+		}
+		
 		public class String
 		{
+			
+			// aapt resource value: 0x7f05008e
+			public static int additionalCategoryImageSize = 2131034254;
+			
+			// aapt resource value: 0x7f05008f
+			public static int additionalCategoryWidth = 2131034255;
+			
+			// aapt resource value: 0x7f050090
+			public static int additionalDeliveryText = 2131034256;
 			
 			// aapt resource value: 0x7f05001d
 			public static int allowSearchRegion = 2131034141;
@@ -1209,11 +1982,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050024
 			public static int app_name = 2131034148;
 			
+			// aapt resource value: 0x7f050091
+			public static int app_orientation = 2131034257;
+			
 			// aapt resource value: 0x7f05006a
 			public static int applyFilter = 2131034218;
 			
 			// aapt resource value: 0x7f050038
 			public static int article = 2131034168;
+			
+			// aapt resource value: 0x7f050092
+			public static int articleFormated = 2131034258;
 			
 			// aapt resource value: 0x7f050014
 			public static int auth_client_needs_enabling_title = 2131034132;
@@ -1233,6 +2012,12 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050013
 			public static int auth_client_using_bad_version_title = 2131034131;
 			
+			// aapt resource value: 0x7f050093
+			public static int authorParam = 2131034259;
+			
+			// aapt resource value: 0x7f050094
+			public static int available = 2131034260;
+			
 			// aapt resource value: 0x7f050072
 			public static int avalibleShopsMessageFormated = 2131034226;
 			
@@ -1247,6 +2032,39 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f050037
 			public static int basket_sum = 2131034167;
+			
+			// aapt resource value: 0x7f050095
+			public static int basketDefaultStateImage = 2131034261;
+			
+			// aapt resource value: 0x7f050096
+			public static int basketEmptyStateImage = 2131034262;
+			
+			// aapt resource value: 0x7f050097
+			public static int basketEmptyWithoutCountStateImage = 2131034263;
+			
+			// aapt resource value: 0x7f050098
+			public static int basketNotEmptyStateImage = 2131034264;
+			
+			// aapt resource value: 0x7f050099
+			public static int basketPushTitle = 2131034265;
+			
+			// aapt resource value: 0x7f05009a
+			public static int basketTitle = 2131034266;
+			
+			// aapt resource value: 0x7f05009b
+			public static int beaconBackgroundScanPeriod = 2131034267;
+			
+			// aapt resource value: 0x7f05009c
+			public static int beaconForegroundBetweenScanPeriod = 2131034268;
+			
+			// aapt resource value: 0x7f05009d
+			public static int beaconParserLayout = 2131034269;
+			
+			// aapt resource value: 0x7f05009e
+			public static int beaconRangingId = 2131034270;
+			
+			// aapt resource value: 0x7f05009f
+			public static int bindingParam = 2131034271;
 			
 			// aapt resource value: 0x7f05004d
 			public static int bookParoductTitle = 2131034189;
@@ -1263,17 +2081,29 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050031
 			public static int cancel = 2131034161;
 			
+			// aapt resource value: 0x7f0500a0
+			public static int cardNumberFormatted = 2131034272;
+			
+			// aapt resource value: 0x7f0500a1
+			public static int categoryImageSize = 2131034273;
+			
 			// aapt resource value: 0x7f05006f
 			public static int categorySizeRule = 2131034223;
 			
 			// aapt resource value: 0x7f050021
 			public static int category_main_banner = 2131034145;
 			
+			// aapt resource value: 0x7f0500a2
+			public static int categoryWidth = 2131034274;
+			
 			// aapt resource value: 0x7f050046
 			public static int city = 2131034182;
 			
 			// aapt resource value: 0x7f05006b
 			public static int clearFilter = 2131034219;
+			
+			// aapt resource value: 0x7f0500a3
+			public static int colorParam = 2131034275;
 			
 			// aapt resource value: 0x7f05005f
 			public static int comment = 2131034207;
@@ -1347,6 +2177,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f05007b
 			public static int count = 2131034235;
 			
+			// aapt resource value: 0x7f0500a4
+			public static int countryParam = 2131034276;
+			
 			// aapt resource value: 0x7f05003e
 			public static int create_order = 2131034174;
 			
@@ -1356,11 +2189,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050058
 			public static int currencyFormat = 2131034200;
 			
+			// aapt resource value: 0x7f0500a5
+			public static int defaultDeliveryMessage = 2131034277;
+			
 			// aapt resource value: 0x7f05001b
 			public static int defaultLatitude = 2131034139;
 			
 			// aapt resource value: 0x7f05001c
 			public static int defaultLongitude = 2131034140;
+			
+			// aapt resource value: 0x7f0500a6
+			public static int defaultUnit = 2131034278;
 			
 			// aapt resource value: 0x7f05002e
 			public static int delete = 2131034158;
@@ -1368,11 +2207,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050052
 			public static int delivery = 2131034194;
 			
+			// aapt resource value: 0x7f0500a7
+			public static int deliveryOnAddress = 2131034279;
+			
+			// aapt resource value: 0x7f0500aa
+			public static int delivery_title = 2131034282;
+			
 			// aapt resource value: 0x7f050062
 			public static int deliveryPriceFormatted = 2131034210;
 			
 			// aapt resource value: 0x7f050053
 			public static int deliveryToAddress = 2131034195;
+			
+			// aapt resource value: 0x7f0500a8
+			public static int deliveryVariants = 2131034280;
+			
+			// aapt resource value: 0x7f0500a9
+			public static int deliveryVariantsTitle = 2131034281;
 			
 			// aapt resource value: 0x7f050050
 			public static int displayCategories = 2131034192;
@@ -1380,11 +2231,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f05002d
 			public static int edit = 2131034157;
 			
+			// aapt resource value: 0x7f0500ab
+			public static int error = 2131034283;
+			
 			// aapt resource value: 0x7f05003f
 			public static int error_basket_user_data = 2131034175;
 			
+			// aapt resource value: 0x7f0500ac
+			public static int error_message_opeation_not_done = 2131034284;
+			
 			// aapt resource value: 0x7f050032
 			public static int exit = 2131034162;
+			
+			// aapt resource value: 0x7f0500ad
+			public static int extractParam = 2131034285;
 			
 			// aapt resource value: 0x7f050074
 			public static int feedback = 2131034228;
@@ -1395,8 +2255,17 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050069
 			public static int filter = 2131034217;
 			
+			// aapt resource value: 0x7f0500ae
+			public static int filter_message_not_found = 2131034286;
+			
+			// aapt resource value: 0x7f0500af
+			public static int filter_param_default_value = 2131034287;
+			
 			// aapt resource value: 0x7f050051
 			public static int fontPath = 2131034193;
+			
+			// aapt resource value: 0x7f0500b0
+			public static int fortressParam = 2131034288;
 			
 			// aapt resource value: 0x7f050061
 			public static int freeShipping = 2131034209;
@@ -1413,8 +2282,35 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050036
 			public static int go_to_basket = 2131034166;
 			
+			// aapt resource value: 0x7f0500b1
+			public static int grouppedProductImageSize = 2131034289;
+			
+			// aapt resource value: 0x7f0500b2
+			public static int hideEmailInputForAuthorizedUser = 2131034290;
+			
 			// aapt resource value: 0x7f050067
 			public static int hideFirstFilterSeparator = 2131034215;
+			
+			// aapt resource value: 0x7f05008c
+			public static int ISBNparam = 2131034252;
+			
+			// aapt resource value: 0x7f0500b3
+			public static int hideSearchBarOnMainCategoryView = 2131034291;
+			
+			// aapt resource value: 0x7f0500b4
+			public static int isAuthorizationEnabled = 2131034292;
+			
+			// aapt resource value: 0x7f0500b5
+			public static int isBannerClickable = 2131034293;
+			
+			// aapt resource value: 0x7f0500b6
+			public static int isBannerEnabled = 2131034294;
+			
+			// aapt resource value: 0x7f0500b7
+			public static int isBasketItemCounterEnabled = 2131034295;
+			
+			// aapt resource value: 0x7f0500b8
+			public static int isBeaconEnabled = 2131034296;
 			
 			// aapt resource value: 0x7f050070
 			public static int isCategoriesImageBgTransparent = 2131034224;
@@ -1422,11 +2318,38 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050073
 			public static int isFeedbackEnabled = 2131034227;
 			
+			// aapt resource value: 0x7f0500b9
+			public static int isGeofencingEnabled = 2131034297;
+			
 			// aapt resource value: 0x7f050068
 			public static int isProductFilterEnabled = 2131034216;
 			
 			// aapt resource value: 0x7f050020
 			public static int is_clothes_site = 2131034144;
+			
+			// aapt resource value: 0x7f0500ba
+			public static int isProductGrouppedByParams = 2131034298;
+			
+			// aapt resource value: 0x7f0500bb
+			public static int isProductSectionArrowVisible = 2131034299;
+			
+			// aapt resource value: 0x7f0500bc
+			public static int isPushEnabled = 2131034300;
+			
+			// aapt resource value: 0x7f0500bd
+			public static int isQuantityOnProductViewEnabled = 2131034301;
+			
+			// aapt resource value: 0x7f0500be
+			public static int isSearchOnHeaderEnabled = 2131034302;
+			
+			// aapt resource value: 0x7f0500bf
+			public static int isSearchOnTitleEnabled = 2131034303;
+			
+			// aapt resource value: 0x7f0500c0
+			public static int isSearchViewOnGrouppedProductEnabled = 2131034304;
+			
+			// aapt resource value: 0x7f0500c1
+			public static int isSelectRegionEnabled = 2131034305;
 			
 			// aapt resource value: 0x7f050019
 			public static int library_name = 2131034137;
@@ -1434,14 +2357,50 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050087
 			public static int listView = 2131034247;
 			
+			// aapt resource value: 0x7f0500c2
+			public static int login = 2131034306;
+			
 			// aapt resource value: 0x7f050083
 			public static int loginFailed = 2131034243;
+			
+			// aapt resource value: 0x7f0500c3
+			public static int logout = 2131034307;
 			
 			// aapt resource value: 0x7f050079
 			public static int mailus = 2131034233;
 			
 			// aapt resource value: 0x7f050088
 			public static int mapView = 2131034248;
+			
+			// aapt resource value: 0x7f0500c4
+			public static int mat_advertiser_id = 2131034308;
+			
+			// aapt resource value: 0x7f0500c5
+			public static int mat_conversion_key = 2131034309;
+			
+			// aapt resource value: 0x7f0500c6
+			public static int menuitem_exit = 2131034310;
+			
+			// aapt resource value: 0x7f0500c7
+			public static int menuitem_favorite = 2131034311;
+			
+			// aapt resource value: 0x7f0500c8
+			public static int menuitem_main = 2131034312;
+			
+			// aapt resource value: 0x7f0500c9
+			public static int menuitem_mfc_card = 2131034313;
+			
+			// aapt resource value: 0x7f0500ca
+			public static int menuitem_qr_code_scanner = 2131034314;
+			
+			// aapt resource value: 0x7f0500cb
+			public static int menuitem_rss = 2131034315;
+			
+			// aapt resource value: 0x7f0500cc
+			public static int menuitem_select_region = 2131034316;
+			
+			// aapt resource value: 0x7f0500cd
+			public static int menuitem_shipment_and_payment = 2131034317;
 			
 			// aapt resource value: 0x7f050084
 			public static int menuItems = 2131034244;
@@ -1464,6 +2423,9 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050077
 			public static int message = 2131034231;
 			
+			// aapt resource value: 0x7f0500ce
+			public static int mfcCard = 2131034318;
+			
 			// aapt resource value: 0x7f05007e
 			public static int needAuthorization = 2131034238;
 			
@@ -1472,6 +2434,9 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f05007a
 			public static int needValidateEmail = 2131034234;
+			
+			// aapt resource value: 0x7f0500cf
+			public static int newsTitle = 2131034319;
 			
 			// aapt resource value: 0x7f050030
 			public static int next = 2131034160;
@@ -1494,17 +2459,38 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050042
 			public static int order_created = 2131034178;
 			
+			// aapt resource value: 0x7f0500d0
+			public static int orderDetailsTitle = 2131034320;
+			
+			// aapt resource value: 0x7f0500d1
+			public static int orderInfoMessage = 2131034321;
+			
+			// aapt resource value: 0x7f0500d2
+			public static int otherCity = 2131034322;
+			
+			// aapt resource value: 0x7f0500d3
+			public static int pageExtentParam = 2131034323;
+			
 			// aapt resource value: 0x7f05004f
 			public static int paramsNotSetMessage = 2131034191;
 			
 			// aapt resource value: 0x7f050082
 			public static int passwordHint = 2131034242;
 			
+			// aapt resource value: 0x7f0500d4
+			public static int passwordsdosntmatch = 2131034324;
+			
 			// aapt resource value: 0x7f050085
 			public static int phoneFormated = 2131034245;
 			
 			// aapt resource value: 0x7f050039
 			public static int price = 2131034169;
+			
+			// aapt resource value: 0x7f0500d5
+			public static int priceFormat = 2131034325;
+			
+			// aapt resource value: 0x7f0500d9
+			public static int product_was_added = 2131034329;
 			
 			// aapt resource value: 0x7f050056
 			public static int productHasBooked = 2131034198;
@@ -1517,6 +2503,24 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f050048
 			public static int product_params = 2131034184;
+			
+			// aapt resource value: 0x7f0500d6
+			public static int productImageSize = 2131034326;
+			
+			// aapt resource value: 0x7f0500d7
+			public static int productPreviewSize = 2131034327;
+			
+			// aapt resource value: 0x7f0500d8
+			public static int productPriceFormatted = 2131034328;
+			
+			// aapt resource value: 0x7f0500da
+			public static int profile = 2131034330;
+			
+			// aapt resource value: 0x7f0500db
+			public static int profileTitle = 2131034331;
+			
+			// aapt resource value: 0x7f0500dc
+			public static int publisherParam = 2131034332;
 			
 			// aapt resource value: 0x7f050080
 			public static int pushConnectionString = 2131034240;
@@ -1533,8 +2537,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050023
 			public static int region_name = 2131034147;
 			
+			// aapt resource value: 0x7f0500dd
+			public static int register = 2131034333;
+			
+			// aapt resource value: 0x7f0500de
+			public static int registerTitle = 2131034334;
+			
 			// aapt resource value: 0x7f05002f
 			public static int save = 2131034159;
+			
+			// aapt resource value: 0x7f0500df
+			public static int scanErrorMessageFormatted = 2131034335;
+			
+			// aapt resource value: 0x7f0500e0
+			public static int scanMessage = 2131034336;
 			
 			// aapt resource value: 0x7f05002a
 			public static int search = 2131034154;
@@ -1548,11 +2564,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050044
 			public static int search_product = 2131034180;
 			
+			// aapt resource value: 0x7f0500e1
+			public static int second_analytics_id = 2131034337;
+			
 			// aapt resource value: 0x7f05006c
 			public static int selectBrand = 2131034220;
 			
 			// aapt resource value: 0x7f05006e
 			public static int selectPrice = 2131034222;
+			
+			// aapt resource value: 0x7f0500e2
+			public static int selectProductFormatted = 2131034338;
+			
+			// aapt resource value: 0x7f0500e3
+			public static int selectRegion = 2131034339;
 			
 			// aapt resource value: 0x7f05006d
 			public static int selectSort = 2131034221;
@@ -1569,11 +2594,68 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050076
 			public static int send = 2131034230;
 			
+			// aapt resource value: 0x7f05008d
+			public static int SenderID = 2131034253;
+			
+			// aapt resource value: 0x7f0500e4
+			public static int seriesParam = 2131034340;
+			
+			// aapt resource value: 0x7f0500e5
+			public static int shipmentAndPaymentTitle = 2131034341;
+			
+			// aapt resource value: 0x7f0500e6
+			public static int shopsTitle = 2131034342;
+			
+			// aapt resource value: 0x7f0500e7
+			public static int showDeleteButton = 2131034343;
+			
+			// aapt resource value: 0x7f0500e8
+			public static int showParamsOnProduct = 2131034344;
+			
+			// aapt resource value: 0x7f0500e9
+			public static int showParamsOnProductSection = 2131034345;
+			
 			// aapt resource value: 0x7f05007d
 			public static int showProductImageOnBasketPreorder = 2131034237;
 			
+			// aapt resource value: 0x7f0500ea
+			public static int sortDefaultAsc = 2131034346;
+			
+			// aapt resource value: 0x7f0500eb
+			public static int sortDefaultDesc = 2131034347;
+			
+			// aapt resource value: 0x7f0500ec
+			public static int sortNameAsc = 2131034348;
+			
+			// aapt resource value: 0x7f0500ed
+			public static int sortNameDesc = 2131034349;
+			
+			// aapt resource value: 0x7f0500ee
+			public static int sortNoneValue = 2131034350;
+			
+			// aapt resource value: 0x7f0500ef
+			public static int sortPriceAsc = 2131034351;
+			
+			// aapt resource value: 0x7f0500f0
+			public static int sortPriceDesc = 2131034352;
+			
+			// aapt resource value: 0x7f0500f1
+			public static int sortYamarketAsc = 2131034353;
+			
+			// aapt resource value: 0x7f0500f2
+			public static int sortYamarketDesc = 2131034354;
+			
+			// aapt resource value: 0x7f0500f3
+			public static int sugarParam = 2131034355;
+			
 			// aapt resource value: 0x7f05007c
 			public static int summary = 2131034236;
+			
+			// aapt resource value: 0x7f0500f4
+			public static int thanksMessage = 2131034356;
+			
+			// aapt resource value: 0x7f0500f5
+			public static int thanksMessage_formatted = 2131034357;
 			
 			// aapt resource value: 0x7f050035
 			public static int to_basket = 2131034165;
@@ -1584,11 +2666,20 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050065
 			public static int useProductArticleAsItIs = 2131034213;
 			
+			// aapt resource value: 0x7f0500f6
+			public static int useProductTitleInHeader = 2131034358;
+			
+			// aapt resource value: 0x7f0500f7
+			public static int usePromocode = 2131034359;
+			
 			// aapt resource value: 0x7f05004b
 			public static int useSearcMenuInBasket = 2131034187;
 			
 			// aapt resource value: 0x7f05004a
 			public static int useShopQuantity = 2131034186;
+			
+			// aapt resource value: 0x7f0500f8
+			public static int useSimpleProductScreen = 2131034360;
 			
 			// aapt resource value: 0x7f05005b
 			public static int useWebViewForDescription = 2131034203;
@@ -1608,11 +2699,23 @@ namespace Meldevo.UI.GoogleAndroid
 			// aapt resource value: 0x7f050057
 			public static int versionInfo = 2131034199;
 			
+			// aapt resource value: 0x7f0500f9
+			public static int volumeParam = 2131034361;
+			
+			// aapt resource value: 0x7f0500fa
+			public static int websiteTitle = 2131034362;
+			
 			// aapt resource value: 0x7f050075
 			public static int writeMessage = 2131034229;
 			
+			// aapt resource value: 0x7f0500fb
+			public static int yearParam = 2131034363;
+			
 			// aapt resource value: 0x7f05002c
 			public static int yes = 2131034156;
+			
+			// aapt resource value: 0x7f0500fc
+			public static int your_city_selected = 2131034364;
 			
 			static String()
 			{
@@ -1632,6 +2735,12 @@ namespace Meldevo.UI.GoogleAndroid
 			
 			// aapt resource value: 0x7f070009
 			public static int CustomWindowTitleBackground = 2131165193;
+			
+			// aapt resource value: 0x7f07000e
+			public static int products_additional_old_price = 2131165198;
+			
+			// aapt resource value: 0x7f07000f
+			public static int products_additional_price = 2131165199;
 			
 			// aapt resource value: 0x7f07000b
 			public static int Theme_Meldevo = 2131165195;

@@ -6,7 +6,7 @@ using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using System.Collections.Generic;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Shows the products matching the search text passed in the intent.

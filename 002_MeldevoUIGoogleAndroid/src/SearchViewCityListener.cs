@@ -6,7 +6,7 @@ using Meldevo.Controls.GoogleAndroid;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
 	/// <summary>
 	/// Filters the region list held by a RegionsAdapter; Rows is the full unfiltered list to
@@ -82,6 +82,10 @@ namespace Meldevo.UI.GoogleAndroid
 		public SearchViewListener(){
 		}
 
+		public SearchViewListener(Activity activity){
+			Activity = activity;
+		}
+
 		public bool OnQueryTextChange(string newText)
 		{
 			return true;
@@ -95,7 +99,7 @@ namespace Meldevo.UI.GoogleAndroid
 				// ClearTop reuses an existing SearchActivity and drops activities above it instead
 				// of stacking searches.
 				intent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
-				intent.PutExtra(LocalSettings.SearchKey, query);
+				intent.PutExtra(AppConst.SearchKey, query);
 
 				Activity.StartActivity(intent);
 			}

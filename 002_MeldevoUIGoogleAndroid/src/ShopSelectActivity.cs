@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Widget;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Lists the shops that stock a product; tapping a shop opens the booking form only when

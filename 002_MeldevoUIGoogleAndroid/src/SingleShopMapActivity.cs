@@ -9,7 +9,7 @@ using Android.Widget;
 using Meldevo.Core;
 using Android.Views;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     [ActivityAttribute]
     public class SingleShopMapActivity : NewMapActivity

@@ -9,7 +9,7 @@ using Java.Lang;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 
-namespace Meldevo.UI.GoogleAndroid
+namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
     /// Flat town list: section rows are removed before the base adapter sees them, so positions
@@ -82,11 +82,4 @@ namespace Meldevo.UI.GoogleAndroid
         public CompanyShop Shop { get; set; }
     }
 
-    public class AppConst
-    {
-        /// <summary>
-        /// Intent extra key shared by the sender and reader of the serialized shop.
-        /// </summary>
-        public const string ShopLocation = @"shop_location";
-    }
 }

@@ -79,7 +79,7 @@ namespace Meldevo.Core
         /// Returns null on any failure, cancellation included, unlike the list calls that return
         /// empty lists.
         /// </summary>
-        public static async Task<List<ArticleModel>> GetList(int companyID, int regionID, ArticleType articleType, int subID)
+        public static async Task<List<ArticleModel>> GetList(int companyID, int regionID, ArticleType type, int articlePageId = 0)
         {
             List<ArticleModel> result = null;
             try
@@ -90,8 +90,8 @@ namespace Meldevo.Core
                     WebServiceAsyncAwait<List<ArticleModel>>.Get(string.Format(GetUrl,
                                                                                 companyID,
                                                                                 regionID,
-                                                                                (Int32)articleType,
-                                                                                subID))
+                                                                                (Int32)type,
+                                                                                articlePageId))
                                                             .ConfigureAwait(false);
             }
             catch (OperationCanceledException)

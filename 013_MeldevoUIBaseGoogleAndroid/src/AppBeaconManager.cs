@@ -75,7 +75,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// The company and region ids are stored before the busy check, so a skipped call still
         /// updates them for later stat and message calls.
         /// </summary>
-        public async Task SendBeaconChangeProximity(Beacon beacon, Region region, int companyID, int regionID)
+        public async Task SendBeaconChangeProximity(Beacon beacon, AltBeaconOrg.BoundBeacon.Region region, int companyID, int regionID)
         {
             _companyId = companyID;
             _regionId = regionID;

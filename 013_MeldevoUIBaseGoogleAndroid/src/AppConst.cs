@@ -132,5 +132,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		public static string OrderId = "order_id";
 
         public static string IsPromocodeValid = "is_promocode_valid";
+
+        /// <summary>
+        /// The app_orientation value that leaves the orientation to the system.
+        /// </summary>
+        public static class Orientations
+        {
+            public const string All = "All";
+        }
     }
 }

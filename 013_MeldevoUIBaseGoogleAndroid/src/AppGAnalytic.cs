@@ -111,7 +111,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             var action = new ProductAction(ProductAction.ActionPurchase)
                 .SetTransactionId(order.OrderID.ToString())
-                .SetTransactionRevenue(basket.FullPrice);
+                .SetTransactionRevenue((double)basket.FullPrice);
             builder.SetProductAction(action);
 
             _gaTracker.Send(builder.Build());

@@ -278,6 +278,48 @@ namespace Meldevo.UI.Base.GoogleAndroid
             }
         }
 
+        /// <summary>
+        /// Page header of the older screens: the main screen shows the logo header, the others
+        /// their title.
+        /// </summary>
+        protected void SetCustomTitle(bool isMainScreen)
+        {
+            if (isMainScreen)
+                AddPageHeader();
+            else
+                AddPageHeader(Title);
+        }
+
+        /// <summary>
+        /// Sets the app's custom font (LocalSettings.CustomFont) on every text of the screen.
+        /// </summary>
+        protected void OverrideFont()
+        {
+            OverrideFont(this, RootLayout, LocalSettings.CustomFont(this));
+        }
+
+        /// <summary>
+        /// Sets the font file from the assets on the view and on every text view inside it; a null
+        /// font path keeps the system font.
+        /// </summary>
+        public static void OverrideFont(Context context, View view, string fontPath)
+        {
+            if (fontPath == null)
+                return;
+
+            if (view is TextView textView)
+            {
+                textView.Typeface = Android.Graphics.Typeface.CreateFromAsset(context.Assets, fontPath);
+            }
+            else if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    OverrideFont(context, group.GetChildAt(i), fontPath);
+                }
+            }
+        }
+
         public virtual void AddPageHeader()
         {
             if (!LocalSettings.IsModernApp)
@@ -874,8 +916,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
             {
                 // Both regions match on UUID only. Major and minor are null, so every beacon with
                 // that UUID is monitored and ranged.
-                var monitoringRegion = new Region(LocalSettings.GetRangingID(this), Identifier.Parse(beacon.UUID), null, null);
-                var rangingRegion = new Region(LocalSettings.GetRangingID(this), Identifier.Parse(beacon.UUID), null, null);
+                var monitoringRegion = new AltBeaconOrg.BoundBeacon.Region(LocalSettings.GetRangingID(this), Identifier.Parse(beacon.UUID), null, null);
+                var rangingRegion = new AltBeaconOrg.BoundBeacon.Region(LocalSettings.GetRangingID(this), Identifier.Parse(beacon.UUID), null, null);
 
                 IBeaconManager.StartMonitoringBeaconsInRegion(monitoringRegion);
                 IBeaconManager.StartRangingBeaconsInRegion(rangingRegion);

@@ -45,13 +45,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 	public class MonitorEventArgs : EventArgs
 	{
-		public Region Region { get; set; }
+		public AltBeaconOrg.BoundBeacon.Region Region { get; set; }
 		public int State { get; set; }
 	}
 
 	public class RangeEventArgs : EventArgs
 	{
-		public Region Region { get; set; }
+		public AltBeaconOrg.BoundBeacon.Region Region { get; set; }
 		public ICollection<Beacon> Beacons { get; set; }
 	}
 
@@ -63,12 +63,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
 	{
 		public event EventHandler<RangeEventArgs> DidRangeBeaconsInRegionComplete;
 
-		public void DidRangeBeaconsInRegion(ICollection<Beacon> beacons, Region region)
+		public void DidRangeBeaconsInRegion(ICollection<Beacon> beacons, AltBeaconOrg.BoundBeacon.Region region)
 		{
 			OnDidRangeBeaconsInRegion(beacons, region);
 		}
 
-		private void OnDidRangeBeaconsInRegion(ICollection<Beacon> beacons, Region region)
+		private void OnDidRangeBeaconsInRegion(ICollection<Beacon> beacons, AltBeaconOrg.BoundBeacon.Region region)
 		{
 			if(DidRangeBeaconsInRegionComplete != null)
 			{

@@ -8,7 +8,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 	 public static class CategoriesColumWidthHelper
 	{
 		/// <summary>
-		/// Width in pixels. For example, on a 1080 px wide screen, Half gives 540, Less gives 150
+		/// Width in pixels. For example, on a 1080 px wide screen, HalfWidth gives 540, Fixed150 gives 150
 		/// dp converted to pixels, and any other value gives the full 1080.
 		/// </summary>
 		public static int GetWidth(Activity activity, bool useAdditionalCategoryView)
@@ -24,8 +24,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 			switch (categoryWidth)
 			{
-				case CategoryWidth.Half: return size.X / 2;
-				case CategoryWidth.Less: return Dimension.ConvertDpToPixel(activity, 150);
+				case CategoryWidth.HalfWidth: return size.X / 2;
+				case CategoryWidth.Fixed150: return Dimension.ConvertDpToPixel(activity, 150);
 				default: return size.X;
 			}
 		}

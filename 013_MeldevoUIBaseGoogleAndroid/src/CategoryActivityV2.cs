@@ -41,7 +41,7 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			var ruleToDisplayCategories = LocalSettings.DisplayCategories;
 			// && binds tighter than ||, so CurrentListOnly applies only to the top-level category
 			// while GridAndList applies everywhere.
-			_useAdditionalCategoryView = ruleToDisplayCategories == DisplayCategoriesRule.GridAndList || ruleToDisplayCategories == DisplayCategoriesRule.CurrentListOnly && categoryId == 0;
+			_useAdditionalCategoryView = ruleToDisplayCategories == DisplayCategoriesRule.AdditionalCategoriesForAllViews || ruleToDisplayCategories == DisplayCategoriesRule.AdditionalCategoriesForMainViewOnly && categoryId == 0;
 
 			GridView = FindViewById<GridView>(Resource.Id.gridView);
 			CustomizeGridView();

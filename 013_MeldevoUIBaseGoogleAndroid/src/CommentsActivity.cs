@@ -3,7 +3,6 @@ using System;
 using Android.App;
 using Android.OS;
 
-using Meldevo.Controls.Android;
 using Meldevo.Core;
 
 namespace Meldevo.UI.Base.GoogleAndroid

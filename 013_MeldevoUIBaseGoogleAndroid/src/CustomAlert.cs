@@ -4,6 +4,7 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Widget;
+using Meldevo.Controls.GoogleAndroid;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 using FragmentManager = Android.Support.V4.App.FragmentManager;
 

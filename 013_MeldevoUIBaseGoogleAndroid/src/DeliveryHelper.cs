@@ -12,7 +12,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public static void CheckDelivery(Context context, List<int> variants)
         {
-            if (LocalSettings.CompanyId == CompanyId.ObdeZa && LocalSettings.Region(context).Id != RegionId.Moscow)
+            if (LocalSettings.CompanyId == CompanyId.ObdeZa && LocalSettings.Region(context).Id != ConstRegionId.Moscow)
             {
                 variants.Remove((int)DeliveryType.CourierToAddress);
             }

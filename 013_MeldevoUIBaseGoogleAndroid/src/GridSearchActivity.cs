@@ -5,7 +5,6 @@ using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Android.OS;
-using Meldevo.Controls.GoogleAndroid.Events;
 using TinyIoC;
 
 namespace Meldevo.UI.Base.GoogleAndroid

@@ -18,7 +18,6 @@ using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Fragment = Android.Support.V4.App.Fragment;
 using View = Android.Views.View;
-using Meldevo.Controls.GoogleAndroid.Comparers;
 using System.Linq.Expressions;
 using TinyIoC;
 

@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Support.V7.Widget;
 using Meldevo.Core;
-using Meldevo.Core.Analytic;
 using Meldevo.Controls.GoogleAndroid;
 
 

@@ -19,6 +19,25 @@ namespace Meldevo.UI.Base.GoogleAndroid
     ShippingAndPayment,
     Main,
     PhoneCall,
-    Favorites
+    Favorites,
+    Header,
+    Pushes,
+    MessagesFromShop,
+    Messages,
+    Feedback,
+    CoffeeCounting,
+    BonusCards,
+    BonusPoints,
+    Discounts,
+    Settings,
+    News,
+    // Other names the apps give the same items.
+    Favorite = Favorites,
+    Favourites = Favorites,
+    Scanner = QrCodeScanner,
+    Backet = Basket,
+    Regions = SelectRegion,
+    AddressList = Map,
+    Discount = Discounts
   }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using Android.App;
+using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Widget;
@@ -55,7 +56,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             InternalStorage.Save(AppConst.MfcCardNumberKey, this, barCode);
 
-            var imageSize = ImageSizeHelper.GetSize(this, ImageSize.QrCode);
+            var imageSize = ImageSizeHelper.GetSize(this, ImageSize.FullScreen);
             // Width is capped at 1000 px and the height is half the width, e.g. 1000 x 500, or 720
             // x 360 for a 720 width.
             if (imageSize.Width > 1000)

@@ -10,6 +10,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
   {
     None = 0,
     TextDescription = 1,
-    Parameters = 2
+    Parameters = 2,
+    Params = Parameters
   }
 }

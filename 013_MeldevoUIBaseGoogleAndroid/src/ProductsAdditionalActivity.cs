@@ -18,11 +18,10 @@ using Android.Views.InputMethods;
 using Android.Content.Res;
 using Fragment = Android.Support.V4.App.Fragment;
 using Debug = System.Diagnostics.Debug;
-using Resource = Meldevo.GoogleAndroid.Resource;
+using Resource = Meldevo.UI.Base.GoogleAndroid.Resource;
 using Newtonsoft.Json;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
-using Meldevo.Core.GoogleAndroid.Services;
 
 namespace Meldevo.UI.Base.GoogleAndroid
 {
@@ -181,7 +180,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         protected virtual void CustomizeGridView(GridView _gridView)
         {
-            _gridView.SetColumnWidth(ImageSizeHelper.GetSize(this, ImageSize.ProductItemSquare).Width);
+            _gridView.SetColumnWidth(ImageSizeHelper.GetSize(this, ImageSize.AdditionalProduct).Width);
             // -1 is GridView.AUTO_FIT, so the number of columns follows the fixed product image
             // width.
             _gridView.SetNumColumns(-1);
@@ -655,7 +654,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             var groupProducts = products.Where(d => d.GroupID != 0).GroupBy(g => g.GroupID).Select(s => s.OrderBy(o => o.Price).First()).ToList();
             var productsWithoutGroup = products.Where(d => d.GroupID == 0).ToList();
             Products = productsWithoutGroup.Union(groupProducts).ToList();
-            ImgSize = ImageSizeHelper.GetSize(Activity, ImageSize.ProductItemSquare);
+            ImgSize = ImageSizeHelper.GetSize(Activity, ImageSize.AdditionalProduct);
         }
 
         public override long GetItemId(int position)

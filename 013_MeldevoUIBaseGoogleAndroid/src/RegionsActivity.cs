@@ -16,7 +16,6 @@ using String = System.String;
 using Object = Java.Lang.Object;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 using System.Threading.Tasks;
-using Meldevo.Services;
 
 namespace Meldevo.UI.Base.GoogleAndroid
 {

@@ -14,7 +14,7 @@ using TinyIoC;
 
 namespace Meldevo.UI.Base.GoogleAndroid
 {
-	public class ShopsFragment : ListFragment
+	public class ShopsFragment : Android.Support.V4.App.ListFragment
 	{
         List<CompanyShop> _shops;
 

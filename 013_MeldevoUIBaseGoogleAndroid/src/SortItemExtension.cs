@@ -41,7 +41,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// unknown keys are skipped. For example, "price","name" gives PriceAsc, PriceDesc,
         /// NameAsc, NameDesc. Duplicate keys add the pair again.
         /// </summary>
-        public static IList<SortItem> GetSortItemsFromStringArray(IEnumerable<string> array)
+        public static IList<SortItem> GetSortItemsFromStringArray(this IEnumerable<string> array)
         {
             IList<SortItem> result = new List<SortItem>();
             foreach (var item in array)

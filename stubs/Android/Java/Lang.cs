@@ -121,6 +121,12 @@ namespace Java.Lang
     }
 }
 
+namespace Java.IO
+{
+    /// <summary>Java's Serializable marker: an object an Intent or Bundle can carry as it is.</summary>
+    public interface ISerializable : Android.Runtime.IJavaObject { }
+}
+
 namespace Java.Interop
 {
     /// <summary>Xamarin's [Export]: a method made callable from Java by name (an onClick in a layout).</summary>

@@ -88,6 +88,7 @@ namespace Android.Content
         public Intent PutExtra(string name, long[] value) { ExtrasBundle.PutLongArray(name, value); return this; }
         public Intent PutExtra(string name, Bundle value) { ExtrasBundle.PutBundle(name, value); return this; }
         public Intent PutExtra(string name, Intent value) { ExtrasBundle.Put(name, value); return this; }
+        public Intent PutExtra(string name, Java.IO.ISerializable value) { ExtrasBundle.Put(name, value); return this; }
         internal Intent PutObjectExtra(string name, Java.Lang.Object value) { ExtrasBundle.Put(name, value); return this; }
         public Intent PutExtras(Bundle extras) { ExtrasBundle.PutAll(extras); return this; }
         public Intent PutExtras(Intent src) { if (src._extras != null) ExtrasBundle.PutAll(src._extras); return this; }

@@ -364,6 +364,42 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f040027
 			public static int window_bg_color = 2130968615;
 			
+			// aapt resource value: 0x7f040028
+			public static int menu_bg_color = 2130968616;
+			
+			// aapt resource value: 0x7f040029
+			public static int menu_divider_color = 2130968617;
+			
+			// aapt resource value: 0x7f04002a
+			public static int normal_text_color = 2130968618;
+			
+			// aapt resource value: 0x7f04002b
+			public static int page_title_color = 2130968619;
+			
+			// aapt resource value: 0x7f04002c
+			public static int pressed_color = 2130968620;
+			
+			// aapt resource value: 0x7f04002d
+			public static int price_color_on_product_act = 2130968621;
+			
+			// aapt resource value: 0x7f04002e
+			public static int primary_button_text_color = 2130968622;
+			
+			// aapt resource value: 0x7f04002f
+			public static int product_image_bg = 2130968623;
+			
+			// aapt resource value: 0x7f040030
+			public static int product_image_border_color = 2130968624;
+			
+			// aapt resource value: 0x7f040031
+			public static int secondary_button_text_color = 2130968625;
+			
+			// aapt resource value: 0x7f040032
+			public static int shadow_color = 2130968626;
+			
+			// aapt resource value: 0x7f040033
+			public static int title_color = 2130968627;
+			
 			static Color()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -701,6 +737,39 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f02004c
 			public static int zoom = 2130837580;
+			
+			// aapt resource value: 0x7f020056
+			public static int active_primary_bg = 2130837590;
+			
+			// aapt resource value: 0x7f020057
+			public static int add_to_basket = 2130837591;
+			
+			// aapt resource value: 0x7f020058
+			public static int custom_row_selector_bg = 2130837592;
+			
+			// aapt resource value: 0x7f020059
+			public static int details = 2130837593;
+			
+			// aapt resource value: 0x7f02005a
+			public static int editor_bg = 2130837594;
+			
+			// aapt resource value: 0x7f02005b
+			public static int primary_button_bg = 2130837595;
+			
+			// aapt resource value: 0x7f02005c
+			public static int products_image_bg = 2130837596;
+			
+			// aapt resource value: 0x7f02005d
+			public static int remove = 2130837597;
+			
+			// aapt resource value: 0x7f02005e
+			public static int secondary_button_bg = 2130837598;
+			
+			// aapt resource value: 0x7f02005f
+			public static int secondary_editor_bg = 2130837599;
+			
+			// aapt resource value: 0x7f020060
+			public static int spinner_button_bg = 2130837600;
 			
 			static Drawable()
 			{
@@ -1531,6 +1600,42 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f0a0094
 			public static int workTimeTextView = 2131361940;
 			
+			// aapt resource value: 0x7f0a0110
+			public static int categoryLayout = 2131362064;
+			
+			// aapt resource value: 0x7f0a0111
+			public static int commentItemHeaderTextView = 2131362065;
+			
+			// aapt resource value: 0x7f0a0112
+			public static int commentItemRadioGroup = 2131362066;
+			
+			// aapt resource value: 0x7f0a0113
+			public static int commentItems = 2131362067;
+			
+			// aapt resource value: 0x7f0a0114
+			public static int contentFrame = 2131362068;
+			
+			// aapt resource value: 0x7f0a0115
+			public static int deliveryInfoTextVie = 2131362069;
+			
+			// aapt resource value: 0x7f0a0116
+			public static int dividerLayout = 2131362070;
+			
+			// aapt resource value: 0x7f0a0117
+			public static int headerTextView = 2131362071;
+			
+			// aapt resource value: 0x7f0a0118
+			public static int menuListView = 2131362072;
+			
+			// aapt resource value: 0x7f0a0119
+			public static int nextTabButton = 2131362073;
+			
+			// aapt resource value: 0x7f0a011a
+			public static int productLayout = 2131362074;
+			
+			// aapt resource value: 0x7f0a011b
+			public static int selectedLayout = 2131362075;
+			
 			static Id()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1919,6 +2024,33 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f03002d
 			public static int UserRegionLayout = 2130903085;
+			
+			// aapt resource value: 0x7f03006f
+			public static int CategoryAdditionalSection = 2130903151;
+			
+			// aapt resource value: 0x7f030070
+			public static int CategoryMainSection = 2130903152;
+			
+			// aapt resource value: 0x7f030071
+			public static int CategoryProductSection = 2130903153;
+			
+			// aapt resource value: 0x7f030072
+			public static int ContactsLayout = 2130903154;
+			
+			// aapt resource value: 0x7f030073
+			public static int HistoryDetailLayout = 2130903155;
+			
+			// aapt resource value: 0x7f030074
+			public static int HistoryDetailsLayout = 2130903156;
+			
+			// aapt resource value: 0x7f030075
+			public static int ProductDescriptionLayout = 2130903157;
+			
+			// aapt resource value: 0x7f030076
+			public static int zxingscanneractivitylayout = 2130903158;
+			
+			// aapt resource value: 0x7f030077
+			public static int zxingscannerfragmentlayout = 2130903159;
 			
 			static Layout()
 			{
@@ -2717,6 +2849,135 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f0500fc
 			public static int your_city_selected = 2131034364;
 			
+			// aapt resource value: 0x7f0500fd
+			public static int add_to_basket = 2131034365;
+			
+			// aapt resource value: 0x7f0500fe
+			public static int auth_client_availability_notification_title = 2131034366;
+			
+			// aapt resource value: 0x7f0500ff
+			public static int backToShopping = 2131034367;
+			
+			// aapt resource value: 0x7f050100
+			public static int clearFilters = 2131034368;
+			
+			// aapt resource value: 0x7f050101
+			public static int commentHint = 2131034369;
+			
+			// aapt resource value: 0x7f050102
+			public static int commentItems = 2131034370;
+			
+			// aapt resource value: 0x7f050103
+			public static int commentItemsHeader = 2131034371;
+			
+			// aapt resource value: 0x7f050104
+			public static int companyId = 2131034372;
+			
+			// aapt resource value: 0x7f050105
+			public static int contactsTitle = 2131034373;
+			
+			// aapt resource value: 0x7f050106
+			public static int createOrder = 2131034374;
+			
+			// aapt resource value: 0x7f050107
+			public static int deliveryAddressHint = 2131034375;
+			
+			// aapt resource value: 0x7f050108
+			public static int description = 2131034376;
+			
+			// aapt resource value: 0x7f050109
+			public static int emailTitle = 2131034377;
+			
+			// aapt resource value: 0x7f05010a
+			public static int empty_basket = 2131034378;
+			
+			// aapt resource value: 0x7f05010b
+			public static int feedbackTitle = 2131034379;
+			
+			// aapt resource value: 0x7f05010c
+			public static int isCategoryImageBgColorful = 2131034380;
+			
+			// aapt resource value: 0x7f05010d
+			public static int isCategorySectionArrowVisible = 2131034381;
+			
+			// aapt resource value: 0x7f05010e
+			public static int loading = 2131034382;
+			
+			// aapt resource value: 0x7f05010f
+			public static int location_client_ulr_inactive_age_under_13 = 2131034383;
+			
+			// aapt resource value: 0x7f050110
+			public static int location_client_ulr_inactive_age_unknown = 2131034384;
+			
+			// aapt resource value: 0x7f050111
+			public static int location_client_ulr_inactive_unknown_restriction = 2131034385;
+			
+			// aapt resource value: 0x7f050112
+			public static int loginHint = 2131034386;
+			
+			// aapt resource value: 0x7f050113
+			public static int mailHint = 2131034387;
+			
+			// aapt resource value: 0x7f050114
+			public static int nameHint = 2131034388;
+			
+			// aapt resource value: 0x7f050115
+			public static int orderDeatails = 2131034389;
+			
+			// aapt resource value: 0x7f050116
+			public static int ordersHistory = 2131034390;
+			
+			// aapt resource value: 0x7f050117
+			public static int ordersHistoryTitle = 2131034391;
+			
+			// aapt resource value: 0x7f050118
+			public static int parameters = 2131034392;
+			
+			// aapt resource value: 0x7f050119
+			public static int phoneHint = 2131034393;
+			
+			// aapt resource value: 0x7f05011a
+			public static int productGalleryImageSize = 2131034394;
+			
+			// aapt resource value: 0x7f05011b
+			public static int pushTitle = 2131034395;
+			
+			// aapt resource value: 0x7f05011c
+			public static int regionId = 2131034396;
+			
+			// aapt resource value: 0x7f05011d
+			public static int regionName = 2131034397;
+			
+			// aapt resource value: 0x7f05011e
+			public static int regionQuestionFormat = 2131034398;
+			
+			// aapt resource value: 0x7f05011f
+			public static int registration = 2131034399;
+			
+			// aapt resource value: 0x7f050120
+			public static int scan = 2131034400;
+			
+			// aapt resource value: 0x7f050121
+			public static int screen_type = 2131034401;
+			
+			// aapt resource value: 0x7f050122
+			public static int selectItemErrorMessageFormatted = 2131034402;
+			
+			// aapt resource value: 0x7f050123
+			public static int showProductsOnCategoryActivity = 2131034403;
+			
+			// aapt resource value: 0x7f050124
+			public static int takeAway = 2131034404;
+			
+			// aapt resource value: 0x7f050125
+			public static int takeAwayFormated = 2131034405;
+			
+			// aapt resource value: 0x7f050126
+			public static int useProductImagesForCategories = 2131034406;
+			
+			// aapt resource value: 0x7f050127
+			public static int withoutRegistration = 2131034407;
+			
 			static String()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2777,6 +3038,39 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f070000
 			public static int required_text_view = 2131165184;
+			
+			// aapt resource value: 0x7f070010
+			public static int editor_text = 2131165200;
+			
+			// aapt resource value: 0x7f070011
+			public static int main_category_text = 2131165201;
+			
+			// aapt resource value: 0x7f070012
+			public static int page_title_text = 2131165202;
+			
+			// aapt resource value: 0x7f070013
+			public static int price_text = 2131165203;
+			
+			// aapt resource value: 0x7f070014
+			public static int screen_normal_text = 2131165204;
+			
+			// aapt resource value: 0x7f070015
+			public static int screen_price_text = 2131165205;
+			
+			// aapt resource value: 0x7f070016
+			public static int screen_spinner = 2131165206;
+			
+			// aapt resource value: 0x7f070017
+			public static int secondary_button_style = 2131165207;
+			
+			// aapt resource value: 0x7f070018
+			public static int secondary_editor_text = 2131165208;
+			
+			// aapt resource value: 0x7f070019
+			public static int selector_text = 2131165209;
+			
+			// aapt resource value: 0x7f07001a
+			public static int spinner_button_style = 2131165210;
 			
 			static Style()
 			{

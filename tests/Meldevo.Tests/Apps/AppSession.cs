@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Android.App;
+using Meldevo.Tests.Server;
+using Xunit;
+
+namespace Meldevo.Tests.Apps
+{
+    /// <summary>
+    /// An app booted in the host against the shop server stand-in (started for the test class on a free loopback
+    /// port), with a fresh data folder; Restart boots it again over the same folder, as a person reopening it.
+    /// </summary>
+    public abstract class AppSession : IClassFixture<ShopServerFixture>, IDisposable
+    {
+        protected AppSession(ShopServerFixture server, Assembly app)
+        {
+            Server = server;
+            App = app;
+            DataDir = Path.Combine(Path.GetTempPath(), "meldevo-app-tests", Guid.NewGuid().ToString("N"));
+            AndroidHost.Boot(App, DataDir);
+            AndroidHost.WaitIdle();
+        }
+
+        protected ShopServerFixture Server { get; }
+
+        protected Assembly App { get; }
+
+        protected string DataDir { get; }
+
+        protected void Restart()
+        {
+            AndroidHost.Boot(App, DataDir);
+            AndroidHost.WaitIdle();
+        }
+
+        public void Dispose() => AndroidHost.Shutdown();
+    }
+}

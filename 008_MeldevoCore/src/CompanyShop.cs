@@ -10,7 +10,7 @@ namespace Meldevo.Core
     /// </summary>
     public class CompanyShop
     {
-        private const string GetUrl = "shop/getlist/{0}/{1}/{2}";
+        private const string GetUrl = "Shop/GetListCompressed/{0}/{1}/{2}";
 
         public long ID { get; set; }
 

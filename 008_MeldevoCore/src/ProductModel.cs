@@ -12,7 +12,7 @@ namespace Meldevo.Core
     /// </summary>
     public class ProductModel
     {
-        private const string GetUrl = "Product/Get/{0}/{1}/{2}/{3}";
+        private const string GetUrl = "Product/Get/{0}/{1}/{2}";
         private const string GetGroupedUrl = "Product/GetGrouped/{0}/{1}/{2}";
         private const string GetGroupedByProductUrl = "Product/GetGrouped/{0}";
         private const string PostDetailsUrl = "Product/GetDetails";
@@ -182,15 +182,15 @@ namespace Meldevo.Core
         }
 
         /// <summary>
-        /// The path ends in "1" when parameters are wanted, as CategoryModel.Products does; null on
-        /// any failure.
+        /// The product with its params; httpsMode asks over Settings.SSLApiUrl (callers pass it by
+        /// name or as the 4th argument). null on any failure.
         /// </summary>
-        public static async Task<ProductModel> GetProductAsync(long productID, int companyID, int regionID, bool resultWithParams = false)
+        public static async Task<ProductModel> GetProductAsync(long productID, int companyID, int regionID, bool httpsMode = false)
         {
             try
             {
                 return await WebServiceAsyncAwait<ProductModel>.Get(
-                    string.Format(GetUrl, companyID, regionID, productID, resultWithParams ? "1" : string.Empty)).ConfigureAwait(false);
+                    string.Format(GetUrl, companyID, regionID, productID), httpsMode).ConfigureAwait(false);
             }
             catch (Exception)
             {

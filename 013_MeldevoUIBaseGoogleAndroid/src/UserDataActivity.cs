@@ -186,10 +186,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 DeliveryInfoTextView.Visibility = ViewStates.Visible;
                 DeliveryInfoTextView.Text = deliveryInfoText;
 
-                if (DeliveryTypeValue == DeliveryType.InStore)
+                if (Intent.HasExtra(AppConst.ShopKey))
                 {
-                    // For in-store pickup the text is replaced with the delivery name and the shop
-                    // name from the intent.
+                    // For pickup at a shop picked on the shop screen the text is replaced with the
+                    // delivery name and the shop name from the intent.
                     var tinyShop = TinyShop.Deserialize(Intent.GetStringExtra(AppConst.ShopKey));
                     DeliveryInfoTextView.Text = LocalSettings.DeliveryNames(this)[DeliveryTypeValue] + $": {tinyShop.ShopName}";
                 }
@@ -239,7 +239,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             // The address is copied only while its field is visible, so pickup orders keep the
             // earlier address.
             SetDeliveryAddressToBakset();
-            if (DeliveryTypeValue == DeliveryType.InStore)
+            if (Intent.HasExtra(AppConst.ShopKey))
             {
                 var tinyShop = TinyShop.Deserialize(Intent.GetStringExtra(AppConst.ShopKey));
                 Basket.CompanyShopID = tinyShop.ShopId;

@@ -106,7 +106,9 @@ namespace Android.App
                     foreach (var r in a.GetReferencedAssemblies())
                     {
                         if (!seen.Add(r.Name) || r.Name.StartsWith("System") || r.Name.StartsWith("Microsoft") || r.Name == "netstandard" || r.Name == "mscorlib") continue;
-                        try { queue.Enqueue(Assembly.Load(r)); } catch (FileNotFoundException) { }
+                        // A part loaded from its own folder (the launcher's LoadFrom) has its references beside it.
+                        var beside = string.IsNullOrEmpty(a.Location) ? null : Path.Combine(Path.GetDirectoryName(a.Location), r.Name + ".dll");
+                        try { queue.Enqueue(Assembly.Load(r)); } catch (FileNotFoundException) { if (File.Exists(beside)) queue.Enqueue(Assembly.LoadFrom(beside)); }
                     }
                 }
                 foreach (var part in _parts.Where(p => p.Dir != null)) ReadFiles(part.Dir);

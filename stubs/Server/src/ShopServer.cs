@@ -77,7 +77,7 @@ namespace Meldevo.Server
             app.MapGet("Category/GetListCompressed/{c:int}/{r:int}/{parent:long}", (int c, int r, long parent) => Json(s.ChildCategories(parent)));
             app.MapGet("Product/GetListCompressed/{c:int}/{r:int}/{cat:long}/{withParams?}", (int c, int r, long cat, string withParams) => Json(s.CategoryProducts(r, cat, withParams == "1")));
             app.MapPost("Product/GetListWithPaging", async (HttpRequest rq) => Json(s.ProductPage(await Read<ProductPagingModel>(rq))));
-            app.MapGet("Product/Get/{c:int}/{r:int}/{id:long}/{withParams?}", (int c, int r, long id, string withParams) => Json(s.Product(r, id, withParams == "1")));
+            app.MapGet("Product/Get/{c:int}/{r:int}/{id:long}", (int c, int r, long id) => Json(s.Product(r, id, true)));
             app.MapGet("Product/GetGrouped/{c:int}/{r:int}/{id:long}", (int c, int r, long id) => Json(s.GroupedProducts(r, id)));
             app.MapGet("Product/GetGrouped/{id:long}", (long id) => Json(s.GroupedProducts(0, id)));
             app.MapPost("Product/GetDetails", async (HttpRequest rq) => Json(s.ProductDetails(await Read<ProductDetailsRequestModel>(rq))));

@@ -17,7 +17,7 @@ namespace Meldevo.Server
     {
         private readonly object _gate = new object();
         private readonly List<JObject> _users = new List<JObject>();
-        private readonly List<(string Token, BitrixOrderModel Order)> _orders = new List<(string, BitrixOrderModel)>();
+        private readonly List<(BasketModel Basket, BitrixOrderModel Order)> _orders = new List<(BasketModel, BitrixOrderModel)>();
         private readonly List<FeedBack> _feedback = new List<FeedBack>();
         private readonly List<PushRegisterModel> _pushDevices = new List<PushRegisterModel>();
         private int _lastOrderId = 1000;
@@ -34,6 +34,9 @@ namespace Meldevo.Server
         public bool ApprovePayments { get; set; }
 
         public List<ErrorInfoModel> Errors { get; } = new List<ErrorInfoModel>();
+
+        /// <summary>The orders taken, each with the basket it was made from.</summary>
+        public List<(BasketModel Basket, BitrixOrderModel Order)> TakenOrders { get { lock (_gate) return _orders.ToList(); } }
 
         static T Copy<T>(T value)
         {
@@ -192,7 +195,8 @@ namespace Meldevo.Server
                 var text = request.SearchText.Trim();
                 found = found.Where(x => Contains(x.Name, text) || Contains(x.Description, text) || Contains(x.Article, text));
             }
-            var choices = BuildChoices(found.ToList());
+            var matching = found.ToList();
+            var choices = BuildChoices(matching);
 
             if (!string.IsNullOrEmpty(filter.Barcode))
             {
@@ -253,7 +257,7 @@ namespace Meldevo.Server
             var wrapper = new ProductsWrapper
             {
                 TotalCount = all.Count,
-                Filter = filter,
+                Filter = BaseFilter(matching),
                 Products = all.Skip((page - 1) * perPage).Take(perPage)
                     .Select(x => ForRegion(x, request.RegionID, request.ResultWithParams)).ToList()
             };
@@ -267,6 +271,19 @@ namespace Meldevo.Server
             resultFilter["ranges"] = JArray.FromObject(choices.Ranges);
             resultFilter["collections"] = JArray.FromObject(choices.Collections);
             return result;
+        }
+
+        /// <summary>The filter screens' base filter: the price bounds and every filter parameter value of the products.</summary>
+        static ProductFilterModel BaseFilter(List<ProductModel> products)
+        {
+            return new ProductFilterModel
+            {
+                PriceFrom = products.Count == 0 ? 0 : products.Min(x => x.Price),
+                PriceTo = products.Count == 0 ? 0 : products.Max(x => x.Price),
+                Params = products.Where(x => x.Params != null).SelectMany(x => x.Params)
+                    .Where(x => x.Types != null && x.Types.Contains(ParamType.Filter))
+                    .GroupBy(x => new { x.Name, x.Value }).Select(x => x.First()).ToArray()
+            };
         }
 
         FilterItemsModel BuildChoices(List<ProductModel> products)
@@ -400,7 +417,7 @@ namespace Meldevo.Server
                 }
 
                 var id = ++_lastOrderId;
-                _orders.Add((basket.Token, new BitrixOrderModel
+                _orders.Add((basket, new BitrixOrderModel
                 {
                     ID = id,
                     Price = total,
@@ -628,7 +645,7 @@ namespace Meldevo.Server
             var token = (string)request["Token"];
             lock (_gate)
             {
-                return string.IsNullOrEmpty(token) ? new List<BitrixOrderModel>() : _orders.Where(x => x.Token == token).Select(x => x.Order).ToList();
+                return string.IsNullOrEmpty(token) ? new List<BitrixOrderModel>() : _orders.Where(x => x.Basket.Token == token).Select(x => x.Order).ToList();
             }
         }
 

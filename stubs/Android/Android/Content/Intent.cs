@@ -118,14 +118,50 @@ namespace Android.Content
 
         public static Intent GetIntent(string uri) => ParseUri(uri);
 
+        /// <summary>Reads ToURI's form back ([data]#Intent;...;end); any other text is a view intent for that address.</summary>
         public static Intent ParseUri(string uri)
         {
-            var intent = new Intent(ActionView);
-            intent.Data = Android.Net.Uri.Parse(uri);
+            var at = uri.IndexOf("#Intent;", StringComparison.Ordinal);
+            var intent = at < 0 ? new Intent(ActionView) : new Intent();
+            if (at != 0) intent.Data = Android.Net.Uri.Parse(at < 0 ? uri : uri.Substring(0, at));
+            if (at < 0) return intent;
+            foreach (var part in uri.Substring(at + 8).Split(';'))
+            {
+                var eq = part.IndexOf('=');
+                if (eq < 0) continue;
+                string key = System.Uri.UnescapeDataString(part.Substring(0, eq)), value = System.Uri.UnescapeDataString(part.Substring(eq + 1)), name = key.Length > 2 ? key.Substring(2) : null;
+                switch (name != null && key[1] == '.' ? key.Substring(0, 2) : key)
+                {
+                    case "action": intent.Action = value; break;
+                    case "launchFlags": intent.Flags = (ActivityFlags)Convert.ToInt32(value, 16); break;
+                    case "component": intent.Component = Array.Find(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetType(value) != null)?.GetType(value); break;
+                    case "S.": intent.PutExtra(name, value); break;
+                    case "i.": intent.PutExtra(name, int.Parse(value)); break;
+                    case "l.": intent.PutExtra(name, long.Parse(value)); break;
+                    case "B.": intent.PutExtra(name, bool.Parse(value)); break;
+                    case "d.": intent.PutExtra(name, double.Parse(value, System.Globalization.CultureInfo.InvariantCulture)); break;
+                    case "f.": intent.PutExtra(name, float.Parse(value, System.Globalization.CultureInfo.InvariantCulture)); break;
+                }
+            }
             return intent;
         }
 
-        public string ToURI() => Data?.ToString() ?? ("intent:#Intent;action=" + Action + ";end");
+        /// <summary>Android's toUri(0): [data]#Intent;action=..;launchFlags=0x..;component=..;S.name=..;i.name=..;end (string and number extras).</summary>
+        public string ToURI()
+        {
+            var s = new System.Text.StringBuilder(Data?.ToString()).Append("#Intent;");
+            if (Action != null) s.Append("action=").Append(System.Uri.EscapeDataString(Action)).Append(';');
+            if (Flags != 0) s.Append("launchFlags=0x").Append(((int)Flags).ToString("x")).Append(';');
+            if (Component != null) s.Append("component=").Append(System.Uri.EscapeDataString(Component.FullName)).Append(';');
+            foreach (var key in _extras?.KeySet() ?? new string[0])
+            {
+                var o = _extras.Get(key);
+                var v = o is Java.Lang.Boxed b ? b.Value : o is Java.Lang.String ? _extras.GetString(key) : null;
+                var prefix = v is string ? "S." : v is int ? "i." : v is long ? "l." : v is bool ? "B." : v is double ? "d." : v is float ? "f." : null;
+                if (prefix != null) s.Append(prefix).Append(System.Uri.EscapeDataString(key)).Append('=').Append(System.Uri.EscapeDataString(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture))).Append(';');
+            }
+            return s.Append("end").ToString();
+        }
 
         public override string ToString() =>
             "Intent { " + (Action != null ? "act=" + Action + " " : "") + (Data != null ? "dat=" + Data + " " : "") +

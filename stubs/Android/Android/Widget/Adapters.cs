@@ -418,7 +418,8 @@ namespace Android.Widget
         public bool VerticalFadingEdgeEnabled { get; set; }
         public void SetSelector(int resID) { }
         public void SetSelector(Drawable sel) { }
-        public void SetOnScrollListener(IOnScrollListener l) => _scrollListener = l;
+        /// <summary>As on Android, the new listener is told at once what the list shows.</summary>
+        public void SetOnScrollListener(IOnScrollListener l) { _scrollListener = l; ReportScroll(false); }
         public void SmoothScrollToPosition(int position) { }
         public void SetItemChecked(int position, bool value) { }
         public event EventHandler<ScrollEventArgs> Scroll;

@@ -38,6 +38,9 @@ namespace Meldevo.Core
         private static async Task<T> ProcessRequest(string url, object postData, CancellationTokenSource cancelTokenSource,
             bool needAuth, bool includeAuthenticationParameters, string host, bool ignoreResult)
         {
+            // The call goes off the caller's thread, as Android keeps the network off the UI thread: an answer
+            // that is already there still comes after the caller's current work.
+            await Task.Yield();
             var token = cancelTokenSource != null ? cancelTokenSource.Token : CancellationToken.None;
             WebServiceStatistics.LastExecutedURL = url;
             using (var message = new HttpRequestMessage())

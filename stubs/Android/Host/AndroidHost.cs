@@ -50,6 +50,8 @@ namespace Android.App
         static int _pendingDelayed;
         static int _background;
         static int _http;
+        /// <summary>When the last answer came: reading and deserializing it goes on after the request has stopped.</summary>
+        static long _httpStopped;
 
         /// <summary>Counts the app's HTTP requests in flight (HttpClient, WebRequest, WebClient), so idle means the answers are in.</summary>
         sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>, IObserver<KeyValuePair<string, object>>
@@ -62,7 +64,7 @@ namespace Android.App
             public void OnNext(KeyValuePair<string, object> e)
             {
                 if (e.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref _http);
-                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref _http);
+                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop") { Volatile.Write(ref _httpStopped, System.Environment.TickCount64); Interlocked.Decrement(ref _http); }
             }
 
             public void OnError(Exception error) { }
@@ -194,18 +196,26 @@ namespace Android.App
 
         static UiLoop Loop => _loop ?? (_loop = new UiLoop());
 
-        public static void Post(Action action) => Loop.Post(_ => action(), null);
+        /// <summary>The UI thread of the app whose work this is: it flows into the tasks, timers and awaits that thread starts, so
+        /// that work an app left running lands in that app's stopped loop, not in the next app's.</summary>
+        static readonly AsyncLocal<UiLoop> _ownLoop = new AsyncLocal<UiLoop>();
+
+        static UiLoop OwnLoop => _ownLoop.Value ?? Loop;
+
+        public static void Post(Action action) => OwnLoop.Post(_ => action(), null);
 
         public static void PostDelayed(Action action, long delayMillis)
         {
             var cts = new CancellationTokenSource();
+            var loop = OwnLoop;
             var counted = delayMillis <= 5000;
             if (counted) Interlocked.Increment(ref _pendingDelayed);
             lock (_delayed) _delayed.Add((action, cts));
             Task.Delay(TimeSpan.FromMilliseconds(delayMillis), cts.Token).ContinueWith(t =>
             {
                 lock (_delayed) _delayed.RemoveAll(d => d.cts == cts);
-                if (!t.IsCanceled) Post(action);
+                if (loop != _loop) return;
+                if (!t.IsCanceled) loop.Post(_ => action(), null);
                 if (counted) Interlocked.Decrement(ref _pendingDelayed);
             });
         }
@@ -220,20 +230,21 @@ namespace Android.App
         internal static void RunInBackground(Func<Java.Lang.Object> work, Action<Java.Lang.Object> then)
         {
             Interlocked.Increment(ref _background);
+            var loop = OwnLoop;
             Task.Run(() =>
             {
                 try
                 {
                     var result = work();
-                    Post(() => then(result));
+                    loop.Post(_ => then(result), null);
                 }
                 catch (Exception e)
                 {
-                    Crash(e);
+                    if (loop == _loop) Crash(e);
                 }
                 finally
                 {
-                    Interlocked.Decrement(ref _background);
+                    if (loop == _loop) Interlocked.Decrement(ref _background);
                 }
             });
         }
@@ -261,7 +272,7 @@ namespace Android.App
             var quiet = 0;
             while (DateTime.UtcNow < deadline)
             {
-                if (_loop.Idle && Volatile.Read(ref _background) == 0 && Volatile.Read(ref _pendingDelayed) == 0 && Volatile.Read(ref _http) <= 0) { if (++quiet >= 3) return true; }
+                if (_loop.Idle && Volatile.Read(ref _background) == 0 && Volatile.Read(ref _pendingDelayed) == 0 && Volatile.Read(ref _http) <= 0 && System.Environment.TickCount64 - Volatile.Read(ref _httpStopped) > 200) { if (++quiet >= 3) return true; }
                 else quiet = 0;
                 Thread.Sleep(15);
             }
@@ -340,7 +351,7 @@ namespace Android.App
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                if (!_queue.IsAddingCompleted) _queue.Add((d, state));
+                try { _queue.Add((d, state)); } catch (InvalidOperationException) { } // the app has stopped
             }
 
             public override void Send(SendOrPostCallback d, object state)
@@ -359,11 +370,17 @@ namespace Android.App
             public override void OperationCompleted() => Interlocked.Decrement(ref _ops);
             public override SynchronizationContext CreateCopy() => this;
 
-            public void Stop() => _queue.CompleteAdding();
+            /// <summary>Ends the loop once what is queued has run; the next app starts only after this thread has stopped touching the host.</summary>
+            public void Stop()
+            {
+                _queue.CompleteAdding();
+                if (!IsCurrent) _thread.Join(10000);
+            }
 
             void Loop()
             {
                 SetSynchronizationContext(this);
+                _ownLoop.Value = this;
                 foreach (var (d, state) in _queue.GetConsumingEnumerable())
                 {
                     Interlocked.Increment(ref _busy);

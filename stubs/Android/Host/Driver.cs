@@ -23,6 +23,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Gms.Maps;
@@ -84,12 +85,23 @@ namespace Android.App
             if (hash > 0 && int.TryParse(idName.Substring(hash + 1), out var n)) { index = n; idName = idName.Substring(0, hash); }
             var id = idName == "content" ? Android.Resource.Id.Content : ResourceTable.FindId(idName);
             if (id == 0) throw new CommandException("no view id '" + idName + "' in any part");
-            return Run(() =>
+            return Retry(() => Run(() =>
             {
                 var found = Roots().SelectMany(Walk).Where(v => v.Id == id && Shown(v)).ToList();
                 if (found.Count <= index) throw new CommandException("no shown view '" + idName + "'" + (found.Count > 0 ? " #" + index : "") + " on " + CurrentActivity?.GetType().Name);
                 return found[index];
-            });
+            }));
+        }
+
+        /// <summary>A view or dialog that an answer from the network brings may come a moment after the app looked idle: look again for a few seconds.</summary>
+        static T Retry<T>(Func<T> find)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(5);
+            while (true)
+            {
+                try { return find(); }
+                catch (CommandException) when (!IsUiThread && DateTime.UtcNow < deadline) { Thread.Sleep(30); }
+            }
         }
 
         public static T Find<T>(string idName) where T : View => (T)Find(idName);
@@ -104,7 +116,7 @@ namespace Android.App
         /// <summary>The shown text view with this text (the top dialog first), or its nearest ancestor that takes taps.</summary>
         public static View FindText(string text)
         {
-            return Run(() =>
+            return Retry(() => Run(() =>
             {
                 var label = Roots().SelectMany(Walk).OfType<TextView>().FirstOrDefault(v => Shown(v) && string.Equals(v.Text?.Trim(), text.Trim(), StringComparison.OrdinalIgnoreCase))
                     ?? throw new CommandException("no view id or shown text '" + text + "' on " + CurrentActivity?.GetType().Name);
@@ -114,7 +126,7 @@ namespace Android.App
                     if (v.Parent is AdapterView || v.Parent is RecyclerView) return v;
                 }
                 return label;
-            });
+            }));
         }
 
         /// <summary>The text a shown view holds (a text view's text, a web page's text, a spinner's selection).</summary>
@@ -247,6 +259,7 @@ namespace Android.App
 
         public static void Dialog(string button)
         {
+            WaitUntil(() => Dialogs.Count > 0, 5000);
             Run(() =>
             {
                 var dialog = Dialogs.LastOrDefault() ?? throw new CommandException("no dialog is open");

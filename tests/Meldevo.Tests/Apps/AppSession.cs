@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Android.App;
 using Meldevo.Tests.Server;
 using Xunit;
@@ -13,6 +14,13 @@ namespace Meldevo.Tests.Apps
     /// </summary>
     public abstract class AppSession : IClassFixture<ShopServerFixture>, IDisposable
     {
+        static AppSession()
+        {
+            // The test thread, the app's UI thread and the in-process server share one machine: enough pool threads
+            // from the start that an answer does not wait seconds for a new one.
+            ThreadPool.SetMinThreads(Math.Max(32, Environment.ProcessorCount * 4), 32);
+        }
+
         protected AppSession(ShopServerFixture server, Assembly app)
         {
             Server = server;

@@ -82,9 +82,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_catalog)) { Value = (int)MenuItem.Catalog },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_basket)) { Value = (int)MenuItem.Basket },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_map)) { Value = (int)MenuItem.Map },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_region)) { Value= (int)MenuItem.SelectRegion },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_select_region)) { Value= (int)MenuItem.SelectRegion },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_contacts)) { Value = (int)MenuItem.Contacts },
-				new ListViewRow(TableRowType.Text, GetString(Resource.String.exit)) {Value = (int)MenuItem.Exit }
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_rss)) { Value = (int)MenuItem.Rss },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_qr_code_scanner)) { Value = (int)MenuItem.QrCodeScanner },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_mfc_card)) { Value = (int)MenuItem.MfcCard },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_shipment_and_payment)) { Value = (int)MenuItem.ShippingAndPayment },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_exit)) {Value = (int)MenuItem.Exit }
 			});
 		}
 
@@ -152,6 +156,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 				case MenuItem.Pushes:
 					OnPushesMenuClick();
+					break;
+
+				case MenuItem.MfcCard:
+					StartMenuActivity(typeof(MfcCardActivity));
 					break;
 
 				case MenuItem.ShippingAndPayment:
@@ -252,7 +260,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 			if (articles.Count == 1)
 			{
-				PageActivity.StartPageActivity(articles[0].ID, articles[0].Text, activity);
+				PageActivity.StartPageActivity(articles[0].ID, articles[0].Title, activity);
 			}
 			else
 			{

@@ -9,12 +9,13 @@ using Android.App;
 namespace Meldevo.Launcher
 {
     /// <summary>
-    /// dotnet run --project stubs/Launcher -- &lt;App&gt; [--api http://127.0.0.1:5080/] [--data &lt;folder&gt;] [--layout &lt;name&gt;]
+    /// dotnet run --project stubs/Launcher -- &lt;App&gt; [--api http://127.0.0.1:5080/] [--data &lt;folder&gt;] [--layout &lt;name&gt;] [--play-services]
     /// Points the shop and payment addresses at the given server, starts the app, prints its screen, then runs
     /// one command a line from standard input (AndroidHost's commands: click, type, item, menu, dialog, back,
     /// location, scan, push, ime, scroll, screen) and prints the screen after each; quit ends.
     /// App: Zenritor, CoffeeShop, Concept, Garmero, Telvatro, Belvetra, Multivarka, Controls, or an assembly name.
     /// --layout shows one layout of the app's parts in a plain activity instead of starting the app.
+    /// --play-services: the phone has Google Play services (maps), which it otherwise lacks.
     /// </summary>
     public static class Program
     {
@@ -22,18 +23,20 @@ namespace Meldevo.Launcher
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: <App> [--api http://127.0.0.1:5080/] [--data <folder>] [--layout <name>]");
+                Console.Error.WriteLine("usage: <App> [--api http://127.0.0.1:5080/] [--data <folder>] [--layout <name>] [--play-services]");
                 return 2;
             }
             var api = "http://127.0.0.1:5080/";
             string data = null, layout = null;
-            for (var i = 1; i < args.Length - 1; i++)
+            var playServices = false;
+            for (var i = 1; i < args.Length; i++)
             {
                 switch (args[i])
                 {
                     case "--api": api = args[++i]; break;
                     case "--data": data = args[++i]; break;
                     case "--layout": layout = args[++i]; break;
+                    case "--play-services": playServices = true; break;
                 }
             }
             if (!api.EndsWith("/")) api += "/";
@@ -49,6 +52,7 @@ namespace Meldevo.Launcher
             }
 
             AndroidHost.Boot(app, data, launch: layout == null);
+            AndroidHost.PlayServicesInstalled = playServices;
             if (layout != null) AndroidHost.Execute("screen");
             if (layout != null) AndroidHost.ShowLayout(layout);
             Console.Write(AndroidHost.Execute("screen"));

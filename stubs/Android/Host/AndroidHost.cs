@@ -105,6 +105,9 @@ namespace Android.App
         /// <summary>Exceptions nothing in the app caught; on a phone each would have closed the app.</summary>
         public static IReadOnlyList<Exception> Crashes { get { lock (_crashes) return _crashes.ToList(); } }
         public static bool InBackground { get; private set; }
+        /// <summary>Whether the phone has Google Play services (the package com.google.android.gms); off until a test or the
+        /// launcher's --play-services turns it on, and off again at Shutdown.</summary>
+        public static bool PlayServicesInstalled { get; set; }
 
         // ---------------------------------------------------------------- start and stop
 
@@ -182,6 +185,7 @@ namespace Android.App
             _pendingScan = null;
             _queuedScan = null;
             InBackground = false;
+            PlayServicesInstalled = false;
             Application = null;
             SharedPreferences.Reset();
             Android.Locations.LocationManager.Reset();
@@ -421,7 +425,10 @@ namespace Android.App
         internal static string LabelOf(Type type)
         {
             var label = type.GetCustomAttribute<ActivityAttribute>()?.Label ?? App?.GetTypes().Select(t => t.GetCustomAttribute<ApplicationAttribute>()?.Label).FirstOrDefault(l => l != null);
-            return label == null ? PackageName : ResourceTable.Resolve(label);
+            // Without a label the manifest's application label is shown, as an app's manifest gives it: @string/app_name.
+            label = label ?? "@string/app_name";
+            var text = ResourceTable.Resolve(label);
+            return text == "@string/app_name" ? PackageName : text;
         }
 
         internal static Window WindowOf(View view) => (view.RootView as Window.DecorFrame)?.Window;

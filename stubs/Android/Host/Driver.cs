@@ -511,7 +511,7 @@ namespace Android.App
             var isRows = view is AdapterView || view is RecyclerView;
             if (name != null && name != "android:content")
                 sb.AppendLine(indent + "[" + name + "] " + view.GetType().Name + (string.IsNullOrEmpty(text) ? "" : " " + text) + (view.Enabled ? "" : " (disabled)"));
-            else if (!string.IsNullOrEmpty(text) && !(view is ViewGroup))
+            else if (!string.IsNullOrEmpty(text) && (!(view is ViewGroup) || view is MapView))
                 sb.AppendLine(indent + view.GetType().Name + " " + text);
             var childDepth = name != null && name != "android:content" ? depth + 1 : depth;
             if (isRows)

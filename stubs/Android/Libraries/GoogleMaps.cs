@@ -143,7 +143,8 @@ namespace Android.Gms.Maps
         public GoogleMapOptions InvokeMapType(int mapType) { MapType = mapType; return this; }
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled) => this;
         public GoogleMapOptions InvokeCompassEnabled(bool enabled) => this;
-        public GoogleMapOptions InvokeCamera(CameraPosition camera) => this;
+        public CameraPosition Camera { get; private set; }
+        public GoogleMapOptions InvokeCamera(CameraPosition camera) { Camera = camera; return this; }
     }
 
     /// <summary>The view a map fragment shows: it holds the map.</summary>
@@ -167,9 +168,19 @@ namespace Android.Gms.Maps
         public SupportMapFragment() { }
 
         public static SupportMapFragment NewInstance() => new SupportMapFragment();
-        public static SupportMapFragment NewInstance(GoogleMapOptions options) => new SupportMapFragment();
+        public static SupportMapFragment NewInstance(GoogleMapOptions options) => new SupportMapFragment { _options = options };
 
-        MapView MapView => _view ?? (_view = new MapView(Activity ?? Application.Context));
+        GoogleMapOptions _options;
+
+        MapView MapView => _view ?? (_view = NewMapView());
+
+        MapView NewMapView()
+        {
+            var view = new MapView(Activity ?? Application.Context);
+            view.Map.MapType = _options?.MapType ?? GoogleMap.MapTypeNormal;
+            if (_options?.Camera != null) view.Map.MoveCamera(CameraUpdateFactory.NewCameraPosition(_options.Camera));
+            return view;
+        }
 
         public GoogleMap Map => MapView.Map;
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => MapView;

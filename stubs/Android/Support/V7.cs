@@ -165,10 +165,10 @@ namespace Android.Support.V7.Widget
 
     public class SearchView : Android.Widget.SearchView
     {
-        public SearchView(Context context) : base(context) { AddSearchText(); }
-        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { AddSearchText(); }
+        public SearchView(Context context) : base(context) { }
+        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text") });
+        internal override void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text") });
 
         public class SearchAutoComplete : AutoCompleteTextView
         {

@@ -99,7 +99,8 @@ namespace Meldevo.Server
             app.MapGet("Article/{id:int}", (int id) => Json(s.Article(id)));
             app.MapGet("Article/GetList/{c:int}/{r:int}/{type:int}/{sub:int}", (int c, int r, int type, int sub) => Json(s.Articles(type, sub)));
             app.MapPost("Article/GetListWithPaging", async (HttpRequest rq) => Json(s.ArticlePage(await Read<ArticlePagingModel>(rq))));
-            app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(s.News()));
+            // Only the channel: the model's News and Items are views of it, and Items (interfaces) can't be read back.
+            app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(new { s.News().RssChannel }));
 
             app.MapPost("User/Register", async (HttpRequest rq) => Json(s.Register(await Read<JObject>(rq))));
             app.MapPost("User/CheckAuthorization", async (HttpRequest rq) => Json(s.Login(await Read<JObject>(rq))));

@@ -79,10 +79,14 @@ namespace Android.Content.PM
             public NameNotFoundException(string name) : base(name) { }
         }
 
+        /// <summary>Google Play services: installed only when AndroidHost.PlayServicesInstalled says so.</summary>
+        const string PlayServicesPackage = "com.google.android.gms";
+
         public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
 
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
+            if (packageName == PlayServicesPackage && AndroidHost.PlayServicesInstalled) return new PackageInfo { PackageName = packageName, VersionName = "4.0.0", VersionCode = 1 };
             if (packageName != AndroidHost.PackageName) throw new NameNotFoundException(packageName);
             return new PackageInfo { PackageName = packageName, VersionName = AndroidHost.VersionName, VersionCode = 1 };
         }

@@ -181,15 +181,28 @@ namespace Android.Widget
         IOnQueryTextListener _listener;
         string _query = "";
 
-        public SearchView(Context context) : base(context) { }
-        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public SearchView(Context context) : base(context) { AddSearchText(); }
+        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { AddSearchText(); }
+
+        /// <summary>The query field inside (android:id/search_src_text): its keyboard search key submits what was typed.</summary>
+        internal virtual void AddSearchText()
+        {
+            var text = new EditText(Context) { Id = ResourceTable.Id("search_src_text"), ImeOptions = Android.Views.InputMethods.ImeAction.Search };
+            text.EditorAction += (s, e) =>
+            {
+                if (e.ActionId != Android.Views.InputMethods.ImeAction.Search) return;
+                SetQuery(text.Text, true);
+                e.Handled = true;
+            };
+            AddView(text);
+        }
 
         public string Query => _query;
         public Java.Lang.ICharSequence QueryFormatted => new Java.Lang.String(_query);
         public string QueryHint { get; set; }
         public bool Iconified { get; set; }
         public int MaxWidth { get; set; }
-        public void SetQueryHint(string hint) => QueryHint = hint;
+        public void SetQueryHint(string hint) { QueryHint = hint; if (GetChildAt(0) is EditText text) text.Hint = hint; }
         public void SetIconifiedByDefault(bool iconified) => Iconified = iconified;
         public void SetOnQueryTextListener(IOnQueryTextListener listener) => _listener = listener;
         public void SetSubmitButtonEnabled(bool enabled) { }

@@ -58,7 +58,26 @@ namespace Meldevo.Server
         {
             using (var reader = new StreamReader(request.Body))
             {
-                return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync());
+                return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync(), ReadSettings);
+            }
+        }
+
+        static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { ContractResolver = new AnyConstructorResolver() };
+
+        /// <summary>
+        /// Reads the app's models that have several constructors and no parameterless one (DefaultUser,
+        /// DefaultContents in a feedback) as the back end does: the object is made empty, then filled from the JSON.
+        /// </summary>
+        sealed class AnyConstructorResolver : Newtonsoft.Json.Serialization.DefaultContractResolver
+        {
+            protected override Newtonsoft.Json.Serialization.JsonObjectContract CreateObjectContract(Type objectType)
+            {
+                var contract = base.CreateObjectContract(objectType);
+                if (contract.DefaultCreator == null && contract.OverrideCreator == null && contract.CreatorParameters.Count == 0 && !objectType.IsAbstract && !objectType.IsInterface)
+                {
+                    contract.DefaultCreator = () => System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(objectType);
+                }
+                return contract;
             }
         }
 

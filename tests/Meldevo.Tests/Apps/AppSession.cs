@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Android.App;
+using Android.Views;
+using Android.Widget;
 using Meldevo.Tests.Server;
 using Xunit;
 
@@ -41,6 +45,20 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Boot(App, DataDir);
             AndroidHost.WaitIdle();
         }
+
+        protected static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
+
+        static IEnumerable<string> Texts(View v) =>
+            v.Visibility != ViewStates.Visible ? Enumerable.Empty<string>()
+            : v is TextView t ? new[] { t.Text }
+            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Texts(g.GetChildAt(i))) : Enumerable.Empty<string>();
+
+        /// <summary>The rows a list or grid shows (or the children of a panel), each as its texts joined by " | ".</summary>
+        protected static string[] Rows(string id) => AndroidHost.Run(() =>
+        {
+            var list = AndroidHost.Find<ViewGroup>(id);
+            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)).Where(x => !string.IsNullOrEmpty(x)))).ToArray();
+        });
 
         public void Dispose() => AndroidHost.Shutdown();
     }

@@ -1,7 +1,5 @@
-using System.Collections.Generic;
 using System.Linq;
 using Android.App;
-using Android.Views;
 using Android.Widget;
 using Meldevo.Tests.Server;
 using Meldevo.UI.Base.GoogleAndroid;
@@ -18,20 +16,6 @@ namespace Meldevo.Tests.Apps
         public CatalogueJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
         {
         }
-
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
-        static IEnumerable<string> Texts(View v) =>
-            v.Visibility != ViewStates.Visible ? Enumerable.Empty<string>()
-            : v is TextView t ? new[] { t.Text }
-            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Texts(g.GetChildAt(i))) : Enumerable.Empty<string>();
-
-        /// <summary>The rows a list or grid shows, each as its texts joined by " | ".</summary>
-        static string[] Rows(string id) => AndroidHost.Run(() =>
-        {
-            var list = AndroidHost.Find<ViewGroup>(id);
-            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)).Where(x => !string.IsNullOrEmpty(x)))).ToArray();
-        });
 
         /// <summary>The basket as the app stored it: its region and its products' ids.</summary>
         static (int, string) StoredBasket() => AndroidHost.Run(() =>

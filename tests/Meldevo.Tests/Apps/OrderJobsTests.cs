@@ -39,8 +39,6 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<BasketActivity>(AndroidHost.CurrentActivity);
         }
 
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
         /// <summary>Basket → Оформить заказ → the delivery way (and shop) → the user data form.</summary>
         static void GoToUserData(string delivery, string shop)
         {

@@ -1636,6 +1636,21 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f0a011b
 			public static int selectedLayout = 2131362075;
 			
+			// aapt resource value: 0x7f0a011c
+			public static int CheckoutButton = 2131362076;
+			
+			// aapt resource value: 0x7f0a011d
+			public static int DeliveryPriceText = 2131362077;
+			
+			// aapt resource value: 0x7f0a011e
+			public static int PaymentButton = 2131362078;
+			
+			// aapt resource value: 0x7f0a011f
+			public static int ShopsButton = 2131362079;
+			
+			// aapt resource value: 0x7f0a0120
+			public static int TotalAmount = 2131362080;
+			
 			static Id()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2051,6 +2066,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f030077
 			public static int zxingscannerfragmentlayout = 2130903159;
+			
+			// aapt resource value: 0x7f030078
+			public static int TelvatroButtonsHeader = 2130903160;
 			
 			static Layout()
 			{
@@ -2977,6 +2995,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f050127
 			public static int withoutRegistration = 2131034407;
+			
+			// aapt resource value: 0x7f050128
+			public static int currency_rub = 2131034408;
+			
+			// aapt resource value: 0x7f050129
+			public static int menuitem_delivery = 2131034409;
 			
 			static String()
 			{

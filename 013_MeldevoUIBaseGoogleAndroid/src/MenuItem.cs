@@ -38,6 +38,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
     Backet = Basket,
     Regions = SelectRegion,
     AddressList = Map,
-    Discount = Discounts
+    Discount = Discounts,
+    // Telvatro's drawer row to the delivery screen.
+    Delivery = 25
   }
 }

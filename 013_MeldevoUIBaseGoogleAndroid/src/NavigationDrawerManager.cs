@@ -49,6 +49,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                         {(int) MenuItem.QrCodeScanner, Resource.String.menuitem_qr_code_scanner},
                         {(int) MenuItem.MfcCard, Resource.String.menuitem_mfc_card},
                         {(int) MenuItem.ShippingAndPayment, Resource.String.menuitem_shipment_and_payment},
+                        {(int) MenuItem.Delivery, Resource.String.menuitem_delivery},
                         {(int) MenuItem.Exit, Resource.String.menuitem_exit},
                         {(int) MenuItem.Favorite, Resource.String.menuitem_favorite},
                         {(int) MenuItem.Header, NoStringResource}
@@ -195,6 +196,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     break;
                 case MenuItem.ShippingAndPayment:
                     GetInfoArticles();
+                    break;
+                case MenuItem.Delivery:
+                    StartMenuActivity(TinyIoCContainer.Current.Resolve<DeliveryActivity>().GetType());
                     break;
                 case MenuItem.PhoneCall:
                     // An empty number makes MakePhoneCall return at once, so this item does

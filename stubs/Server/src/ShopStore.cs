@@ -127,6 +127,13 @@ namespace Meldevo.Server
                 .Where(x => StockAt(product.ID, x.ID) > 0)
                 .Select(x => new ShopQuantity { ShopID = x.ID, ShopName = x.Name })
                 .ToList();
+            // The breadcrumbs of the product's category, from the catalogue's top down.
+            result.NavCategories = new List<NavCategory>();
+            for (var category = Data.Categories.FirstOrDefault(x => x.ID == product.CategoryID); category != null;
+                 category = Data.Categories.FirstOrDefault(x => x.ID == (category.ParentID ?? 0)))
+            {
+                result.NavCategories.Insert(0, new NavCategory { ID = category.ID, Name = category.Name, ParentID = category.ParentID ?? 0 });
+            }
             if (!withParams)
             {
                 result.Params = new List<Param>();

@@ -2,6 +2,7 @@
 // An element names a widget (TextView, android.support.v7.widget.RecyclerView) or a project view by its full
 // class name (Meldevo.Controls.GoogleAndroid.PromocodeView); the view is made through its (Context,
 // IAttributeSet) constructor, else (Context). android:id="@+id/name" gives the number of Resource.Id.name.
+// A <fragment> element in a fragment's layout makes the fragment it names under that fragment's child manager.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -22,6 +23,9 @@ namespace Android.Views
         public LayoutInflater(Context context) { Context = context; }
 
         public Context Context { get; }
+
+        /// <summary>The manager a &lt;fragment&gt; element's fragment joins (a fragment's child manager), if any.</summary>
+        internal Android.App.FragmentManager Fragments;
 
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
@@ -80,6 +84,13 @@ namespace Android.Views
                     var fid = child.AndroidAttr("id");
                     if (fid != null) frame.Id = ResourceTable.IdOfReference(fid);
                     group.AddView(frame);
+                    var fragmentType = FindFragmentType(child.AndroidAttr("name") ?? child.Attribute("class")?.Value);
+                    if (Fragments != null && fragmentType != null)
+                    {
+                        var fragment = (Android.App.Fragment)Activator.CreateInstance(fragmentType);
+                        Fragments.AddNow(fragment, frame.Id, null);
+                        if (fragment.View != null && fragment.View.Parent == null) frame.AddView(fragment.View);
+                    }
                     return;
                 default:
                     group.AddView(Build(child, group));
@@ -122,6 +133,15 @@ namespace Android.Views
                 }
                 return null;
             });
+        }
+
+        /// <summary>A fragment class by its Java name's last part, e.g. com.google.android.gms.maps.SupportMapFragment.</summary>
+        static Type FindFragmentType(string name)
+        {
+            if (string.IsNullOrEmpty(name)) return null;
+            var simple = name.Split('.').Last();
+            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .FirstOrDefault(t => t.Name == simple && typeof(Android.App.Fragment).IsAssignableFrom(t));
         }
 
         static string Pascal(string s) => s.Length == 0 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1);

@@ -1,0 +1,191 @@
+using System;
+using Android.App;
+using Android.Webkit;
+using Android.Widget;
+using Meldevo.Telvatro.GoogleAndroid;
+using Meldevo.Telvatro.GoogleAndroid.Activities;
+using Meldevo.Tests.Server;
+using Meldevo.UI.Base.GoogleAndroid;
+using Xunit;
+
+namespace Meldevo.Tests.Apps
+{
+    /// <summary>
+    /// Issue 14: Telvatro (014) from its start: the start screen, its category header with the pages, shops and
+    /// banners, search, the product with its description tabs and comments, checkout and its order details, and the
+    /// drawer's rows.
+    /// </summary>
+    public class TelvatroJobsTests : AppSession
+    {
+        public TelvatroJobsTests(ShopServerFixture server) : base(server, typeof(TelvatroApplication).Assembly)
+        {
+        }
+
+        static T Current<T>() where T : Activity
+        {
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.CurrentActivity is T), "on " + AndroidHost.CurrentActivity?.GetType().Name);
+            return (T)AndroidHost.CurrentActivity;
+        }
+
+        /// <summary>From the start screen to the catalogue, taking the offered city (Perm).</summary>
+        static void ToCatalogue()
+        {
+            Current<StartActivity>();
+            AndroidHost.Click("catalog");
+            AndroidHost.Dialog("Да");
+            Current<TelvatroCategoryActivity>();
+        }
+
+        /// <summary>Одежда → Футболки → the white T-shirt's product screen.</summary>
+        static void OpenTShirt()
+        {
+            ToCatalogue();
+            AndroidHost.Click("Одежда");
+            AndroidHost.Click("Футболки");
+            Current<ProductsActivity>();
+            AndroidHost.Item("listView", 0);
+            Current<ProductActivity>();
+        }
+
+        static void FromDrawer(string row)
+        {
+            AndroidHost.Click("menuButton");
+            AndroidHost.Click(row);
+        }
+
+        [Fact]
+        public void StartsOnTheStartScreenAndItsCatalogueShowsTheHeaderAndBanners()
+        {
+            Assert.Equal(2, AndroidHost.Find<Gallery>("gallery").Count);
+            ToCatalogue();
+            Assert.Equal(new[] { "Как оформить заказ", "Магазины", "Рассрочка" },
+                new[] { Rows("CheckoutButton")[0], Rows("ShopsButton")[0], Rows("PaymentButton")[0] });
+            Assert.Equal(2, AndroidHost.Find<Gallery>("Gallery").Count);
+            Assert.Equal(new[] { "Одежда", "Обувь", "Аксессуары" }, Rows("gridView"));
+        }
+
+        [Theory]
+        [InlineData("CheckoutButton", "Как оформить заказ", "Добавьте товары в корзину, выберите доставку или самовывоз и укажите имя и телефон.")]
+        [InlineData("PaymentButton", "Рассрочка", "Рассрочка на 6 месяцев без переплаты при покупке от 10 000 руб.")]
+        public void HeaderButtonOpensItsPageFromTheServer(string button, string title, string text)
+        {
+            ToCatalogue();
+            AndroidHost.Click(button);
+            Current<PageActivity>();
+            Assert.Equal(title, Shown("titleTextView"));
+            Assert.Equal(text, AndroidHost.Find<WebView>("descriptionWebView").PageText);
+        }
+
+        [Fact]
+        public void HeaderShopsOpensTheMapWithAMarkerPerShop()
+        {
+            AndroidHost.PlayServicesInstalled = true;
+            ToCatalogue();
+            AndroidHost.Click("ShopsButton");
+            Current<MapActivity>();
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("#0 Пермь, ул. Ленина, 50 @58.0105,56.2294; #1 Пермь, Комсомольский пр-т, 22 @58.0069,56.2389")));
+        }
+
+        [Fact]
+        public void HeaderSearchListsTheMatchingProducts()
+        {
+            ToCatalogue();
+            AndroidHost.Click("Обувь");
+            AndroidHost.Type("search_src_text", "кроссовки");
+            Current<SearchActivity>();
+            Assert.Equal(new[] { "Кроссовки беговые | 4 590 руб.", "Кроссовки беговые | 4 590 руб." }, Rows("listView"));
+        }
+
+        [Fact]
+        public void ProductShowsItsDescriptionTabsAndComments()
+        {
+            OpenTShirt();
+            AndroidHost.Click("descriptionButton");
+            Current<DescriptionTabActivity>();
+            Assert.Equal("Футболка прямого кроя из плотного хлопка.", AndroidHost.Find<WebView>("descriptionWebView").PageText);
+            AndroidHost.Click("parametersButton");
+            Assert.Equal(new[] { "Размер | S", "Цвет | белый", "Бренд | Meldevo", "Материал | хлопок 100%" }, Rows("listView"));
+            AndroidHost.Back();
+
+            AndroidHost.Click("commentsButton");
+            Current<CommentsActivity>();
+            Assert.Contains("Плотная ткань, после стирки не села.", Rows("linearLayoutMain")[0]);
+        }
+
+        [Fact]
+        public void OrderDetailsShowTheDeliveryPriceAndTheTotalWithDelivery()
+        {
+            OpenTShirt();
+            AndroidHost.Click("addToBasketButton");
+            AndroidHost.Dialog("OK");
+            AndroidHost.Click("actionBasketButton");
+            AndroidHost.Click("orderButton");
+            Current<SelectDeliveryTypeActivity>();
+            AndroidHost.Click("Доставка курьером");
+            AndroidHost.Type("nameEditText", "Иван");
+            AndroidHost.Type("phoneEditText", "89161234567");
+            AndroidHost.Type("mailEditText", "ivan@mail.ru");
+            AndroidHost.Click("orderButton");
+            Current<ThanksActivity>();
+            AndroidHost.Click("orderDetailsButton");
+            Current<TelvatroOrderDetailsActivity>();
+            Assert.Equal("Стоимость доставки: 300 руб.", Shown("DeliveryPriceText"));
+            Assert.Equal("1 290 руб.", Shown("TotalAmount"));
+        }
+
+        [Fact]
+        public void DrawerShowsARowForEachMenuItemOfTheApp()
+        {
+            ToCatalogue();
+            AndroidHost.Click("menuButton");
+            Assert.Equal(new[]
+            {
+                "Главная", "Каталог", "Корзина | 0", "Магазины на карте", "Выбор города", "Контакты", "Новости", "Карта покупателя",
+                "Сканер штрихкодов", "Доставка и оплата", "Доставка", "Профиль", "Выход",
+            }, Rows("leftDrawer"));
+        }
+
+        [Theory]
+        [InlineData("Главная", typeof(StartActivity), "Каталог")]
+        [InlineData("Каталог", typeof(TelvatroCategoryActivity), "Одежда")]
+        [InlineData("Корзина", typeof(BasketActivity), "Корзина пуста")]
+        [InlineData("Выбор города", typeof(RegionsActivity), "Пермь")]
+        [InlineData("Контакты", typeof(ContactsActivity), "perm@meldevo.local")]
+        [InlineData("Новости", typeof(NewsActivity), "Весенняя распродажа")]
+        [InlineData("Доставка и оплата", typeof(PagesActivity), "Оплата")]
+        public void DrawerRowOpensItsScreen(string row, Type screen, string shown)
+        {
+            ToCatalogue();
+            FromDrawer(row);
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.CurrentActivity?.GetType() == screen && AndroidHost.FindText(shown) != null), AndroidHost.Screen());
+        }
+
+        [Fact]
+        public void DrawerShopsShowTheListAndTheMapAsTabs()
+        {
+            ToCatalogue();
+            FromDrawer("Магазины на карте");
+            Current<MapTabActivity>();
+            Assert.NotNull(AndroidHost.FindText("Пермь, ул. Ленина, 50"));
+            Assert.NotNull(AndroidHost.FindText("Пермь, Комсомольский пр-т, 22"));
+            AndroidHost.Item("pager", 1);
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("#0 Meldevo на Ленина @58.0105,56.2294; #1 Meldevo на Компросе @58.0069,56.2389")));
+        }
+
+        [Fact]
+        public void DrawerDeliveryOffersTheAddressOrAShopThenTheUserData()
+        {
+            ToCatalogue();
+            FromDrawer("Доставка");
+            Current<DeliveryActivity>();
+            Assert.Equal(new[] { "Пермь, ул. Ленина, 50", "Пермь, Комсомольский пр-т, 22" }, Rows("deliveryListView"));
+            AndroidHost.Click("Доставка по адресу");
+            Current<UserDataActivity>();
+            Assert.Equal(1, AndroidHost.CurrentActivity.Intent.GetIntExtra(AppConst.DeliveryKey, 0));
+            AndroidHost.Back();
+            AndroidHost.Item("deliveryListView", 1);
+            Current<UserDataActivity>();
+            Assert.Equal(2, AndroidHost.CurrentActivity.Intent.GetIntExtra(AppConst.DeliveryKey, 0));
+        }
+    }
+}

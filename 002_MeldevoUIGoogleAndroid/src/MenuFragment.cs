@@ -163,7 +163,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 					Dialog.Close();
 
 					//переходим на стадию авторизации
-					if (LocalSettings.NeedAuthorization(_activity))
+					if (LocalSettings.IsAuthorizationEnabled(_activity))
 					{
 						// Assumes the host is a BaseActivity; any other activity gives null and
 						// the loop below throws.

@@ -15,7 +15,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         private static readonly App current = new App();
 
         private EventHandler<ServiceConnectedEventArgs> _locationServiceConnected;
-        private bool _isBindRequested;
+        private Context _boundFor;
 
         public static App Current
         {
@@ -33,18 +33,18 @@ namespace Meldevo.UI.Base.GoogleAndroid
         public LocationService LocationService { get; private set; }
 
         /// <summary>
-        /// The location service is bound on the first subscription, so apps without geofencing
-        /// never start it.
+        /// The location service is bound on the process's first subscription (one application
+        /// context a process), so apps without geofencing never start it.
         /// </summary>
         public event EventHandler<ServiceConnectedEventArgs> LocationServiceConnected
         {
             add
             {
                 _locationServiceConnected += value;
-                if (!_isBindRequested)
+                var context = Application.Context;
+                if (_boundFor != context)
                 {
-                    _isBindRequested = true;
-                    var context = Application.Context;
+                    _boundFor = context;
                     context.BindService(new Intent(context, typeof(LocationService)), this, Bind.AutoCreate);
                 }
             }

@@ -2,6 +2,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 {
     using System;
     using Android.App;
+    using Android.Content;
     using Android.OS;
     using Android.Runtime;
     using Android.Views;
@@ -16,6 +17,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
     [Activity]
     public class LogInActivity : BaseActivity
     {
+        private const int RegistrationCode = 1;
+
         protected ProgressDialog ProgressDialog { get; set; }
 
         /// <summary>
@@ -37,7 +40,19 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         protected virtual void OnRegisterClick(object sender, EventArgs e)
         {
-            StartActivity(TinyIoCContainer.Current.Resolve<RegistrationActivity>().GetType());
+            StartActivityForResult(TinyIoCContainer.Current.Resolve<RegistrationActivity>().GetType(), RegistrationCode);
+        }
+
+        /// <summary>
+        /// Registration signs the new user in, so the catalogue opens as after a login.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == RegistrationCode && resultCode == Result.Ok)
+            {
+                StartActivity(TinyIoCContainer.Current.Resolve<CategoryActivity>().GetType());
+            }
         }
 
         private void OnWithoutLoginButtonClick(object sender, EventArgs e)

@@ -117,8 +117,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
             _commentsButton = FindViewById<Button>(Resource.Id.commentsButton);
 
             // This must run before AddProductPageHeader and BuilView, which both read
-            // SelectedProduct.
-            SelectedProduct = ProductModel.Get(Intent.GetStringExtra(AppConst.ProductKey));
+            // SelectedProduct. A push's product was saved by LoadPushInfoAsyncTask; its intent
+            // holds only the product's ID.
+            SelectedProduct = Intent.GetBooleanExtra(AppConst.IsLoadedFromPush, false)
+                ? InternalStorage.Get<ProductModel>(this, AppConst.ProductKey)
+                : ProductModel.Get(Intent.GetStringExtra(AppConst.ProductKey));
 
             AddProductPageHeader();
             BuilView();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Widget;
 using Meldevo.Controls.GoogleAndroid;
@@ -8,8 +9,8 @@ using TinyIoC;
 namespace Meldevo.UI.Base.GoogleAndroid
 {
     /// <summary>
-    /// The user's profile menu: region choice, then log in and registration, or log out for a
-    /// signed-in user.
+    /// The user's profile menu: region choice, then log in and registration, or the orders history
+    /// and log out for a signed-in user.
     /// </summary>
     [Activity]
     public class ProfileActivity : BaseActivity
@@ -42,6 +43,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             }
             else
             {
+                rows.Add(new ListViewRow(TableRowType.Text, GetString(Resource.String.ordersHistory)) { Value = (int)ProfileActions.HistoryAction });
                 rows.Add(new ListViewRow(TableRowType.Text, GetString(Resource.String.logout)) { Value = (int)ProfileActions.LogOutAction });
             }
 
@@ -66,9 +68,20 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 case ProfileActions.Register:
                     StartActivity(TinyIoCContainer.Current.Resolve<RegistrationActivity>().GetType());
                     break;
+                case ProfileActions.HistoryAction:
+                    StartActivity(typeof(HistoryActivity));
+                    break;
                 case ProfileActions.LogOutAction:
                     AuthorizationHelper.SaveUserInfo(this, null);
                     AuthStateChangedSubject.GetInstance().NotifyObservers(false);
+                    // Where the app needs a signed-in user, the session's screens close and the
+                    // login opens, as the menu's exit does.
+                    if (LocalSettings.IsAuthorizationEnabled(this))
+                    {
+                        var intent = new Intent(this, TinyIoCContainer.Current.Resolve<LogInActivity>().GetType());
+                        intent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+                        StartActivity(intent);
+                    }
                     Finish();
                     break;
             }

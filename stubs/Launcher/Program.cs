@@ -12,7 +12,7 @@ namespace Meldevo.Launcher
     /// dotnet run --project stubs/Launcher -- &lt;App&gt; [--api http://127.0.0.1:5080/] [--data &lt;folder&gt;] [--layout &lt;name&gt;]
     /// Points the shop and payment addresses at the given server, starts the app, prints its screen, then runs
     /// one command a line from standard input (AndroidHost's commands: click, type, item, menu, dialog, back,
-    /// location, scan, push, ime, scroll, screen) and prints the screen after each; quit ends.
+    /// location, scan, push, notification, ime, scroll, screen) and prints the screen after each; quit ends.
     /// App: Zenritor, CoffeeShop, Concept, Garmero, Telvatro, Belvetra, Multivarka, Controls, or an assembly name.
     /// --layout shows one layout of the app's parts in a plain activity instead of starting the app.
     /// </summary>

@@ -42,6 +42,7 @@ namespace Android.App
         static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> _receivers = new List<(BroadcastReceiver, IntentFilter)>();
         static readonly List<string> _toasts = new List<string>();
         static readonly List<string> _notifications = new List<string>();
+        static readonly List<Notification> _posted = new List<Notification>();
         static readonly List<string> _analytics = new List<string>();
         static readonly List<string> _log = new List<string>();
         static readonly List<string> _intents = new List<string>();
@@ -171,7 +172,7 @@ namespace Android.App
             lock (_bindings) _bindings.Clear();
             _receivers.Clear();
             lock (_toasts) _toasts.Clear();
-            lock (_notifications) _notifications.Clear();
+            lock (_notifications) { _notifications.Clear(); _posted.Clear(); }
             lock (_analytics) _analytics.Clear();
             lock (_log) _log.Clear();
             lock (_intents) _intents.Clear();
@@ -414,7 +415,7 @@ namespace Android.App
 
         internal static void ShowToast(string text) { lock (_toasts) _toasts.Add(text); }
         internal static void RecordAnalytics(string hit) { lock (_analytics) _analytics.Add(hit); }
-        internal static void Notify(int id, string tag, Notification n) { lock (_notifications) _notifications.Add("#" + id + " " + n); }
+        internal static void Notify(int id, string tag, Notification n) { lock (_notifications) { _notifications.Add("#" + id + " " + n); _posted.Add(n); } }
         internal static void DialogShown(Dialog d) { lock (_dialogs) if (!_dialogs.Contains(d)) _dialogs.Add(d); }
         internal static void DialogDismissed(Dialog d) { lock (_dialogs) _dialogs.Remove(d); }
 

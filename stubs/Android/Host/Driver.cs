@@ -13,6 +13,7 @@
 //   location <lat> <lon>  Location(lat, lon) a GPS fix
 //   scan <code>           Scan(code)         the code the camera reads
 //   push <json>           Push(json)         a push message; its fields become the intent's extras
+//   notification <n>      OpenNotification(n) tap the n-th notification posted (from 0): its content intent
 //   ime <id> <action>     Ime(id, action)    the keyboard's action key (search, done, go, next, send)
 //   scroll <id>           Scroll(id)         scroll a list to its end
 //   screen                Screen()           the screen as text
@@ -322,7 +323,11 @@ namespace Android.App
                 var pending = _pendingScan;
                 _pendingScan = null;
                 if (pending == null) _queuedScan = code;
-                else pending.TrySetResult(new ZXing.Result(code, ZXing.BarcodeFormat.QR_CODE));
+                else
+                {
+                    Loop.OperationStarted();
+                    pending.TrySetResult(new ZXing.Result(code, ZXing.BarcodeFormat.QR_CODE));
+                }
             });
         }
 
@@ -336,6 +341,8 @@ namespace Android.App
             }
             _pendingScan = new TaskCompletionSource<ZXing.Result>(TaskCreationOptions.RunContinuationsAsynchronously);
             _pendingScanText = topText;
+            // The scan's caller waits for the person now, not for the app: it counts again when the scan ends.
+            Loop.OperationCompleted();
             return _pendingScan.Task;
         }
 
@@ -343,7 +350,9 @@ namespace Android.App
         {
             var pending = _pendingScan;
             _pendingScan = null;
-            pending?.TrySetResult(null);
+            if (pending == null) return;
+            Loop.OperationStarted();
+            pending.TrySetResult(null);
         }
 
         /// <summary>A push message (a JSON object): a c2dm RECEIVE intent with its fields as extras, to the app's push receiver.</summary>
@@ -357,11 +366,20 @@ namespace Android.App
             WaitIdle();
         }
 
+        /// <summary>A tap on the n-th notification posted since the start (from 0): its content intent is sent.</summary>
+        public static void OpenNotification(int n)
+        {
+            Notification notification;
+            lock (_notifications) notification = n < _posted.Count ? _posted[n] : throw new CommandException(_posted.Count + " notifications posted");
+            if (notification.ContentIntent == null) throw new CommandException("nothing happens on a tap on notification " + n);
+            Run(notification.ContentIntent.Send);
+        }
+
         internal static void DeliverPush(Intent intent)
         {
             Post(() =>
             {
-                var receiver = PartTypes().FirstOrDefault(t => !t.IsAbstract && IsPushReceiver(t));
+                var receiver = PartTypes().FirstOrDefault(t => !t.IsAbstract && !t.ContainsGenericParameters && IsPushReceiver(t));
                 if (receiver != null)
                 {
                     ((BroadcastReceiver)Activator.CreateInstance(receiver)).OnReceive(Application, intent);
@@ -421,10 +439,11 @@ namespace Android.App
                     case "location": Location(double.Parse(Arg(0), CultureInfo.InvariantCulture), double.Parse(Arg(1), CultureInfo.InvariantCulture)); break;
                     case "scan": Scan(arg); break;
                     case "push": Push(arg); break;
+                    case "notification": OpenNotification(int.Parse(Arg(0), CultureInfo.InvariantCulture)); break;
                     case "ime": Ime(Arg(0), Arg(1)); break;
                     case "scroll": Scroll(Arg(0)); break;
                     case "screen": break;
-                    default: return "unknown command '" + parts[0] + "' (click, type, item, menu, dialog, back, location, scan, push, ime, scroll, screen, quit)\n";
+                    default: return "unknown command '" + parts[0] + "' (click, type, item, menu, dialog, back, location, scan, push, notification, ime, scroll, screen, quit)\n";
                 }
                 WaitIdle();
                 return Screen();

@@ -33,6 +33,8 @@ namespace Meldevo.Server
         public List<BeaconRegionModel> Beacons;
         public List<ImageMapModel> ImageMaps;
         public List<RegionMessageModel> LocationMessages;
+        /// <summary>Region ID → the circles around its shops whose messages (LocationMessages by RegionId) show on entering.</summary>
+        public Dictionary<int, List<LocationRegionModel>> LocationRegions;
     }
 
     /// <summary>

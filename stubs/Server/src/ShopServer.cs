@@ -4,6 +4,7 @@
 // Start: dotnet run --project stubs/Server -- --urls http://127.0.0.1:5080
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Meldevo.Core;
 using DralaLio.Model.Filter;
@@ -95,6 +96,10 @@ namespace Meldevo.Server
             app.MapGet("LocationMessages/GetList/{region:long}/{last:long}", (long region, long last) => Json(s.LocationMessages(region, last)));
             app.MapGet("LocationMessages/Get/{c:int}/{region:long}", (int c, long region) => Json(s.LocationMessage(region)));
 
+            app.MapGet("LocationRegions/GetList/{c:int}/{r:int}", (int c, int r) => Json(s.LocationRegions(r)));
+            app.MapGet("LocationRegions/GetList/{c:int}/{r:int}/{lat:double}/{lon:double}", (int c, int r, double lat, double lon) => Json(s.LocationRegions(r)));
+            app.MapGet("Barcode/{c:int}/{r:int}/{code}/{width:int}/{height:int}", (int c, int r, string code, int width, int height) => Results.Bytes(BlankPng(width, height), "image/png"));
+
             app.MapGet("Contact/GetListCompressed/{c:int}/{r:int}", (int c, int r) => Json(s.Contacts(r)));
             app.MapGet("Article/{id:int}", (int id) => Json(s.Article(id)));
             app.MapGet("Article/GetList/{c:int}/{r:int}/{type:int}/{sub:int}", (int c, int r, int type, int sub) => Json(s.Articles(type, sub)));
@@ -123,9 +128,51 @@ namespace Meldevo.Server
         }
 
         /// <summary>
-        /// The PayOnline gateway: Auth and AuthWeb give the card form address only while the store
-        /// approves payments (off unless a test turns it on), otherwise null, which the app reads as
-        /// declined. The card form answers in the gateway's XML.
+        /// A plain white picture of the size asked for (PNG, 8-bit grey): the barcode service's
+        /// picture of a card number, without the bars.
+        /// </summary>
+        static byte[] BlankPng(int width, int height)
+        {
+            var rows = new MemoryStream();
+            using (var z = new System.IO.Compression.ZLibStream(rows, System.IO.Compression.CompressionLevel.Fastest, true))
+            {
+                var row = new byte[width + 1];
+                Array.Fill(row, (byte)255, 1, width);
+                for (var y = 0; y < height; y++) z.Write(row, 0, row.Length);
+            }
+            var png = new MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
+            var header = new byte[13];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(header, width);
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), height);
+            header[8] = 8;
+            Chunk(png, "IHDR", header);
+            Chunk(png, "IDAT", rows.ToArray());
+            Chunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        static void Chunk(Stream png, string type, byte[] data)
+        {
+            var body = System.Text.Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+            var crc = 0xFFFFFFFFu;
+            foreach (var b in body)
+            {
+                crc ^= b;
+                for (var k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
+            }
+            var number = new byte[4];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(number, data.Length);
+            png.Write(number);
+            png.Write(body);
+            System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(number, ~crc);
+            png.Write(number);
+        }
+
+        /// <summary>
+        /// The PayOnline gateway: Auth and AuthWeb give the card form's address; the card form
+        /// answers in the gateway's XML and declines the card unless the store approves payments
+        /// (off unless a test turns it on).
         /// </summary>
         static void MapGateway(WebApplication app, ShopStore s)
         {

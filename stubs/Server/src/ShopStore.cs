@@ -504,6 +504,12 @@ namespace Meldevo.Server
             return Data.LocationMessages.Where(x => x.RegionId == regionId && x.ID > lastMessageId).ToList();
         }
 
+        public List<LocationRegionModel> LocationRegions(int regionId)
+        {
+            List<LocationRegionModel> circles;
+            return Data.LocationRegions.TryGetValue(regionId, out circles) ? circles : new List<LocationRegionModel>();
+        }
+
         /// <summary>The newest message of the location region, or null.</summary>
         public LocationMessageModel LocationMessage(long regionId)
         {
@@ -774,16 +780,9 @@ namespace Meldevo.Server
 
         // ---- PayOnline gateway ----
 
-        /// <summary>
-        /// The card form's address for the order and amount while payments are approved; null
-        /// (declined) otherwise.
-        /// </summary>
+        /// <summary>The card form's address for the order and amount.</summary>
         public string PaymentAuth(JObject request, string host)
         {
-            if (!ApprovePayments)
-            {
-                return null;
-            }
             return $"{host}PayOnline/Pay/?OrderId={(int)request["OrderID"]}&Amount={(decimal)request["Amount"]:0.00}&Currency={(string)request["Currency"]}";
         }
 

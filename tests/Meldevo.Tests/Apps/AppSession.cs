@@ -28,6 +28,12 @@ namespace Meldevo.Tests.Apps
             DataDir = Path.Combine(Path.GetTempPath(), "meldevo-app-tests", Guid.NewGuid().ToString("N"));
             AndroidHost.Boot(App, DataDir);
             AndroidHost.WaitIdle();
+            Opened();
+        }
+
+        /// <summary>What the person does first on each start (the app's own session may say).</summary>
+        protected virtual void Opened()
+        {
         }
 
         protected ShopServerFixture Server { get; }
@@ -40,8 +46,22 @@ namespace Meldevo.Tests.Apps
         {
             AndroidHost.Boot(App, DataDir);
             AndroidHost.WaitIdle();
+            Opened();
         }
 
         public void Dispose() => AndroidHost.Shutdown();
+    }
+
+    /// <summary>
+    /// Belvetra as a person uses it without an account: it opens on the login screen, and each start goes on
+    /// "without registration".
+    /// </summary>
+    public abstract class BelvetraSession : AppSession
+    {
+        protected BelvetraSession(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
+        {
+        }
+
+        protected override void Opened() => AndroidHost.Click("withoutLoginButton");
     }
 }

@@ -13,9 +13,9 @@ namespace Meldevo.Tests.Apps
     /// Issue 6's first half in Belvetra (UI.Base's own screens): the region choice, the catalogue, a category's
     /// products with paging, sort and filter, the product screen and adding to the basket.
     /// </summary>
-    public class CatalogueJobsTests : AppSession
+    public class CatalogueJobsTests : BelvetraSession
     {
-        public CatalogueJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
+        public CatalogueJobsTests(ShopServerFixture server) : base(server)
         {
         }
 
@@ -68,7 +68,9 @@ namespace Meldevo.Tests.Apps
             Assert.Equal("Выбран город " + name, Shown("dialogText"));
             Assert.Equal((regionId, ""), StoredBasket());
             Assert.Equal(regionId, AndroidHost.Run(() => LocalSettings.Region(Application.Context).Id));
+            // The app starts again with the city chosen (StartHelper.RestartApp).
             AndroidHost.Dialog("Перейти в каталог");
+            Opened();
             Assert.IsType<CategoryActivity>(AndroidHost.CurrentActivity);
             Assert.Equal(new[] { "Одежда", "Обувь", "Аксессуары" }, Rows("gridView"));
         }

@@ -12,9 +12,9 @@ namespace Meldevo.Tests.Apps
     /// Issue 6's second half in Belvetra (UI.Base's own screens): the basket, checkout with delivery or pickup,
     /// the user data checks, the order, thanks and order details, and the basket kept over a restart.
     /// </summary>
-    public class OrderJobsTests : AppSession
+    public class OrderJobsTests : BelvetraSession
     {
-        public OrderJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
+        public OrderJobsTests(ShopServerFixture server) : base(server)
         {
         }
 

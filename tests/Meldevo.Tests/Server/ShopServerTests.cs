@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Meldevo.ClientsIntegrations;
 using Meldevo.Core;
-using Meldevo.PayOnline;
 using Xunit;
 
 namespace Meldevo.Tests.Server
@@ -105,14 +104,6 @@ namespace Meldevo.Tests.Server
         public async Task CabinetCitiesComeFromTheShopData()
         {
             Assert.Equal(new[] { 57012 }, await CoffeShop.GetCabinetCities());
-        }
-
-        [Fact]
-        public async Task PaymentGatewayDeclines()
-        {
-            var url = await PayOnlineRepository.GetAuthUrl(new AuthBaseModel { CompanyID = 1, RegionID = 57012, OrderID = 1001, Amount = 990, Currency = "RUB" });
-
-            Assert.Null(url);
         }
     }
 }

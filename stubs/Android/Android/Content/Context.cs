@@ -55,14 +55,15 @@ namespace Android.Content
         {
             Directory.CreateDirectory(AndroidHost.FilesDir);
             var path = Path.Combine(AndroidHost.FilesDir, name);
-            return new FileStream(path, mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create, FileAccess.Write);
+            // Unbuffered, as Java's FileOutputStream: what is written is in the file even if the app never closes it.
+            return new FileStream(path, mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite, 1);
         }
 
         public virtual Stream OpenFileInput(string name)
         {
             var path = Path.Combine(AndroidHost.FilesDir, name);
             if (!File.Exists(path)) throw new Java.IO.FileNotFoundException(path);
-            return new FileStream(path, FileMode.Open, FileAccess.Read);
+            return new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
         }
 
         public virtual bool DeleteFile(string name)

@@ -1,5 +1,4 @@
 using Android.App;
-using Android.Widget;
 using Meldevo.Core;
 using Meldevo.Tests.Server;
 using Meldevo.UI.Base.GoogleAndroid;
@@ -16,8 +15,6 @@ namespace Meldevo.Tests.Apps
         public AccountJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
         {
         }
-
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
 
         static UserModel StoredUser() => AndroidHost.Run(() => AuthorizationHelper.GetUserModel(Application.Context));
 
@@ -75,14 +72,14 @@ namespace Meldevo.Tests.Apps
             }
             var order = Server.Store.TakenOrders[Server.Store.TakenOrders.Count - 2].Order;
 
-            AndroidHost.Run(() => AndroidHost.CurrentActivity.StartActivity(typeof(ProfileActivity)));
+            AndroidHost.Click("menuButton");
+            AndroidHost.Click("Профиль");
             AndroidHost.Click("История заказов");
             Assert.IsType<HistoryActivity>(AndroidHost.CurrentActivity);
-            Assert.Equal(1, AndroidHost.Find<ListView>("listView").ChildCount);
-            Assert.Equal(order.DateInsertFormatted + " - 3 280 руб.", Shown("titleTextView#1"));
+            Assert.Equal(new[] { order.DateInsertFormatted + " - 3 280 руб." }, Rows("listView"));
             AndroidHost.Item("listView", 0);
             Assert.Equal("Заказ №" + order.ID, Shown("titleTextView"));
-            Assert.Equal(new[] { "Сумка-шопер", "2 шт.", "1 490 руб." }, new[] { Shown("titleTextView#1"), Shown("quantityTextView"), Shown("priceTextView") });
+            Assert.Equal(new[] { "Сумка-шопер | 2 шт. | 1 490 руб." }, Rows("listView"));
             Assert.Equal("3 280 руб.", Shown("fullPriceTextView"));
 
             AndroidHost.Back();

@@ -1,6 +1,5 @@
 using System.Linq;
 using Android.App;
-using Android.Widget;
 using Meldevo.Tests.Server;
 using Meldevo.UI.Base.GoogleAndroid;
 using Xunit;
@@ -17,22 +16,25 @@ namespace Meldevo.Tests.Apps
         {
         }
 
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
-        static void OpenMfcCard() => AndroidHost.Run(() => AndroidHost.CurrentActivity.StartActivity(typeof(MfcCardActivity)));
+        static void FromMenu(string row)
+        {
+            AndroidHost.Click("menuButton");
+            AndroidHost.Click(row);
+        }
 
         [Fact]
         public void ScannedCardIsShownWithItsPictureAndKept()
         {
             AndroidHost.Dialog("Да");
-            OpenMfcCard();
+            FromMenu("Карта покупателя");
+            Assert.IsType<MfcCardActivity>(AndroidHost.CurrentActivity);
             AndroidHost.Click("scanCodeButton");
             AndroidHost.Scan("1000200030004000");
 
             Assert.Equal("Номер карты: 1000200030004000", Shown("cardNumberTextView"));
             Assert.Equal("<bitmap 1000x500>", AndroidHost.Text("cardImageView"));
             Restart();
-            OpenMfcCard();
+            FromMenu("Карта покупателя");
             Assert.Equal("Номер карты: 1000200030004000", Shown("cardNumberTextView"));
             Assert.Equal("<bitmap 1000x500>", AndroidHost.Text("cardImageView"));
         }
@@ -41,12 +43,12 @@ namespace Meldevo.Tests.Apps
         public void ScannedProductCodeOpensTheProduct()
         {
             AndroidHost.Dialog("Да");
-            AndroidHost.Run(() => BarCodeScanner.ScanCode(AndroidHost.CurrentActivity, CodeScanTarget.FindProduct));
+            FromMenu("Сканер штрихкодов");
             AndroidHost.Scan("MLD-999");
             Assert.Equal("Товар с кодом MLD-999 не найден", Shown("dialogText"));
             AndroidHost.Dialog("ok");
 
-            AndroidHost.Run(() => BarCodeScanner.ScanCode(AndroidHost.CurrentActivity, CodeScanTarget.FindProduct));
+            FromMenu("Сканер штрихкодов");
             AndroidHost.Scan("MLD-108");
             Assert.IsType<ProductActivity>(AndroidHost.CurrentActivity);
             Assert.Equal("7 990 руб.", Shown("priceTextView"));

@@ -48,7 +48,7 @@ namespace Meldevo.Tests.Apps
             if (approve)
             {
                 Assert.IsType<ThanksActivity>(AndroidHost.CurrentActivity);
-                Assert.Equal("Спасибо за заказ! ", AndroidHost.Find<Android.Widget.TextView>("thanksTextView").Text);
+                Assert.Equal("Спасибо за заказ! ", Shown("thanksTextView"));
                 Assert.Empty(AndroidHost.Run(() => BasketHelper.Basket(Application.Context)).Products);
             }
             else

@@ -40,7 +40,7 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
-        public void RegistrationCreatesTheUserAndLogsIn()
+        public void RegistrationLogsInUntilTheMenusExit()
         {
             AndroidHost.Click("registerButton");
             AndroidHost.Type("nameEditText", "Иван");
@@ -55,6 +55,13 @@ namespace Meldevo.Tests.Apps
             Assert.False(new AuthUserModel { Login = "ivan@example.ru", Password = "secret1" }.Auth().GetAwaiter().GetResult().Error);
             Restart();
             Assert.IsType<CategoryActivity>(AndroidHost.CurrentActivity);
+
+            // The menu's exit ends the session.
+            AndroidHost.Dialog("Да");
+            AndroidHost.Click("menuButton");
+            AndroidHost.Click("Выход");
+            Assert.IsType<LogInActivity>(AndroidHost.CurrentActivity);
+            Assert.Null(StoredUser());
         }
 
         [Fact]

@@ -22,6 +22,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f0b0002
 			public static int sortItems = 2131427330;
 			
+			// aapt resource value: 0x7f0c0000
+			public static int ignore_descritpion_characteristics = 2131492864;
+			
 			static Array()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -82,6 +85,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f01000d
 			public static int zOrderOnTop = 2130771981;
+			
+			// aapt resource value: 0x7f0100e1
+			public static int text = 2130772193;
 			
 			static Attribute()
 			{
@@ -230,6 +236,39 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f08002c
 			public static int v2_showOldPriceInProductList = 2131230764;
+			
+			// aapt resource value: 0x7f06000d
+			public static int disableStartScreen = 2131099661;
+			
+			// aapt resource value: 0x7f06000b
+			public static int expandFirstCategory = 2131099659;
+			
+			// aapt resource value: 0x7f060011
+			public static int ignoreNewsLink = 2131099665;
+			
+			// aapt resource value: 0x7f06001b
+			public static int isCategoryTitleDifferent = 2131099675;
+			
+			// aapt resource value: 0x7f060025
+			public static int isCustomNotificationIcon = 2131099685;
+			
+			// aapt resource value: 0x7f060021
+			public static int isSinleSelectedShopInMap = 2131099681;
+			
+			// aapt resource value: 0x7f060024
+			public static int isSupportClicablePush = 2131099684;
+			
+			// aapt resource value: 0x7f060014
+			public static int meldevoLayout = 2131099668;
+			
+			// aapt resource value: 0x7f060018
+			public static int showNewsDetailsTitleText = 2131099672;
+			
+			// aapt resource value: 0x7f060019
+			public static int showRegions = 2131099673;
+			
+			// aapt resource value: 0x7f06001d
+			public static int useTabsWithCorners = 2131099677;
 			
 			static Boolean()
 			{
@@ -400,6 +439,60 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f040033
 			public static int title_color = 2130968627;
 			
+			// aapt resource value: 0x7f0a0068
+			public static int basket_count_shape_background = 2131361896;
+			
+			// aapt resource value: 0x7f0a005b
+			public static int category_grid_bg_color = 2131361883;
+			
+			// aapt resource value: 0x7f0a0064
+			public static int char_table_splitter_color = 2131361892;
+			
+			// aapt resource value: 0x7f0a0071
+			public static int control_expandable_panel_bg = 2131361905;
+			
+			// aapt resource value: 0x7f0a006b
+			public static int delivery_header_color = 2131361899;
+			
+			// aapt resource value: 0x7f0a0069
+			public static int nav_drawer_background_color = 2131361897;
+			
+			// aapt resource value: 0x7f0a006a
+			public static int nav_drawer_divider_color = 2131361898;
+			
+			// aapt resource value: 0x7f0a005a
+			public static int news_color = 2131361882;
+			
+			// aapt resource value: 0x7f0a0066
+			public static int region_header_section_color = 2131361894;
+			
+			// aapt resource value: 0x7f0a009e
+			public static int tab_header_text_selector = 2131361950;
+			
+			// aapt resource value: 0x7f0a005e
+			public static int tab_selector_border_selected = 2131361886;
+			
+			// aapt resource value: 0x7f0a005f
+			public static int tab_selector_border_unselected = 2131361887;
+			
+			// aapt resource value: 0x7f0a0060
+			public static int tab_selector_default = 2131361888;
+			
+			// aapt resource value: 0x7f0a005c
+			public static int tab_selector_selected = 2131361884;
+			
+			// aapt resource value: 0x7f0a0063
+			public static int tab_selector_text_default = 2131361891;
+			
+			// aapt resource value: 0x7f0a0061
+			public static int tab_selector_text_selected = 2131361889;
+			
+			// aapt resource value: 0x7f0a0062
+			public static int tab_selector_text_unselected = 2131361890;
+			
+			// aapt resource value: 0x7f0a005d
+			public static int tab_selector_unselected = 2131361885;
+			
 			static Color()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -466,6 +559,192 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f06000c
 			public static int town_selected_image_size = 2131099660;
+			
+			// aapt resource value: 0x7f070087
+			public static int activity_horizontal_margin = 2131165319;
+			
+			// aapt resource value: 0x7f070088
+			public static int activity_vertical_margin = 2131165320;
+			
+			// aapt resource value: 0x7f070075
+			public static int back_button_height = 2131165301;
+			
+			// aapt resource value: 0x7f070074
+			public static int back_button_width = 2131165300;
+			
+			// aapt resource value: 0x7f07006e
+			public static int basket_counter_round_border = 2131165294;
+			
+			// aapt resource value: 0x7f070065
+			public static int basket_header_count_radius = 2131165285;
+			
+			// aapt resource value: 0x7f070066
+			public static int basket_header_count_text_size = 2131165286;
+			
+			// aapt resource value: 0x7f070062
+			public static int basket_header_layout_height = 2131165282;
+			
+			// aapt resource value: 0x7f070061
+			public static int basket_header_layout_width = 2131165281;
+			
+			// aapt resource value: 0x7f07008b
+			public static int button_text_size = 2131165323;
+			
+			// aapt resource value: 0x7f070054
+			public static int category_section_height = 2131165268;
+			
+			// aapt resource value: 0x7f070055
+			public static int category_section_margin_left = 2131165269;
+			
+			// aapt resource value: 0x7f070058
+			public static int category_section_margin_right = 2131165272;
+			
+			// aapt resource value: 0x7f070056
+			public static int category_section_title_padding_left = 2131165270;
+			
+			// aapt resource value: 0x7f070057
+			public static int category_section_title_padding_right = 2131165271;
+			
+			// aapt resource value: 0x7f070053
+			public static int char_table_row_text_size = 2131165267;
+			
+			// aapt resource value: 0x7f070081
+			public static int contacts_items_panel_padding = 2131165313;
+			
+			// aapt resource value: 0x7f070086
+			public static int default_button_height = 2131165318;
+			
+			// aapt resource value: 0x7f07008d
+			public static int default_item_height = 2131165325;
+			
+			// aapt resource value: 0x7f07008e
+			public static int default_item_icon_size = 2131165326;
+			
+			// aapt resource value: 0x7f070077
+			public static int default_side_padding = 2131165303;
+			
+			// aapt resource value: 0x7f070082
+			public static int delivery_header_height = 2131165314;
+			
+			// aapt resource value: 0x7f070083
+			public static int delivery_section_height = 2131165315;
+			
+			// aapt resource value: 0x7f07008a
+			public static int editor_text_size = 2131165322;
+			
+			// aapt resource value: 0x7f070073
+			public static int filter_icon_size = 2131165299;
+			
+			// aapt resource value: 0x7f07007f
+			public static int fragment_description_padding_bottom = 2131165311;
+			
+			// aapt resource value: 0x7f07007d
+			public static int fragment_description_padding_left = 2131165309;
+			
+			// aapt resource value: 0x7f07007e
+			public static int fragment_description_padding_right = 2131165310;
+			
+			// aapt resource value: 0x7f070080
+			public static int fragment_description_padding_top = 2131165312;
+			
+			// aapt resource value: 0x7f070076
+			public static int header_back_left_padding = 2131165302;
+			
+			// aapt resource value: 0x7f070064
+			public static int header_basket_button_height = 2131165284;
+			
+			// aapt resource value: 0x7f070063
+			public static int header_basket_button_width = 2131165283;
+			
+			// aapt resource value: 0x7f070050
+			public static int image_preview_control_main_image_bottom_padding = 2131165264;
+			
+			// aapt resource value: 0x7f07004c
+			public static int image_preview_control_main_image_height = 2131165260;
+			
+			// aapt resource value: 0x7f07004b
+			public static int image_preview_control_main_image_width = 2131165259;
+			
+			// aapt resource value: 0x7f07004d
+			public static int image_preview_control_padding = 2131165261;
+			
+			// aapt resource value: 0x7f07004f
+			public static int image_preview_control_preview_image_height = 2131165263;
+			
+			// aapt resource value: 0x7f07004e
+			public static int image_preview_control_preview_image_width = 2131165262;
+			
+			// aapt resource value: 0x7f070085
+			public static int menu_button_size = 2131165317;
+			
+			// aapt resource value: 0x7f070072
+			public static int nav_drawer_width = 2131165298;
+			
+			// aapt resource value: 0x7f070068
+			public static int nav_driver_menu_height = 2131165288;
+			
+			// aapt resource value: 0x7f07006a
+			public static int nav_driver_menu_padding = 2131165290;
+			
+			// aapt resource value: 0x7f070069
+			public static int nav_driver_menu_side_padding = 2131165289;
+			
+			// aapt resource value: 0x7f070067
+			public static int nav_driver_menu_width = 2131165287;
+			
+			// aapt resource value: 0x7f070089
+			public static int normal_text_size = 2131165321;
+			
+			// aapt resource value: 0x7f07008c
+			public static int price_text_size = 2131165324;
+			
+			// aapt resource value: 0x7f07005c
+			public static int product_additional_section_image_size = 2131165276;
+			
+			// aapt resource value: 0x7f07005b
+			public static int product_additional_section_width = 2131165275;
+			
+			// aapt resource value: 0x7f07007c
+			public static int product_item_v2_min_height = 2131165308;
+			
+			// aapt resource value: 0x7f070084
+			public static int region_section_height = 2131165316;
+			
+			// aapt resource value: 0x7f070052
+			public static int row_char_table_height = 2131165266;
+			
+			// aapt resource value: 0x7f070078
+			public static int section_arrow_margin = 2131165304;
+			
+			// aapt resource value: 0x7f070079
+			public static int section_arrow_size = 2131165305;
+			
+			// aapt resource value: 0x7f07006f
+			public static int tabHeaderHeight = 2131165295;
+			
+			// aapt resource value: 0x7f070070
+			public static int tab_corners_radius = 2131165296;
+			
+			// aapt resource value: 0x7f070071
+			public static int tab_header_text_size = 2131165297;
+			
+			// aapt resource value: 0x7f070060
+			public static int thanks_details_button_height = 2131165280;
+			
+			// aapt resource value: 0x7f07006d
+			public static int title_side_margin = 2131165293;
+			
+			// aapt resource value: 0x7f07006b
+			public static int title_text_size = 2131165291;
+			
+			// aapt resource value: 0x7f07006c
+			public static int title_text_view_width = 2131165292;
+			
+			// aapt resource value: 0x7f07005a
+			public static int top_title_element_height = 2131165274;
+			
+			// aapt resource value: 0x7f070059
+			public static int top_title_height = 2131165273;
 			
 			static Dimension()
 			{
@@ -770,6 +1049,42 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f020060
 			public static int spinner_button_bg = 2130837600;
+			
+			// aapt resource value: 0x7f02004c
+			public static int action_basket = 2130837580;
+			
+			// aapt resource value: 0x7f020050
+			public static int back = 2130837584;
+			
+			// aapt resource value: 0x7f020053
+			public static int basket_counter_round = 2130837587;
+			
+			// aapt resource value: 0x7f020073
+			public static int counter_bg_image = 2130837619;
+			
+			// aapt resource value: 0x7f02007a
+			public static int filter = 2130837626;
+			
+			// aapt resource value: 0x7f020098
+			public static int menu_section_additional_bg = 2130837656;
+			
+			// aapt resource value: 0x7f02009b
+			public static int navigation_driver_menu = 2130837659;
+			
+			// aapt resource value: 0x7f0200c5
+			public static int simple_group_indicator_arrow = 2130837701;
+			
+			// aapt resource value: 0x7f0200c6
+			public static int simple_group_indicator_arrow_exp = 2130837702;
+			
+			// aapt resource value: 0x7f0200d9
+			public static int tab_header_selector = 2130837721;
+			
+			// aapt resource value: 0x7f0200da
+			public static int tab_header_selector_characteristics = 2130837722;
+			
+			// aapt resource value: 0x7f0200db
+			public static int tab_header_selector_description = 2130837723;
 			
 			static Drawable()
 			{
@@ -1636,6 +1951,84 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f0a011b
 			public static int selectedLayout = 2131362075;
 			
+			// aapt resource value: 0x7f0b0145
+			public static int characteristicNameTextView = 2131427653;
+			
+			// aapt resource value: 0x7f0b0146
+			public static int characteristicValueTextView = 2131427654;
+			
+			// aapt resource value: 0x7f0b00a3
+			public static int characteristicsTable = 2131427491;
+			
+			// aapt resource value: 0x7f0b0085
+			public static int filterItem = 2131427461;
+			
+			// aapt resource value: 0x7f0b00dd
+			public static int fragmentContainer = 2131427549;
+			
+			// aapt resource value: 0x7f0b00dc
+			public static int indicatorImageView = 2131427548;
+			
+			// aapt resource value: 0x7f0b00d9
+			public static int itemImageView = 2131427545;
+			
+			// aapt resource value: 0x7f0b00db
+			public static int itemTextView = 2131427547;
+			
+			// aapt resource value: 0x7f0b0151
+			public static int leftHeaderBlock = 2131427665;
+			
+			// aapt resource value: 0x7f0b00a5
+			public static int login_form = 2131427493;
+			
+			// aapt resource value: 0x7f0b00d5
+			public static int mainImageView = 2131427541;
+			
+			// aapt resource value: 0x7f0b0102
+			public static int menuDivider = 2131427586;
+			
+			// aapt resource value: 0x7f0b0156
+			public static int menuPanel = 2131427670;
+			
+			// aapt resource value: 0x7f0b0069
+			public static int meldevoLayout = 2131427433;
+			
+			// aapt resource value: 0x7f0b00da
+			public static int pannelView = 2131427546;
+			
+			// aapt resource value: 0x7f0b00d6
+			public static int previewLayout = 2131427542;
+			
+			// aapt resource value: 0x7f0b0066
+			public static int realtabcontent = 2131427430;
+			
+			// aapt resource value: 0x7f0b00c9
+			public static int shopsListView = 2131427529;
+			
+			// aapt resource value: 0x7f0b0159
+			public static int specialOffers = 2131427673;
+			
+			// aapt resource value: 0x7f0b012c
+			public static int splitter = 2131427628;
+			
+			// aapt resource value: 0x7f0b007a
+			public static int tabHeaderTextView = 2131427450;
+			
+			// aapt resource value: 0x7f0b012b
+			public static int textLayout = 2131427627;
+			
+			// aapt resource value: 0x7f0b00aa
+			public static int text_latitude = 2131427498;
+			
+			// aapt resource value: 0x7f0b00ab
+			public static int text_longitude = 2131427499;
+			
+			// aapt resource value: 0x7f0b00ac
+			public static int text_radius = 2131427500;
+			
+			// aapt resource value: 0x7f0b007c
+			public static int titleSearchView = 2131427452;
+			
 			static Id()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1678,6 +2071,15 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f090009
 			public static int v2_productParamsType = 2131296265;
+			
+			// aapt resource value: 0x7f090006
+			public static int charTableNameWeight = 2131296262;
+			
+			// aapt resource value: 0x7f090007
+			public static int charTableValueWeight = 2131296263;
+			
+			// aapt resource value: 0x7f090008
+			public static int charTableWeight = 2131296264;
 			
 			static Integer()
 			{
@@ -2051,6 +2453,45 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0x7f030077
 			public static int zxingscannerfragmentlayout = 2130903159;
+			
+			// aapt resource value: 0x7f030030
+			public static int DescriptionTabHeader = 2130903088;
+			
+			// aapt resource value: 0x7f030032
+			public static int DrawerListItem = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public static int FakeIds = 2130903091;
+			
+			// aapt resource value: 0x7f03003c
+			public static int FragmentCharacteristics = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public static int FragmentDescription = 2130903101;
+			
+			// aapt resource value: 0x7f030046
+			public static int FragmentShops = 2130903110;
+			
+			// aapt resource value: 0x7f03004d
+			public static int ImagePreviewControl = 2130903117;
+			
+			// aapt resource value: 0x7f030050
+			public static int ItemCustomList = 2130903120;
+			
+			// aapt resource value: 0x7f030052
+			public static int ItemExpandablePanel = 2130903122;
+			
+			// aapt resource value: 0x7f030088
+			public static int RowCharacteristicTable = 2130903176;
+			
+			// aapt resource value: 0x7f030089
+			public static int RowSplitter = 2130903177;
+			
+			// aapt resource value: 0x7f030093
+			public static int ShopsTabLayout = 2130903187;
+			
+			// aapt resource value: 0x7f030094
+			public static int SingleLogoHeader = 2130903188;
 			
 			static Layout()
 			{
@@ -2978,6 +3419,63 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f050127
 			public static int withoutRegistration = 2131034407;
 			
+			// aapt resource value: 0x7f0500f8
+			public static int button_set_geofence = 2131034360;
+			
+			// aapt resource value: 0x7f0500cd
+			public static int deliveryEms = 2131034317;
+			
+			// aapt resource value: 0x7f0500ce
+			public static int deliveryPost = 2131034318;
+			
+			// aapt resource value: 0x7f0500f5
+			public static int delivery_text = 2131034357;
+			
+			// aapt resource value: 0x7f050062
+			public static int displayCategoriesImages = 2131034210;
+			
+			// aapt resource value: 0x7f050072
+			public static int filterByAuthor = 2131034226;
+			
+			// aapt resource value: 0x7f050071
+			public static int filterByParams = 2131034225;
+			
+			// aapt resource value: 0x7f050069
+			public static int isAuthorFilterEnabled = 2131034217;
+			
+			// aapt resource value: 0x7f050067
+			public static int isBrandsFilterEnabled = 2131034215;
+			
+			// aapt resource value: 0x7f050068
+			public static int isParamsFilterEnabled = 2131034216;
+			
+			// aapt resource value: 0x7f05006c
+			public static int lastPush = 2131034220;
+			
+			// aapt resource value: 0x7f050096
+			public static int menuitem_delivery = 2131034262;
+			
+			// aapt resource value: 0x7f050097
+			public static int menuitem_pushes = 2131034263;
+			
+			// aapt resource value: 0x7f0500f3
+			public static int product_section_delete_btn_text = 2131034355;
+			
+			// aapt resource value: 0x7f05009e
+			public static int promoCodeHint = 2131034270;
+			
+			// aapt resource value: 0x7f0500f7
+			public static int second_delivery_text = 2131034359;
+			
+			// aapt resource value: 0x7f05005e
+			public static int showAllShops = 2131034206;
+			
+			// aapt resource value: 0x7f0500ed
+			public static int specialOffers = 2131034349;
+			
+			// aapt resource value: 0x7f050048
+			public static int useProductImagesForMainCatalog = 2131034184;
+			
 			static String()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3072,6 +3570,63 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// aapt resource value: 0x7f07001a
 			public static int spinner_button_style = 2131165210;
 			
+			// aapt resource value: 0x7f08015a
+			public static int center_text = 2131231066;
+			
+			// aapt resource value: 0x7f080166
+			public static int control = 2131231078;
+			
+			// aapt resource value: 0x7f080165
+			public static int control_expandable_panel = 2131231077;
+			
+			// aapt resource value: 0x7f080164
+			public static int control_expandable_panel_text = 2131231076;
+			
+			// aapt resource value: 0x7f08015b
+			public static int delivery_header = 2131231067;
+			
+			// aapt resource value: 0x7f080144
+			public static int dialog_no_border = 2131231044;
+			
+			// aapt resource value: 0x7f08014f
+			public static int filter_header = 2131231055;
+			
+			// aapt resource value: 0x7f080150
+			public static int filter_item = 2131231056;
+			
+			// aapt resource value: 0x7f08015c
+			public static int left_gravity_text = 2131231068;
+			
+			// aapt resource value: 0x7f080154
+			public static int normal_text_char_table_row = 2131231060;
+			
+			// aapt resource value: 0x7f080155
+			public static int normal_text_char_table_row_name = 2131231061;
+			
+			// aapt resource value: 0x7f080156
+			public static int normal_text_char_table_row_value = 2131231062;
+			
+			// aapt resource value: 0x7f080153
+			public static int normal_text_description = 2131231059;
+			
+			// aapt resource value: 0x7f080152
+			public static int normal_text_tab_header = 2131231058;
+			
+			// aapt resource value: 0x7f080157
+			public static int normal_text_title = 2131231063;
+			
+			// aapt resource value: 0x7f080151
+			public static int start_screen_button_text = 2131231057;
+			
+			// aapt resource value: 0x7f080159
+			public static int text_product_item_price = 2131231065;
+			
+			// aapt resource value: 0x7f080158
+			public static int text_product_item_title = 2131231064;
+			
+			// aapt resource value: 0x7f08014e
+			public static int title_search_view_style = 2131231054;
+			
 			static Style()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3152,6 +3707,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			
 			// aapt resource value: 0
 			public static int RequiredTextView_text_value = 0;
+			
+			public static int[] ExpandablePannel = new int[0];
+			
+			// aapt resource value: 0x0
+			public static int ExpandablePannel_text = 0;
 			
 			static Styleable()
 			{

@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.Webkit;
 using Meldevo.UI.Base.GoogleAndroid;
-using Cheeseknife;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using Android.Views;
 using Android.Widget;
-using Meldevo.Controls.GoogleAndroid.Fonts;
 using Meldevo.Core;
 using Meldevo.UI.Base.GoogleAndroid;
 using System;

@@ -209,7 +209,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
                 Activity.ShowMessageDialog(string.Format("{0}\n{1}", GetString(Resource.String.ProfileChanges),
                   GetString(Resource.String.ProfileChangesSuccess)));
                 // Сохранить локально.
-                AuthorizationHelper.SaveUserInfo(Activity, _user);
+                AuthorizationHelper.SaveUserInfo<CoffeeShopUserModel>(Activity, _user);
             }
         }
 
@@ -262,7 +262,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
         {
             try
             {
-                var subways = XmlAccess.LoadFile<SubwaysXMLModel>("Subways.xml");
+                var subways = Meldevo.Controls.GoogleAndroid.XmlAccess.LoadFile<SubwaysXMLModel>("Subways.xml");
 
                 return subways.GetAsDictionary();
             }

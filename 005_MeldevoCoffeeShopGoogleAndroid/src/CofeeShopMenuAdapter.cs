@@ -13,7 +13,6 @@ using Android.Runtime;
 using Meldevo.Core;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.UI.Base.GoogleAndroid;
-using Cheeseknife;
 using Android.Support.V4.App;
 
 

@@ -57,8 +57,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
         {
             // The card's Orders is not mapped directly. It is wrapped in an OrdersChild whose
             // Orders is the card's order list.
-            Mapper.CreateMap<CardModel, CardTopLevel>()
-                .ForMember(p => p.Orders, o => o.MapFrom(s => new OrdersChild { Orders = s.Orders }));
+            Mapper.Initialize(cfg => cfg.CreateMap<CardModel, CardTopLevel>()
+                .ForMember(p => p.Orders, o => o.MapFrom(s => new OrdersChild { Orders = s.Orders })));
         }
     }
 }

@@ -71,7 +71,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
                 {
                     // The user info is saved before the profile screen starts, because the profile
                     // reads the stored user model in its OnCreate.
-                    AuthorizationHelper.SaveUserInfo(this, user);
+                    AuthorizationHelper.SaveUserInfo<CoffeeShopUserModel>(this, user);
                     StartActivity(typeof(CoffeeShopProfileActivity));
                     // Observers are told the user is signed in, and then the login screen is
                     // finished so Back does not return to it.

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.Widget;
 using Meldevo.UI.Base.GoogleAndroid;
-using Cheeseknife;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Android.Webkit;

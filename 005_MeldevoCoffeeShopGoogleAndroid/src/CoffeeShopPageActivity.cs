@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.Webkit;
 using Android.Widget;
-using Cheeseknife;
 using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Meldevo.UI.Base.GoogleAndroid;

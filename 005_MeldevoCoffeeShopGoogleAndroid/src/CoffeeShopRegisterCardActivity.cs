@@ -73,7 +73,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
             // error at the end.
             if (result != null && result.Error)
             {
-                this.ShowMessageDialog(string.Format("{0}\n{1}", GetString(Resource.String.Error_Request), result.Result_Message));
+                this.ShowMessageDialog(string.Format("{0}\n{1}", GetString(Resource.String.Error_Request), result.Message));
                 return;
             }
 
@@ -84,7 +84,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
                 // The card flag is stored locally only after the server reports no error.
                 _userModel.HasCard = true;
-                AuthorizationHelper.SaveUserInfo(this, _userModel);
+                AuthorizationHelper.SaveUserInfo<CoffeeShopUserModel>(this, _userModel);
                 return;
             }
 

@@ -288,7 +288,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 		{
 			try
 			{
-				SubwaysXMLModel content = XmlAccess.LoadFile<SubwaysXMLModel> ("Subways.xml");
+				SubwaysXMLModel content = Meldevo.Controls.GoogleAndroid.XmlAccess.LoadFile<SubwaysXMLModel> ("Subways.xml");
 				return content.GetAsDictionary();
 			}
 			catch(Exception e)

@@ -5,7 +5,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
     /// </summary>
     public static class CoffeeShopUrl
     {
-        public static string RegisterCard = "user/registercard";
+        public static string RegisterCoffeeShopCard = "user/registercard";
         public static string ChangePassword = "user/changepassword";
 		public static string UpdateProfile = "user/updateprofile";
 		public static string CardInfo = "user/cardinfo";

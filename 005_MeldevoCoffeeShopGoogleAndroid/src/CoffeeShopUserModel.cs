@@ -33,6 +33,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
         public bool Kupon { get; set; }
 
+        public bool HasCard { get; set; }
+
         public string App => "NotissAndroid";
 
         public async Task<CoffeeShopUserModel> Auth()

@@ -5,6 +5,16 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
     /// </summary>
     public class RegisterCardRequestModel
 	{
+        public RegisterCardRequestModel(int companyId, string pinCode, string cardNumber, CoffeeShopUserModel user)
+        {
+            CompanyId = companyId;
+            PinCode = pinCode;
+            CardNumber = cardNumber;
+            Token = user.Token;
+            Spam = user.Spam;
+            Kupon = user.Kupon;
+        }
+
 		public int CompanyId { get; set; }
 		public string CardNumber { get; set; }
 		public string PinCode { get; set; }

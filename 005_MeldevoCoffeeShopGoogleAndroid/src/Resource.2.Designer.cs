@@ -679,6 +679,9 @@ namespace Meldevo.CoffeeShop.GoogleAndroid {
 			// aapt resource value: 0x7f0a005f
 			public const int town_selected_image_size = 2131165279;
 			
+			// aapt resource value: 0x7f0700e0
+			public const int list_item_height = 2131165408;
+			
 			static Dimension() {
 				// Force Android.Runtime.ResourceIdManager to run so that the designer ids are correct.
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1370,6 +1373,12 @@ namespace Meldevo.CoffeeShop.GoogleAndroid {
 
 			// aapt resource value: 0x7f0200e1
 			public const int vk = 2130837729;
+			
+			// aapt resource value: 0x7f0200e3
+			public const int ic_arrow_down = 2130837731;
+			
+			// aapt resource value: 0x7f0200e4
+			public const int ic_arrow_up = 2130837732;
 			
 			static Drawable() {
 				// Force Android.Runtime.ResourceIdManager to run so that the designer ids are correct.

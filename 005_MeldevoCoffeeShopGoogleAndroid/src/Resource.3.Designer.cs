@@ -1099,6 +1099,219 @@ namespace Meldevo.CoffeeShop.GoogleAndroid {
 			// aapt resource value: 0x7f0b0142
 			public const int yourCitySpinner = 2131427650;
 			
+			// aapt resource value: 0x7f0b016b
+			public const int BirthDay = 2131427691;
+			
+			// aapt resource value: 0x7f0b016c
+			public const int CardNumberRegisterCard = 2131427692;
+			
+			// aapt resource value: 0x7f0b016d
+			public const int CardsList = 2131427693;
+			
+			// aapt resource value: 0x7f0b016e
+			public const int CardsListNew = 2131427694;
+			
+			// aapt resource value: 0x7f0b016f
+			public const int ChangeButton = 2131427695;
+			
+			// aapt resource value: 0x7f0b0170
+			public const int CheckBoxImg = 2131427696;
+			
+			// aapt resource value: 0x7f0b0171
+			public const int ExitButton = 2131427697;
+			
+			// aapt resource value: 0x7f0b0172
+			public const int Gender = 2131427698;
+			
+			// aapt resource value: 0x7f0b0173
+			public const int Name = 2131427699;
+			
+			// aapt resource value: 0x7f0b0174
+			public const int Phone = 2131427700;
+			
+			// aapt resource value: 0x7f0b0175
+			public const int PinCodeRegisterCard = 2131427701;
+			
+			// aapt resource value: 0x7f0b0176
+			public const int Profession = 2131427702;
+			
+			// aapt resource value: 0x7f0b0177
+			public const int RegisterButton = 2131427703;
+			
+			// aapt resource value: 0x7f0b0178
+			public const int RulesCheckBoxRegisterCard = 2131427704;
+			
+			// aapt resource value: 0x7f0b0179
+			public const int RulesTextRegisterCard = 2131427705;
+			
+			// aapt resource value: 0x7f0b017a
+			public const int SecretAnswer = 2131427706;
+			
+			// aapt resource value: 0x7f0b017b
+			public const int SecretQuestion = 2131427707;
+			
+			// aapt resource value: 0x7f0b017c
+			public const int SpinnerTextView = 2131427708;
+			
+			// aapt resource value: 0x7f0b017d
+			public const int Surname = 2131427709;
+			
+			// aapt resource value: 0x7f0b017e
+			public const int add_new_card_button = 2131427710;
+			
+			// aapt resource value: 0x7f0b017f
+			public const int arrowImg = 2131427711;
+			
+			// aapt resource value: 0x7f0b0180
+			public const int back_to_catalog_button = 2131427712;
+			
+			// aapt resource value: 0x7f0b0181
+			public const int basketInMenuCounter = 2131427713;
+			
+			// aapt resource value: 0x7f0b0182
+			public const int bonus_message = 2131427714;
+			
+			// aapt resource value: 0x7f0b0183
+			public const int bonus_title = 2131427715;
+			
+			// aapt resource value: 0x7f0b0184
+			public const int brithDateButton = 2131427716;
+			
+			// aapt resource value: 0x7f0b0185
+			public const int button_actions = 2131427717;
+			
+			// aapt resource value: 0x7f0b0186
+			public const int button_exit = 2131427718;
+			
+			// aapt resource value: 0x7f0b0187
+			public const int button_terms = 2131427719;
+			
+			// aapt resource value: 0x7f0b0188
+			public const int card_number = 2131427720;
+			
+			// aapt resource value: 0x7f0b0189
+			public const int changePass = 2131427721;
+			
+			// aapt resource value: 0x7f0b018c
+			public const int citySpinner = 2131427724;
+			
+			// aapt resource value: 0x7f0b018d
+			public const int couponCheckBox = 2131427725;
+			
+			// aapt resource value: 0x7f0b018e
+			public const int elvSales = 2131427726;
+			
+			// aapt resource value: 0x7f0b018f
+			public const int feedback_recall_edit_text = 2131427727;
+			
+			// aapt resource value: 0x7f0b0190
+			public const int forgot_pass = 2131427728;
+			
+			// aapt resource value: 0x7f0b0191
+			public const int itemTitle = 2131427729;
+			
+			// aapt resource value: 0x7f0b0192
+			public const int libraries_list_item_content = 2131427730;
+			
+			// aapt resource value: 0x7f0b0193
+			public const int libraries_list_item_header = 2131427731;
+			
+			// aapt resource value: 0x7f0b0194
+			public const int logOut = 2131427732;
+			
+			// aapt resource value: 0x7f0b0195
+			public const int loyaltyCardBonus = 2131427733;
+			
+			// aapt resource value: 0x7f0b0196
+			public const int loyaltyCardNumber = 2131427734;
+			
+			// aapt resource value: 0x7f0b0197
+			public const int menuImageView = 2131427735;
+			
+			// aapt resource value: 0x7f0b0198
+			public const int metroSpinner = 2131427736;
+			
+			// aapt resource value: 0x7f0b0199
+			public const int mobilePhoneEditText = 2131427737;
+			
+			// aapt resource value: 0x7f0b019a
+			public const int myCards_bonusCardView = 2131427738;
+			
+			// aapt resource value: 0x7f0b019b
+			public const int myCards_status = 2131427739;
+			
+			// aapt resource value: 0x7f0b019c
+			public const int newPassword = 2131427740;
+			
+			// aapt resource value: 0x7f0b019d
+			public const int oldPassword = 2131427741;
+			
+			// aapt resource value: 0x7f0b019e
+			public const int overall = 2131427742;
+			
+			// aapt resource value: 0x7f0b019f
+			public const int recall_feedback_button = 2131427743;
+			
+			// aapt resource value: 0x7f0b01a0
+			public const int repasswordEditText = 2131427744;
+			
+			// aapt resource value: 0x7f0b01a1
+			public const int repeatNewPassword = 2131427745;
+			
+			// aapt resource value: 0x7f0b01a2
+			public const int rulesCheckbox = 2131427746;
+			
+			// aapt resource value: 0x7f0b01a3
+			public const int secondLevelList = 2131427747;
+			
+			// aapt resource value: 0x7f0b01a4
+			public const int spamCheckBox = 2131427748;
+			
+			// aapt resource value: 0x7f0b01a5
+			public const int spinnerText = 2131427749;
+			
+			// aapt resource value: 0x7f0b01a8
+			public const int tabText = 2131427752;
+			
+			// aapt resource value: 0x7f0b01aa
+			public const int textbox_password = 2131427754;
+			
+			// aapt resource value: 0x7f0b01ab
+			public const int textbox_username = 2131427755;
+			
+			// aapt resource value: 0x7f0b01ac
+			public const int tv_date = 2131427756;
+			
+			// aapt resource value: 0x7f0b01ad
+			public const int tv_expense = 2131427757;
+			
+			// aapt resource value: 0x7f0b01ae
+			public const int tv_header = 2131427758;
+			
+			// aapt resource value: 0x7f0b01af
+			public const int tv_income = 2131427759;
+			
+			// aapt resource value: 0x7f0b01b0
+			public const int tv_overall_summ = 2131427760;
+			
+			// aapt resource value: 0x7f0b01b1
+			public const int tv_product_amount = 2131427761;
+			
+			// aapt resource value: 0x7f0b01b2
+			public const int tv_product_count = 2131427762;
+			
+			// aapt resource value: 0x7f0b01b3
+			public const int tv_product_name = 2131427763;
+			
+			// aapt resource value: 0x7f0b01b4
+			public const int tv_product_price = 2131427764;
+			
+			// aapt resource value: 0x7f0b01b5
+			public const int tv_summ = 2131427765;
+			
+			// aapt resource value: 0x7f0b01b6
+			public const int view_line = 2131427766;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1667,6 +1880,63 @@ namespace Meldevo.CoffeeShop.GoogleAndroid {
 			
 			// aapt resource value: 0x7f0300a3
 			public const int zxingscannerfragmentlayout = 2130903203;
+			
+			// aapt resource value: 0x7f0300a4
+			public const int ChangePersonalDataLayout = 2130903204;
+			
+			// aapt resource value: 0x7f0300a5
+			public const int CoffeeShop_FeedbackThanks_View = 2130903205;
+			
+			// aapt resource value: 0x7f0300a6
+			public const int CoffeeShop_Feedback_View = 2130903206;
+			
+			// aapt resource value: 0x7f0300a7
+			public const int SpinnerBackgroundNoBorderLayout = 2130903207;
+			
+			// aapt resource value: 0x7f0300a8
+			public const int change_password = 2130903208;
+			
+			// aapt resource value: 0x7f0300a9
+			public const int coffeeshop_menu_item = 2130903209;
+			
+			// aapt resource value: 0x7f0300aa
+			public const int libraries_list_item = 2130903210;
+			
+			// aapt resource value: 0x7f0300ab
+			public const int myCards_itemSecond = 2130903211;
+			
+			// aapt resource value: 0x7f0300ac
+			public const int myCards_itemTop = 2130903212;
+			
+			// aapt resource value: 0x7f0300ad
+			public const int my_cards_content_model = 2130903213;
+			
+			// aapt resource value: 0x7f0300ae
+			public const int my_cards_fragment = 2130903214;
+			
+			// aapt resource value: 0x7f0300af
+			public const int my_cards_groups_item = 2130903215;
+			
+			// aapt resource value: 0x7f0300b0
+			public const int my_cards_header = 2130903216;
+			
+			// aapt resource value: 0x7f0300b1
+			public const int my_cards_sales_item = 2130903217;
+			
+			// aapt resource value: 0x7f0300b2
+			public const int my_cards_sales_overall_summ = 2130903218;
+			
+			// aapt resource value: 0x7f0300b3
+			public const int overall_container = 2130903219;
+			
+			// aapt resource value: 0x7f0300b4
+			public const int profile_tab = 2130903220;
+			
+			// aapt resource value: 0x7f0300b5
+			public const int spinner_item = 2130903221;
+			
+			// aapt resource value: 0x7f0300b6
+			public const int profile = 2130903222;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -913,6 +913,143 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 			global::Meldevo.UI.Base.GoogleAndroid.Resource.Styleable.RequiredTextView_text_size = 1;
 			global::Meldevo.UI.Base.GoogleAndroid.Resource.Styleable.RequiredTextView_text_value = 0;
 		}
+		
+		public partial class Array
+		{
+			
+			// aapt resource value: 0x7f0c0003
+			public const int GenderSpinnerArray = 2131492867;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int ProfessionArray = 2131492868;
+			
+			// aapt resource value: 0x7f0c0005
+			public const int SecretQuestionSpinnerArray = 2131492869;
+			
+			// aapt resource value: 0x7f0c0006
+			public const int genders_array = 2131492870;
+			
+			// aapt resource value: 0x7f0c0007
+			public const int profession_array = 2131492871;
+			
+			// aapt resource value: 0x7f0c0008
+			public const int secret_question_array = 2131492872;
+			
+			static Array() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array()
+			{
+			}
+		}
+		
+		public partial class Color
+		{
+			
+			// aapt resource value: 0x7f0a009f
+			public const int cb_material_button_background_color = 2131361951;
+			
+			// aapt resource value: 0x7f0a00a0
+			public const int red = 2131361952;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
+		public partial class Styleable
+		{
+			
+			// aapt resource value: { 0x7f0100e1 }
+			public static int[] ExpandablePannel = new int[] {
+					2130772193};
+			
+			// aapt resource value: 0
+			public const int ExpandablePannel_text = 0;
+			
+			// aapt resource value: { 0x7f0100d1, 0x7f0100d2, 0x7f0100d3, 0x7f0100d4, 0x7f0100d5, 0x7f0100d6, 0x7f0100d7, 0x7f0100d8, 0x7f0100d9, 0x7f0100da, 0x7f0100db, 0x7f0100dc, 0x7f0100dd, 0x7f0100de }
+			public static int[] MapAttrs = new int[] {
+					2130772177,
+					2130772178,
+					2130772179,
+					2130772180,
+					2130772181,
+					2130772182,
+					2130772183,
+					2130772184,
+					2130772185,
+					2130772186,
+					2130772187,
+					2130772188,
+					2130772189,
+					2130772190};
+			
+			// aapt resource value: 0
+			public const int MapAttrs_mapType = 0;
+			
+			// aapt resource value: 1
+			public const int MapAttrs_cameraBearing = 1;
+			
+			// aapt resource value: 2
+			public const int MapAttrs_cameraTargetLat = 2;
+			
+			// aapt resource value: 3
+			public const int MapAttrs_cameraTargetLng = 3;
+			
+			// aapt resource value: 4
+			public const int MapAttrs_cameraTilt = 4;
+			
+			// aapt resource value: 5
+			public const int MapAttrs_cameraZoom = 5;
+			
+			// aapt resource value: 6
+			public const int MapAttrs_uiCompass = 6;
+			
+			// aapt resource value: 7
+			public const int MapAttrs_uiRotateGestures = 7;
+			
+			// aapt resource value: 8
+			public const int MapAttrs_uiScrollGestures = 8;
+			
+			// aapt resource value: 9
+			public const int MapAttrs_uiTiltGestures = 9;
+			
+			// aapt resource value: 10
+			public const int MapAttrs_uiZoomControls = 10;
+			
+			// aapt resource value: 11
+			public const int MapAttrs_uiZoomGestures = 11;
+			
+			// aapt resource value: 12
+			public const int MapAttrs_useViewLifecycle = 12;
+			
+			// aapt resource value: 13
+			public const int MapAttrs_zOrderOnTop = 13;
+			
+			// aapt resource value: { 0x7f0100df, 0x7f0100e0 }
+			public static int[] RequiredTextView = new int[] {
+					2130772191,
+					2130772192};
+			
+			// aapt resource value: 1
+			public const int RequiredTextView_text_size = 1;
+			
+			// aapt resource value: 0
+			public const int RequiredTextView_text_value = 0;
+			
+			static Styleable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable()
+			{
+			}
+		}
 	}
 }
 #pragma warning restore 1591

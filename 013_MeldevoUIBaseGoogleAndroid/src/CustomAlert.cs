@@ -50,6 +50,14 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			_positiveCodeFunction = positiveCodeFunction;
 		}
 
+		/// <summary>
+		/// A message with the OK button only, not cancelable.
+		/// </summary>
+		public CustomAlert(Activity context, String message, PositiveCodeFunction positiveButtonCode)
+			: this(context, message, false, null, Resource.String.ok, positiveButtonCode)
+		{
+		}
+
 		public CustomAlert(Activity context, 
 		                   String message, 
 		                   Boolean setCancelable, 

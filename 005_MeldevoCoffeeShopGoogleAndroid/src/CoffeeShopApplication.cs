@@ -7,6 +7,7 @@ using Meldevo.UI.Base.GoogleAndroid;
 using TinyIoC;
 using AutoMapper;
 using Meldevo.ClientsIntegrations;
+using Meldevo.Controls.GoogleAndroid;
 
 namespace Meldevo.CoffeeShop.GoogleAndroid
 {
@@ -51,6 +52,22 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
             container.Register<BannersGalleryAdapter, CoffeeShopBannersGalleryAdapter>().AsMultiInstance();
 
             AutoMapperConfig();
+            SaveCabinetCities();
+        }
+
+        /// <summary>
+        /// The cities with the personal cabinet come from the server at every start, for
+        /// AppHelper.IsVipCity; a failed request stores an empty list.
+        /// </summary>
+        private async void SaveCabinetCities()
+        {
+            try
+            {
+                InternalStorage.Save(CoffeeShopConst.VipSities, this, await CoffeShop.GetCabinetCities());
+            }
+            catch (OperationCanceledException)
+            {
+            }
         }
 
         private void AutoMapperConfig() 

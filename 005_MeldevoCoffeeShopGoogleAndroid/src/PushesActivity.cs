@@ -27,8 +27,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
             if (pushes != null)
             {
-                FindViewById<ListView>(Resource.Id.listView).Adapter = new ArrayAdapter<string>(this,
-                    Resource.Layout.PushSection, Resource.Id.textView,
+                FindViewById<ListView>(Resource.Id.listViewPushes).Adapter = new ArrayAdapter<string>(this,
+                    Resource.Layout.PushSection, Resource.Id.textViewPush,
                     pushes.Select(x => string.Format("{0:dd.MM.yyyy}\n{1}", x.PushDate, x.Message)).ToList());
             }
         }

@@ -29,7 +29,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
         /// <summary>
         /// Article id of the rules of the loyalty programme (the agreement page).
         /// </summary>
-        public const int AgreementId = 3001;
+        public const int AgreementId = 304;
 
         /// <summary>
         /// Company id under which discount cards are registered.

@@ -85,6 +85,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
                 // The card flag is stored locally only after the server reports no error.
                 _userModel.HasCard = true;
                 AuthorizationHelper.SaveUserInfo<CoffeeShopUserModel>(this, _userModel);
+                // The cards tab reloads its list when this screen closes.
+                SetResult(Result.Ok, new Android.Content.Intent().PutExtra(CoffeeShopConst.CardHasAdded, true));
                 return;
             }
 

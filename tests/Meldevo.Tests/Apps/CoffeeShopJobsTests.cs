@@ -14,8 +14,25 @@ namespace Meldevo.Tests.Apps
         [Fact]
         public void Scratch()
         {
+            try {
+            foreach (var line in System.IO.File.ReadAllLines("/tmp/cs/scratch.txt"))
+            {
+                var p = line.Split(' ', 3);
+                switch (p[0]) {
+                    case "click": AndroidHost.Click(p[1]); break;
+                    case "dialog": AndroidHost.Dialog(line.Substring(7)); break;
+                    case "item": AndroidHost.Item(p[1], int.Parse(p[2])); break;
+                    case "type": AndroidHost.Type(p[1], p[2]); break;
+                    case "back": AndroidHost.Back(); break;
+                    case "scan": AndroidHost.Scan(p[1]); break;
+                    case "SCREEN": _out.WriteLine(AndroidHost.Screen()); break;
+                }
+                _out.WriteLine("> " + line);
+            }
+            } finally {
             _out.WriteLine(AndroidHost.Screen());
             foreach (var l in AndroidHost.LogLines) _out.WriteLine(l);
+            }
         }
     }
 }

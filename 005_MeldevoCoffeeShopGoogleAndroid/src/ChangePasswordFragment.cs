@@ -11,9 +11,9 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 {
 	public sealed class ChangePasswordFragment : ProfileFragment
 	{
-		[InjectView(Resource.Id.newPassword)]
-		private EditText _oldPassword;
 		[InjectView(Resource.Id.oldPassword)]
+		private EditText _oldPassword;
+		[InjectView(Resource.Id.newPassword)]
 		private EditText _newPassword;
 		[InjectView(Resource.Id.repeatNewPassword)]
 		private EditText _repeatPassword;

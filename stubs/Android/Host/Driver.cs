@@ -83,7 +83,9 @@ namespace Android.App
             var index = 0;
             var hash = idName.LastIndexOf('#');
             if (hash > 0 && int.TryParse(idName.Substring(hash + 1), out var n)) { index = n; idName = idName.Substring(0, hash); }
-            var id = idName == "content" ? Android.Resource.Id.Content : ResourceTable.FindId(idName);
+            // "android:tabhost": a framework id, as the screen print names it.
+            var id = idName == "content" ? Android.Resource.Id.Content
+                : idName.StartsWith("android:") ? ResourceTable.IdOfReference("@android:id/" + idName.Substring(8)) : ResourceTable.FindId(idName);
             if (id == 0) throw new CommandException("no view id '" + idName + "' in any part");
             return Retry(() => Run(() =>
             {

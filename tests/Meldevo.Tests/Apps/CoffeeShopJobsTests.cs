@@ -19,7 +19,7 @@ namespace Meldevo.Tests.Apps
             {
                 var p = line.Split(' ', 3);
                 switch (p[0]) {
-                    case "click": AndroidHost.Click(p[1]); break;
+                    case "click": AndroidHost.Click(line.Substring(6)); break;
                     case "dialog": AndroidHost.Dialog(line.Substring(7)); break;
                     case "item": AndroidHost.Item(p[1], int.Parse(p[2])); break;
                     case "type": AndroidHost.Type(p[1], p[2]); break;

@@ -70,6 +70,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
                 BarCode = _barCode
             };
             await TrySendFeedback(feedBack);
+            StartActivity(typeof(CoffeeShopFeedbackThanksActivity));
+            Finish();
         }
         #endregion
     }

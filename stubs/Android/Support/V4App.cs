@@ -63,7 +63,8 @@ namespace Android.Support.V4.App
 
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        public virtual void Dismiss() => Manager?.RemoveNow(this);
+        // As on Android, the fragment is removed by a transaction run after the current message.
+        public virtual void Dismiss() => Manager?.BeginTransaction().Remove(this).Commit();
         public void DismissAllowingStateLoss() => Dismiss();
         public virtual void OnDismiss(IDialogInterface dialog) => Dismiss();
         public virtual void OnCancel(IDialogInterface dialog) { }

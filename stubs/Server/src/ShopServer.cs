@@ -58,7 +58,26 @@ namespace Meldevo.Server
         {
             using (var reader = new StreamReader(request.Body))
             {
-                return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync());
+                return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync(), ReadSettings);
+            }
+        }
+
+        static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { ContractResolver = new AnyConstructorResolver() };
+
+        /// <summary>
+        /// Reads the app's models that have several constructors and no parameterless one (DefaultUser,
+        /// DefaultContents in a feedback) as the back end does: the object is made empty, then filled from the JSON.
+        /// </summary>
+        sealed class AnyConstructorResolver : Newtonsoft.Json.Serialization.DefaultContractResolver
+        {
+            protected override Newtonsoft.Json.Serialization.JsonObjectContract CreateObjectContract(Type objectType)
+            {
+                var contract = base.CreateObjectContract(objectType);
+                if (contract.DefaultCreator == null && contract.OverrideCreator == null && contract.CreatorParameters.Count == 0 && !objectType.IsAbstract && !objectType.IsInterface)
+                {
+                    contract.DefaultCreator = () => System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(objectType);
+                }
+                return contract;
             }
         }
 
@@ -99,7 +118,8 @@ namespace Meldevo.Server
             app.MapGet("Article/{id:int}", (int id) => Json(s.Article(id)));
             app.MapGet("Article/GetList/{c:int}/{r:int}/{type:int}/{sub:int}", (int c, int r, int type, int sub) => Json(s.Articles(type, sub)));
             app.MapPost("Article/GetListWithPaging", async (HttpRequest rq) => Json(s.ArticlePage(await Read<ArticlePagingModel>(rq))));
-            app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(s.News()));
+            // Only the channel: the model's News and Items are views of it, and Items (interfaces) can't be read back.
+            app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(new { s.News().RssChannel }));
 
             app.MapPost("User/Register", async (HttpRequest rq) => Json(s.Register(await Read<JObject>(rq))));
             app.MapPost("User/CheckAuthorization", async (HttpRequest rq) => Json(s.Login(await Read<JObject>(rq))));

@@ -60,6 +60,12 @@ namespace Meldevo.Tests.Apps
             return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)).Where(x => !string.IsNullOrEmpty(x)))).ToArray();
         });
 
-        public void Dispose() => AndroidHost.Shutdown();
+        public void Dispose()
+        {
+            AndroidHost.Shutdown();
+            // The next boot is a new process: the app's container registrations go with this one.
+            ((System.Collections.IDictionary)typeof(TinyIoC.TinyIoCContainer).GetField("_registrations", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(TinyIoC.TinyIoCContainer.Current)).Clear();
+        }
     }
 }

@@ -29,19 +29,6 @@ namespace Meldevo.Tests.Apps
             return typeof(Meldevo.CoffeeShop.GoogleAndroid.Resource).Assembly;
         }
 
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
-        static IEnumerable<string> Texts(View v) =>
-            v.Visibility != ViewStates.Visible ? Enumerable.Empty<string>()
-            : v is TextView t ? new[] { t.Text }
-            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Texts(g.GetChildAt(i))) : Enumerable.Empty<string>();
-
-        static string[] Rows(string id) => AndroidHost.Run(() =>
-        {
-            var list = AndroidHost.Find<ViewGroup>(id);
-            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)).Where(x => !string.IsNullOrEmpty(x)))).ToArray();
-        });
-
         /// <summary>The screen with its open message dialog.</summary>
         static string Message() => AndroidHost.Screen();
 

@@ -145,6 +145,8 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Click("recall_feedback_button");
 
             Opened<CoffeeShopFeedbackThanksActivity>();
+            var sent = Server.Store.StoredFeedback.Last();
+            Assert.Equal(("Отличный капучино", "shop-42", "anna@mail.ru"), (sent.Text, sent.BarCode, sent.Email));
             AndroidHost.Click("back_to_catalog_button");
             Assert.IsType<CoffeeShopStartActivity>(AndroidHost.CurrentActivity);
         }
@@ -274,6 +276,25 @@ namespace Meldevo.Tests.Apps
 
             Assert.IsType<SendCoffeeActivity>(AndroidHost.CurrentActivity);
             Assert.Equal("Отправить кофе", Shown("titleTextView"));
+        }
+
+        [Fact]
+        public void ActionsOpenTheNewsAndANewsItsDetails()
+        {
+            LogIn();
+            AndroidHost.Click("button_actions");
+            Opened<NewsActivity>();
+            AndroidHost.Item("listView", 0);
+
+            Opened<CoffeeShopNewsDetailsActivity>();
+        }
+
+        [Fact]
+        public void ShopsOpenTheListOfCoffeeShops()
+        {
+            AndroidHost.Click("shops");
+
+            Opened<CoffeeShopListViewMapActivity>();
         }
 
         [Fact]

@@ -32,6 +32,12 @@ namespace Meldevo.Tests.Apps
             DataDir = Path.Combine(Path.GetTempPath(), "meldevo-app-tests", Guid.NewGuid().ToString("N"));
             AndroidHost.Boot(App, DataDir);
             AndroidHost.WaitIdle();
+            Opened();
+        }
+
+        /// <summary>What the person does first on each start (the app's own session may say).</summary>
+        protected virtual void Opened()
+        {
         }
 
         protected ShopServerFixture Server { get; }
@@ -44,6 +50,7 @@ namespace Meldevo.Tests.Apps
         {
             AndroidHost.Boot(App, DataDir);
             AndroidHost.WaitIdle();
+            Opened();
         }
 
         protected static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
@@ -60,6 +67,25 @@ namespace Meldevo.Tests.Apps
             return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)).Where(x => !string.IsNullOrEmpty(x)))).ToArray();
         });
 
-        public void Dispose() => AndroidHost.Shutdown();
+        public void Dispose()
+        {
+            AndroidHost.Shutdown();
+            // The next boot is a new process: the app's container registrations go with this one.
+            ((System.Collections.IDictionary)typeof(TinyIoC.TinyIoCContainer).GetField("_registrations", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(TinyIoC.TinyIoCContainer.Current)).Clear();
+        }
+    }
+
+    /// <summary>
+    /// Belvetra as a person uses it without an account: it opens on the login screen, and each start goes on
+    /// "without registration".
+    /// </summary>
+    public abstract class BelvetraSession : AppSession
+    {
+        protected BelvetraSession(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
+        {
+        }
+
+        protected override void Opened() => AndroidHost.Click("withoutLoginButton");
     }
 }

@@ -127,9 +127,9 @@ namespace Meldevo.Tests.Apps
     /// <summary>
     /// Issue 9's first half in Belvetra: the menu rows only Belvetra holds and the shipping and payment articles.
     /// </summary>
-    public class BelvetraMenuJobsTests : AppSession
+    public class BelvetraMenuJobsTests : BelvetraSession
     {
-        public BelvetraMenuJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.Belvetra.Android.Resource).Assembly)
+        public BelvetraMenuJobsTests(ShopServerFixture server) : base(server)
         {
         }
 
@@ -145,7 +145,7 @@ namespace Meldevo.Tests.Apps
         {
             ToCatalogue();
             AndroidHost.Click("menuButton");
-            Assert.Equal(new[] { "Каталог", "Корзина", "Магазины на карте", "Выбор города", "Контакты", "Новости", "Сканер штрихкодов", "Карта покупателя", "Доставка и оплата", "Выход" }, Rows("listViewMenu"));
+            Assert.Equal(new[] { "Каталог", "Корзина", "Магазины на карте", "Выбор города", "Контакты", "Новости", "Сканер штрихкодов", "Карта покупателя", "Доставка и оплата", "Профиль", "Выход" }, Rows("listViewMenu"));
         }
 
         [Fact]

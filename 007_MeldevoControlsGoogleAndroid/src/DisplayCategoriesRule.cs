@@ -18,6 +18,11 @@ namespace Meldevo.Controls.GoogleAndroid
 		/// <summary>
 		/// Additional categories and If there are not hidden products
 		/// </summary>
-		AdditionalCategoriesForAllViews = 2
+		AdditionalCategoriesForAllViews = 2,
+
+		// The names the apps give the same rules.
+		AllLevels = Default,
+		OnlyTopLevel = AdditionalCategoriesForMainViewOnly,
+		HiddenBrands = AdditionalCategoriesForAllViews
     }
 }

@@ -24,6 +24,9 @@ namespace Meldevo.Controls.GoogleAndroid
         
 		ElbedorMainCategory = 20, // 300x624
 		ValteriaMainCategory = 21, // 300x350
-		Banner = 22
+		Banner = 22,
+
+		// Garmero's name for the product grid's cell size.
+		GarmeroCatalog = AdditionalProduct
 	}
 }

@@ -39,6 +39,20 @@ namespace Meldevo.Core
         }
 
         /// <summary>
+        /// The product told by its own values of the filter parameters that products have, one pair
+        /// per name: chosen again, they pick it out of products.
+        /// </summary>
+        public static ProductDescription GetFriendlyPair(ProductModel product, List<ProductModel> products)
+        {
+            var names = products.SelectMany(x => x.Params).ToList().GetParamsDistinctGroup(ParamType.Filter).Select(x => x.Key).ToList();
+            return new ProductDescription
+            {
+                Params = product.Params.Where(x => names.Contains(x.Name)).GroupBy(x => x.Name)
+                    .Select(x => new KeyValuePair<string, string>(x.Key, x.First().Value)).ToList()
+            };
+        }
+
+        /// <summary>
         /// The parameters with the role grouped by name, each value once per group.
         /// </summary>
         public static List<IGrouping<string, Param>> GetParamsDistinctGroup(this List<Param> parameters, ParamType type)

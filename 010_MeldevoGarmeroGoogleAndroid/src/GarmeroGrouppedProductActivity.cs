@@ -14,6 +14,7 @@ using Meldevo.Controls.GoogleAndroid;
 using Meldevo.Core;
 using Meldevo.UI.Base.GoogleAndroid;
 using Color = Android.Graphics.Color;
+using ProductDescription = Meldevo.Core.ProductDescription;
 
 namespace Meldevo.Garmero.GoogleAndroid
 {
@@ -265,8 +266,8 @@ namespace Meldevo.Garmero.GoogleAndroid
             if (allProducts == null)
 				return;
 			_products = allProducts;
-			bool isProductHas = allProducts.Any(x => x.ID == productId);
-			// When the requested product is in the group, only discounted products are kept;
+			bool isProductHas = allProducts.Any(x => x.ID == productId && x.GetOldPrice("{0} руб") != null);
+			// When the requested product has an old price, only discounted products are kept;
 			// otherwise only non-discounted ones. The XOR expresses this: keep x when hasOldPrice
 			// equals isProductHas.
 			var curProduct = allProducts.Where(x => !(x.GetOldPrice("{0} руб") != null ^ isProductHas)).ToList();

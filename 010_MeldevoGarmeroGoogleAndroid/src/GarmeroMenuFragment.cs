@@ -74,27 +74,27 @@ namespace Meldevo.Garmero.GoogleAndroid
           {
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Catalog))
             {
-              Value = (long)MenuItem.Catalog
+              Value = (int)MenuItem.Catalog
             },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Basket))
             {
-              Value = (long)MenuItem.Backet
+              Value = (int)MenuItem.Backet
             },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.News))
             {
-              Value = (long)MenuItem.News
+              Value = (int)MenuItem.News
             },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Contacts))
             {
-              Value = (long)MenuItem.Contacts
+              Value = (int)MenuItem.Contacts
             },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Discount))
             {
-              Value = (long)MenuItem.Discount
+              Value = (int)MenuItem.Discount
             },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Regions))
             {
-              Value = (long)MenuItem.Regions
+              Value = (int)MenuItem.Regions
             },
           };
 

@@ -10,7 +10,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
   {
     None = 0,
     TextDescription = 1,
-    Parameters = 2,
-    Params = Parameters
+    Parameters = 2
   }
 }

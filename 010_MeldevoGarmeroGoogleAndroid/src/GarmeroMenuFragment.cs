@@ -88,6 +88,10 @@ namespace Meldevo.Garmero.GoogleAndroid
             {
               Value = (int)MenuItem.Contacts
             },
+            new ListViewRow(TableRowType.Default, GetString(Resource.String.AddressList))
+            {
+              Value = (int)MenuItem.AddressList
+            },
             new ListViewRow(TableRowType.Default, GetString(Resource.String.Discount))
             {
               Value = (int)MenuItem.Discount

@@ -65,7 +65,7 @@ namespace Meldevo.Garmero.GoogleAndroid
           {
               // This flag records that the filter screen was opened from the product list, so the
               // result can be told apart when it comes back.
-              SharedPrefsHelper.SetInt("ACTIVITY_RESULT_FROM_FILTER_PRODUCTS", 1);
+              SharedPrefsHelper.SetInt(AppConst.FilterUsedForResult, 1);
           }
           catch (Exception ex)
           {

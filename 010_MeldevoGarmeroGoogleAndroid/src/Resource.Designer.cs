@@ -101,34 +101,37 @@ namespace Meldevo.Garmero.GoogleAndroid
 		{
 			
 			// aapt resource value: 0x7f040000
-			public const int Basket = 2130968576;
+			public const int AddressList = 2130968576;
 			
 			// aapt resource value: 0x7f040001
-			public const int Catalog = 2130968577;
+			public const int Basket = 2130968577;
 			
 			// aapt resource value: 0x7f040002
-			public const int Contacts = 2130968578;
+			public const int Catalog = 2130968578;
 			
 			// aapt resource value: 0x7f040003
-			public const int DefaultPrice = 2130968579;
+			public const int Contacts = 2130968579;
 			
 			// aapt resource value: 0x7f040004
-			public const int Discount = 2130968580;
+			public const int DefaultPrice = 2130968580;
 			
 			// aapt resource value: 0x7f040005
-			public const int News = 2130968581;
+			public const int Discount = 2130968581;
 			
 			// aapt resource value: 0x7f040006
-			public const int ProductArticleFormat = 2130968582;
+			public const int News = 2130968582;
 			
 			// aapt resource value: 0x7f040007
-			public const int ProductPriceFormat = 2130968583;
+			public const int ProductArticleFormat = 2130968583;
 			
 			// aapt resource value: 0x7f040008
-			public const int Regions = 2130968584;
+			public const int ProductPriceFormat = 2130968584;
 			
 			// aapt resource value: 0x7f040009
-			public const int SelectParamMessageGender = 2130968585;
+			public const int Regions = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int SelectParamMessageGender = 2130968586;
 			
 			static String()
 			{

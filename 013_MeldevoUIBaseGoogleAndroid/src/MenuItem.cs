@@ -30,7 +30,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
     BonusPoints,
     Discounts,
     Settings,
-    News,
     // Other names the apps give the same items.
     Favorite = Favorites,
     Favourites = Favorites,
@@ -38,6 +37,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
     Backet = Basket,
     Regions = SelectRegion,
     AddressList = Map,
-    Discount = Discounts
+    News = ShippingAndPayment,
+    // Garmero's sale (GarmeroMenuAdapter shows its icon for 1001).
+    Discount = 1001
   }
 }

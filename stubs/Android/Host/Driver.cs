@@ -84,10 +84,11 @@ namespace Android.App
             var hash = idName.LastIndexOf('#');
             if (hash > 0 && int.TryParse(idName.Substring(hash + 1), out var n)) { index = n; idName = idName.Substring(0, hash); }
             var id = idName == "content" ? Android.Resource.Id.Content : ResourceTable.FindId(idName);
-            if (id == 0) throw new CommandException("no view id '" + idName + "' in any part");
+            // A view that the code makes without an id (a banner Gallery) is named by its kind.
             return Retry(() => Run(() =>
             {
-                var found = Roots().SelectMany(Walk).Where(v => v.Id == id && Shown(v)).ToList();
+                var found = Roots().SelectMany(Walk).Where(v => (id != 0 ? v.Id == id : v.Id <= 0 && v.GetType().Name == idName) && Shown(v)).ToList();
+                if (id == 0 && found.Count == 0) throw new CommandException("no view id '" + idName + "' in any part");
                 if (found.Count <= index) throw new CommandException("no shown view '" + idName + "'" + (found.Count > 0 ? " #" + index : "") + " on " + CurrentActivity?.GetType().Name);
                 return found[index];
             }));

@@ -165,6 +165,11 @@ namespace Meldevo.Tests.Apps
             Menu("Скидки");
             Current<GarmeroSaleActivity>();
             Assert.Equal(new[] { "Ремень плетёный | 890 руб." }, Rows("gridView"));
+            // A discounted product opens with its old price and its own values chosen.
+            AndroidHost.Item("gridView", 0);
+            Current<GarmeroGrouppedProductActivity>();
+            Assert.Equal("1 490 руб", Shown("OldPriceTextView"));
+            Assert.Equal("коричневый", AndroidHost.Find<Spinner>("FiltersSpinner").SelectedItem.ToString());
             Restart();
             AndroidHost.Click("Аксессуары");
             AndroidHost.Click("Скидки");

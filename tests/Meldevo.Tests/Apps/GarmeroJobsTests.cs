@@ -106,6 +106,12 @@ namespace Meldevo.Tests.Apps
             Assert.Equal(new[] { "Размер | S", "Цвет | белый", "Бренд | Meldevo", "Материал | хлопок 100%" }, Rows("ProductDetailsList"));
             AndroidHost.Click("Toggle2Button");
             Assert.Equal(new[] { "Футболка прямого кроя из плотного хлопка." }, Rows("ProductDetailsList"));
+            AndroidHost.Back();
+
+            AndroidHost.Click("ProductDetails_ParamsButton");
+            Current<PageActivity>();
+            Assert.Equal("Таблица размеров", Shown("titleTextView"));
+            Assert.Equal("S — 44–46\nM — 48–50\nL — 52–54", AndroidHost.Find<Android.Webkit.WebView>("descriptionWebView").PageText);
         }
 
         [Fact]
@@ -174,6 +180,38 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Click("Аксессуары");
             AndroidHost.Click("Скидки");
             Current<GarmeroSaleActivity>();
+        }
+
+        [Fact]
+        public void NewsListsTheArticlesAndOpensOne()
+        {
+            Menu("Новости");
+            Current<PagesActivity>();
+            Assert.Equal(new[] { "Доставка", "Оплата" }, Rows("listView"));
+            AndroidHost.Click("Оплата");
+            Current<PageActivity>();
+            Assert.StartsWith("Наличными или картой", AndroidHost.Find<Android.Webkit.WebView>("descriptionWebView").PageText);
+        }
+
+        [Fact]
+        public void ContactsComeFromTheServer()
+        {
+            Menu("Контакты");
+            Current<GarmeroContactsActivity>();
+            Assert.Equal(new[] { "Интернет-магазин | +7 (342) 200-00-00 | Магазин на Ленина | +7 (342) 200-00-01 | Email | perm@meldevo.local | Сайт | meldevo.local" }, Rows("linearLayoutMain"));
+        }
+
+        [Fact]
+        public void ShopAddressesShowTheShopsInAListOrOnTheMap()
+        {
+            Menu("Адреса магазинов");
+            Current<GarmeroListViewMapActivity>();
+            Assert.Equal(new[] { "Meldevo на Ленина | Пермь, ул. Ленина, 50 | +7 (342) 200-00-01 | 10:00–21:00", "Meldevo на Компросе | Пермь, Комсомольский пр-т, 22 | +7 (342) 200-00-02 | 10:00–22:00" }, Rows("itemsPanel"));
+
+            AndroidHost.PlayServicesInstalled = true;
+            Menu("Адреса магазинов");
+            Current<GarmeroMapActivity>();
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("#0 Пермь, ул. Ленина, 50 @58.0105,56.2294; #1 Пермь, Комсомольский пр-т, 22 @58.0069,56.2389\n")));
         }
 
         [Fact]

@@ -86,10 +86,10 @@ namespace Android.App
             if (hash > 0 && int.TryParse(idName.Substring(hash + 1), out var n)) { index = n; idName = idName.Substring(0, hash); }
             var id = idName == "content" ? Android.Resource.Id.Content : ResourceTable.FindId(idName);
             // A view that the code makes without an id (a banner Gallery) is named by its kind.
+            if (id == 0 && LayoutInflater.FindViewType(idName) == null) throw new CommandException("no view id '" + idName + "' in any part");
             return Retry(() => Run(() =>
             {
                 var found = Roots().SelectMany(Walk).Where(v => (id != 0 ? v.Id == id : v.Id <= 0 && v.GetType().Name == idName) && Shown(v)).ToList();
-                if (id == 0 && found.Count == 0) throw new CommandException("no view id '" + idName + "' in any part");
                 if (found.Count <= index) throw new CommandException("no shown view '" + idName + "'" + (found.Count > 0 ? " #" + index : "") + " on " + CurrentActivity?.GetType().Name);
                 return found[index];
             }));

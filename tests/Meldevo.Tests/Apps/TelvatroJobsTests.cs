@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Webkit;
 using Android.Widget;
+using Meldevo.Core;
 using Meldevo.Telvatro.GoogleAndroid;
 using Meldevo.Telvatro.GoogleAndroid.Activities;
 using Meldevo.Tests.Server;
@@ -11,9 +13,9 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 14: Telvatro (014) from its start: the start screen, its category header with the pages, shops and
-    /// banners, search, the product with its description tabs and comments, checkout and its order details, and the
-    /// drawer's rows.
+    /// Issue 14: Telvatro (014) from its start: log in, its category header with the pages, shops and banners,
+    /// search, the product with its description tabs and comments, checkout and its order details, the drawer's
+    /// rows, push and geofences.
     /// </summary>
     public class TelvatroJobsTests : AppSession
     {
@@ -27,11 +29,11 @@ namespace Meldevo.Tests.Apps
             return (T)AndroidHost.CurrentActivity;
         }
 
-        /// <summary>From the start screen to the catalogue, taking the offered city (Perm).</summary>
+        /// <summary>From the login screen to the catalogue without registration, taking the offered city (Perm).</summary>
         static void ToCatalogue()
         {
-            Current<StartActivity>();
-            AndroidHost.Click("catalog");
+            Current<LogInActivity>();
+            AndroidHost.Click("withoutLoginButton");
             AndroidHost.Dialog("Да");
             Current<TelvatroCategoryActivity>();
         }
@@ -54,14 +56,38 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
-        public void StartsOnTheStartScreenAndItsCatalogueShowsTheHeaderAndBanners()
+        public void StartsOnLogInThenTheCategoryShowsItsHeaderAndBanners()
         {
-            Assert.Equal(2, AndroidHost.Find<Gallery>("gallery").Count);
             ToCatalogue();
             Assert.Equal(new[] { "Как оформить заказ", "Магазины", "Рассрочка" },
                 new[] { Rows("CheckoutButton")[0], Rows("ShopsButton")[0], Rows("PaymentButton")[0] });
-            Assert.Equal(2, AndroidHost.Find<Gallery>("Gallery").Count);
             Assert.Equal(new[] { "Одежда", "Обувь", "Аксессуары" }, Rows("gridView"));
+            Assert.Equal(2, AndroidHost.Find<Gallery>("Gallery").Count);
+            AndroidHost.Item("Gallery", 1);
+            Current<SpecialOfferActivity>();
+            Assert.Equal("<p>Доставим бесплатно заказ от 5 000 руб.</p>", AndroidHost.Find<WebView>("webView").Data);
+        }
+
+        [Fact]
+        public void LoggedInUserFindsTheirOrdersInTheProfile()
+        {
+            new UserModel { Login = "anna@example.ru", Email = "anna@example.ru", Password = "secret1", CompanyID = 1 }.Register().GetAwaiter().GetResult();
+            AndroidHost.Type("loginEditText", "anna@example.ru");
+            AndroidHost.Type("passwordEditText", "secret1");
+            AndroidHost.Click("submitButton");
+            AndroidHost.Dialog("Да");
+            Current<TelvatroCategoryActivity>();
+            var basket = new BasketModel { CompanyID = 1, RegionID = 57012, DeliveryType = DeliveryType.Courier,
+                Token = AndroidHost.Run(() => AuthorizationHelper.GetUserModel(Application.Context)).Token };
+            basket.Add(ProductModel.GetProductAsync(112, 1, 57012, false).GetAwaiter().GetResult(), 1);
+            var order = basket.CreateOrderAsync().GetAwaiter().GetResult();
+
+            FromDrawer("Профиль");
+            AndroidHost.Click("История заказов");
+            Current<HistoryActivity>();
+            Assert.EndsWith(" - 1 790 руб.", Assert.Single(Rows("listView")));
+            AndroidHost.Item("listView", 0);
+            Assert.Equal("Заказ №" + order.OrderID, Shown("titleTextView"));
         }
 
         [Theory]
@@ -146,13 +172,15 @@ namespace Meldevo.Tests.Apps
         }
 
         [Theory]
-        [InlineData("Главная", typeof(StartActivity), "Каталог")]
+        [InlineData("Главная", typeof(StartActivity), "Магазины на карте")]
         [InlineData("Каталог", typeof(TelvatroCategoryActivity), "Одежда")]
         [InlineData("Корзина", typeof(BasketActivity), "Корзина пуста")]
         [InlineData("Выбор города", typeof(RegionsActivity), "Пермь")]
         [InlineData("Контакты", typeof(ContactsActivity), "perm@meldevo.local")]
         [InlineData("Новости", typeof(NewsActivity), "Весенняя распродажа")]
         [InlineData("Доставка и оплата", typeof(PagesActivity), "Оплата")]
+        [InlineData("Карта покупателя", typeof(MfcCardActivity), "Сканировать карту")]
+        [InlineData("Профиль", typeof(ProfileActivity), "Войти")]
         public void DrawerRowOpensItsScreen(string row, Type screen, string shown)
         {
             ToCatalogue();
@@ -186,6 +214,35 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Item("deliveryListView", 1);
             Current<UserDataActivity>();
             Assert.Equal(2, AndroidHost.CurrentActivity.Intent.GetIntExtra(AppConst.DeliveryKey, 0));
+        }
+    
+        [Fact]
+        public void DrawerScannerOpensTheScannedProduct()
+        {
+            ToCatalogue();
+            FromDrawer("Сканер штрихкодов");
+            AndroidHost.Scan("MLD-108");
+            Current<ProductActivity>();
+            Assert.Equal("7 990 руб.", Shown("priceTextView"));
+        }
+
+        [Fact]
+        public void PushMessageIsShownAndOpened()
+        {
+            Assert.Contains(Server.Store.PushDevices, x => x.DeviceToken == "host-" + AndroidHost.DeviceId);
+            AndroidHost.Push("{\"msg\":\"Скидки до 30%\"}");
+            Assert.Equal("#1 Сообщение от Telvatro: Скидки до 30%", AndroidHost.Notifications.Last());
+            AndroidHost.OpenNotification(0);
+            Current<PushActivity>();
+            Assert.Equal("Скидки до 30%", Shown("textView"));
+        }
+
+        [Fact]
+        public void LocationInsideAGeofenceShowsItsMessage()
+        {
+            ToCatalogue();
+            AndroidHost.Location(58.0106, 56.2295);
+            Assert.Equal("#1 Meldevo рядом: Загляните в Meldevo на Ленина, 50: сегодня скидка 10%", Assert.Single(AndroidHost.Notifications));
         }
     }
 }

@@ -8,8 +8,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
-using Cheeseknife;
-using Com.Cleveroad.Adaptivetablelayout;
 using Java.Lang;
 using Meldevo.Core;
 

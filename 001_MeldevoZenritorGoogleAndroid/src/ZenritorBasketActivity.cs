@@ -300,13 +300,13 @@ namespace Meldevo.Zenritor.GoogleAndroid
         protected override async void OnPlusButtonClick(object sender, System.EventArgs e)
         {
             var actions = ((View)sender).Parent as View;
-            var countView = actions.FindViewById<TextView>(Resource.Id.countTextView);
+            var countView = actions.FindViewById<TextView>(Resource.Id.countEditText);
             var count = GetCount(countView);
 
             // The buy button is disabled once the next increment reaches the product limit.
             if (count + 1 == ZenritorConsts.ProductLimit)
             {
-                actions.FindViewById<Button>(Resource.Id.buyButton).Enabled = false;
+                actions.FindViewById<Button>(Resource.Id.plusButton).Enabled = false;
             }
 
             // The parent row's tag holds the product id as text.
@@ -336,12 +336,12 @@ namespace Meldevo.Zenritor.GoogleAndroid
         protected override async void OnMinusButtonClick(object sender, System.EventArgs e)
         {
             var actions = ((View)sender).Parent as View;
-            var countView = actions.FindViewById<TextView>(Resource.Id.countTextView);
+            var countView = actions.FindViewById<TextView>(Resource.Id.countEditText);
             var count = GetCount(countView);
 
             if (count == ZenritorConsts.ProductLimit)
             {
-                actions.FindViewById<Button>(Resource.Id.buyButton).Enabled = true;
+                actions.FindViewById<Button>(Resource.Id.plusButton).Enabled = true;
             }
 
             long productId = long.Parse(actions.Tag.ToString());
@@ -412,7 +412,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
 
         private void SetDisabledPlusButton(View actions, BasketItem basketItem)
         {
-            var countView = actions.FindViewById<TextView>(Resource.Id.countTextView);
+            var countView = actions.FindViewById<TextView>(Resource.Id.countEditText);
             var count = GetCount(countView);
 
             if (basketItem == null)
@@ -422,7 +422,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
 
             if (count == ZenritorConsts.ProductLimit)
             {
-                actions.FindViewById<Button>(Resource.Id.buyButton).Enabled = false;
+                actions.FindViewById<Button>(Resource.Id.plusButton).Enabled = false;
             }
         }
 

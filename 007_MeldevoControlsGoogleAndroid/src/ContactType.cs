@@ -12,6 +12,9 @@ namespace Meldevo.Controls.GoogleAndroid
         Email = 2,
         Feedback = 3,
         CompanyDetails = 4,
-        Url = 5
+        Url = 5,
+        // Other names the apps give the same items.
+        Call = Phone,
+        Browser = Url
 	}
 }

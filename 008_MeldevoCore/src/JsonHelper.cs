@@ -13,7 +13,7 @@ namespace Meldevo.Core
 		/// <summary>
 		/// Any parse failure returns default(T) instead of throwing. Serialize has no such guard.
 		/// </summary>
-		public static T Deserialize<T>(string model)
+		public static T Deserialize<T>(this string model)
 		{
 			try{
 				return JsonConvert.DeserializeObject<T>(model);

@@ -37,7 +37,20 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             get {
                 if (_menuDictionary == null) {
-                    _menuDictionary = new Dictionary<int, int> {
+                    _menuDictionary = BaseMenuDictionary();
+                }
+
+                return _menuDictionary;
+            }
+        }
+
+        /// <summary>
+        /// The titles of the rows the base drawer handles. An app's own MenuDictionary names its
+        /// rows; the rows it leaves out keep these titles.
+        /// </summary>
+        private static Dictionary<int, int> BaseMenuDictionary()
+        {
+            return new Dictionary<int, int> {
                         {(int) MenuItem.Main, Resource.String.menuitem_main},
                         {(int) MenuItem.Catalog, Resource.String.menuitem_catalog},
                         {(int) MenuItem.Basket, Resource.String.menuitem_basket},
@@ -53,10 +66,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
                         {(int) MenuItem.Favorite, Resource.String.menuitem_favorite},
                         {(int) MenuItem.Header, NoStringResource}
                     };
-                }
-
-                return _menuDictionary;
-            }
         }
 
         private string[] Titles { get; set; }
@@ -122,8 +131,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             var menuString = Activity.GetString(Resource.String.menuItems);
             // The menu order comes from a comma-separated resource of MenuItem ids; a non-numeric
-            // entry throws here and an id absent from MenuDictionary throws on lookup.
+            // entry throws here and an id absent from MenuDictionary and the base rows throws on lookup.
             var indexes = menuString.Split(',').Select(x => int.Parse(x)).ToList();
+            foreach (var item in BaseMenuDictionary().Where(x => !MenuDictionary.ContainsKey(x.Key)))
+            {
+                MenuDictionary.Add(item.Key, item.Value);
+            }
 
             var result = new List<ListViewRow>();
             foreach (var index in indexes)
@@ -158,7 +171,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             // The clicked item is found from the row view's Tag, which is expected to hold the
             // MenuItem id as text.
-            switch ((MenuItem) int.Parse(e.View.Tag.ToString()))
+            var itemId = int.Parse(e.View.Tag.ToString());
+            switch ((MenuItem) itemId)
             {
                 case MenuItem.Main:
                     var startPageClicker = new StartPageClicker(Activity);
@@ -206,6 +220,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     Activity.MoveTaskToBack(true);
                     break;
                 default:
+                    // An app's page rows open the articles filed under the page.
+                    if (Enum.IsDefined(typeof(BaseMenuItem), itemId) && !Enum.IsDefined(typeof(MenuItem), itemId))
+                    {
+                        GetInfoArticles(ArticleType.Pages, itemId);
+                    }
                     return;
             }
         }
@@ -242,11 +261,17 @@ namespace Meldevo.UI.Base.GoogleAndroid
             StartMenuActivity(TinyIoCContainer.Current.Resolve<ProfileActivity>().GetType());
         }
 
+        protected virtual void GetInfoArticles()
+        {
+            GetInfoArticles(ArticleType.Shipping, 0);
+        }
+
         /// <summary>
+        /// The articles of the type under the page: one opens as a page, several as a list.
         /// async void: exceptions after the await are not observed by any caller. The cast assumes
         /// the host is a BaseActivity.
         /// </summary>
-        protected virtual async void GetInfoArticles()
+        protected virtual async void GetInfoArticles(ArticleType type, int pageId)
         {
             if (DrawerLayout.IsDrawerOpen(DrawerList))
                 DrawerLayout.CloseDrawer(DrawerList);
@@ -260,7 +285,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             {
                 articles = await ArticleModel.GetList(LocalSettings.CompanyId,
                     LocalSettings.RegionId(activity),
-                    ArticleType.Shipping);
+                    type, pageId);
             }
             catch { }
 

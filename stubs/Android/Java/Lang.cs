@@ -1,4 +1,4 @@
-// Stands in for Java.Lang (Mono.Android's binding of java.lang): Object, String, Class, Runtime, Thread, Throwable.
+// Stands in for Java.Lang (Mono.Android's binding of java.lang): Object, String, Class, Runtime, Math, Thread, Throwable.
 using System;
 using Android.Runtime;
 
@@ -108,6 +108,11 @@ namespace Java.Lang
         public static Runtime GetRuntime() => _runtime;
         // The heap limit of a mid-range phone: 256 MB.
         public long MaxMemory() => 256L * 1024 * 1024;
+    }
+
+    public static class Math
+    {
+        public static double Ceil(double d) => System.Math.Ceiling(d);
     }
 
     public static class Thread

@@ -33,6 +33,8 @@ namespace Meldevo.Server
         public List<BeaconRegionModel> Beacons;
         public List<ImageMapModel> ImageMaps;
         public List<RegionMessageModel> LocationMessages;
+        /// <summary>The promo codes a basket may carry.</summary>
+        public List<PromoCode> PromoCodes;
     }
 
     /// <summary>

@@ -370,6 +370,10 @@ namespace Meldevo.Server
             lock (_gate)
             {
                 var problems = CheckLines(basket);
+                // Codes the shop does not know are dropped; known ones come back with their value.
+                basket.PromoCodes = (basket.PromoCodes ?? new List<PromoCode>())
+                    .Select(x => (Data.PromoCodes ?? new List<PromoCode>()).FirstOrDefault(p => string.Equals(p.Code, x.Code?.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    .Where(x => x != null).Distinct().ToList();
                 return new BasketFullVerifyModel(basket) { IsValid = problems.Count == 0, InfoMessage = string.Join("\n", problems) };
             }
         }

@@ -136,6 +136,8 @@ namespace Android.Views
                 var added = (MenuItemImpl)menu.Add(0, id == null ? 0 : ResourceTable.IdOfReference(id), 0, new Java.Lang.String(title ?? ""));
                 var actionViewClass = item.Attributes().FirstOrDefault(a => a.Name.LocalName == "actionViewClass")?.Value;
                 if (actionViewClass != null) added.SetActionView(LayoutInflater.CreateView(_context, actionViewClass, null));
+                var actionLayout = item.Attributes().FirstOrDefault(a => a.Name.LocalName == "actionLayout")?.Value;
+                if (actionLayout != null) added.SetActionView(ResourceTable.IdOfReference(actionLayout));
                 var show = item.Attributes().FirstOrDefault(a => a.Name.LocalName == "showAsAction")?.Value;
                 if (show != null && show.Contains("always")) added.SetShowAsAction(ShowAsAction.Always);
                 var visible = item.AndroidAttr("visible");

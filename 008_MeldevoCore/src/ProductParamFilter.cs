@@ -9,11 +9,11 @@ namespace Meldevo.Core
     public static class ProductParamFilter
     {
         /// <summary>
-        /// The products that have every chosen value.
+        /// The products that have every chosen value; none while the products are not loaded yet.
         /// </summary>
         public static List<ProductModel> GetFiteredProducts(this List<ProductModel> products, ICollection<KeyValuePair<string, string>> selectedParams)
         {
-            return products.Where(p => selectedParams.All(s => p.Params.Any(x => x.Name == s.Key && x.Value == s.Value))).ToList();
+            return (products ?? new List<ProductModel>()).Where(p => selectedParams.All(s => p.Params.Any(x => x.Name == s.Key && x.Value == s.Value))).ToList();
         }
 
         /// <summary>

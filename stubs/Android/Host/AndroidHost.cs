@@ -547,6 +547,8 @@ namespace Android.App
             a.PerformResume();
             a.State = ActivityState.Resumed;
             foreach (var m in a.Managers.ToList()) m.DispatchResume();
+            // The action bar asks for the options menu when the shown activity is first drawn.
+            Post(() => { if (a.State == ActivityState.Resumed && a.OptionsMenu == null) OptionsMenu(a); });
         }
 
         /// <summary>Finish: the activity leaves after the current message; its result goes to the one that asked, and the one below comes back.</summary>

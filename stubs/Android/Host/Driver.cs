@@ -252,6 +252,13 @@ namespace Android.App
                 var menu = new Menu(activity);
                 if (!activity.OnCreateOptionsMenu(menu)) return null;
                 activity.OptionsMenu = menu;
+                // The action bar shows the items' action views (a search field, a counter) in its toolbar.
+                var toolbar = (activity as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar?.Toolbar;
+                foreach (var i in menu.Items.Where(i => toolbar != null && i.IsVisible && i.ActionView != null))
+                {
+                    (i.ActionView.Parent as ViewGroup)?.RemoveView(i.ActionView);
+                    toolbar.AddView(i.ActionView);
+                }
             }
             activity.OnPrepareOptionsMenu(activity.OptionsMenu);
             return activity.OptionsMenu.Items.Count == 0 ? null : activity.OptionsMenu;

@@ -44,6 +44,8 @@ namespace Android.Support.V7.App
 
         internal ActionBar(Activity activity, Android.Support.V7.Widget.Toolbar toolbar) { _activity = activity; _toolbar = toolbar; }
 
+        internal Android.Support.V7.Widget.Toolbar Toolbar => _toolbar;
+
         public string Title
         {
             get => _toolbar?.Title ?? _title ?? _activity.Title;
@@ -168,7 +170,10 @@ namespace Android.Support.V7.Widget
         public SearchView(Context context) : base(context) { AddSearchText(); }
         public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { AddSearchText(); }
 
-        void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text") });
+        void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text"), ImeOptions = Android.Views.InputMethods.ImeAction.Search });
+
+        /// <summary>The text typed in the search field.</summary>
+        public new string Query => FindViewById<Android.Widget.TextView>(ResourceTable.Id("search_src_text"))?.Text ?? base.Query;
 
         public class SearchAutoComplete : AutoCompleteTextView
         {

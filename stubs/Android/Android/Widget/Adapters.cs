@@ -658,13 +658,14 @@ namespace Android.Widget
             var (group, child) = _rows[position];
             if (child < 0)
             {
-                var args = new GroupClickEventArgs(this, view, group, _expandableAdapter.GetGroupId(group));
+                // As in Xamarin, a subscribed handler has handled the click unless it says otherwise.
+                var args = new GroupClickEventArgs(this, view, group, _expandableAdapter.GetGroupId(group)) { Handled = GroupClick != null };
                 GroupClick?.Invoke(this, args);
                 if (args.Handled) return true;
                 if (IsGroupExpanded(group)) CollapseGroup(group); else ExpandGroup(group);
                 return true;
             }
-            var childArgs = new ChildClickEventArgs(this, view, group, child, _expandableAdapter.GetChildId(group, child));
+            var childArgs = new ChildClickEventArgs(this, view, group, child, _expandableAdapter.GetChildId(group, child)) { Handled = ChildClick != null };
             ChildClick?.Invoke(this, childArgs);
             return childArgs.Handled;
         }

@@ -167,10 +167,10 @@ namespace Android.Support.V7.Widget
 
     public class SearchView : Android.Widget.SearchView
     {
-        public SearchView(Context context) : base(context) { AddSearchText(); }
-        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { AddSearchText(); }
+        public SearchView(Context context) : base(context) { }
+        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text"), ImeOptions = Android.Views.InputMethods.ImeAction.Search });
+        internal override void AddSearchText() => AddView(new SearchAutoComplete(Context) { Id = ResourceTable.Id("search_src_text"), ImeOptions = Android.Views.InputMethods.ImeAction.Search });
 
         /// <summary>The text typed in the search field.</summary>
         public new string Query => FindViewById<Android.Widget.TextView>(ResourceTable.Id("search_src_text"))?.Text ?? base.Query;

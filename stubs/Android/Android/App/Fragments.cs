@@ -187,7 +187,7 @@ namespace Android.App
             f.OnCreate(null);
             var dialogFragment = f as IDialogFragment;
             var container = Container(containerId);
-            var inflater = new LayoutInflater(Activity);
+            var inflater = new LayoutInflater(Activity) { ParentFragment = f };
             if (dialogFragment != null && dialogFragment.ShowsDialog && containerId == 0)
             {
                 var dialog = dialogFragment.CreateDialog(null);

@@ -23,6 +23,9 @@ namespace Android.Views
 
         public Context Context { get; }
 
+        /// <summary>The fragment whose view this inflates: a &lt;fragment&gt; in it goes to its child fragment manager.</summary>
+        internal Fragment ParentFragment { get; set; }
+
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
@@ -80,11 +83,29 @@ namespace Android.Views
                     var fid = child.AndroidAttr("id");
                     if (fid != null) frame.Id = ResourceTable.IdOfReference(fid);
                     group.AddView(frame);
+                    AddFragment(frame, child.AndroidAttr("name") ?? child.Attribute("class")?.Value, child.AndroidAttr("tag"));
                     return;
                 default:
                     group.AddView(Build(child, group));
                     return;
             }
+        }
+
+        /// <summary>The fragment a &lt;fragment&gt; names (by its class name, or a Java name's last part) is made and added
+        /// to the fragment manager of the fragment or activity being inflated, its view placed in the tag's frame.</summary>
+        void AddFragment(FrameLayout frame, string name, string tag)
+        {
+            if (name == null) return;
+            var last = name.Split('.').Last();
+            var type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } })
+                .FirstOrDefault(x => typeof(Fragment).IsAssignableFrom(x) && !x.IsAbstract && (x.FullName == name || x.Name == last));
+            if (type == null) return;
+            var manager = ParentFragment?.ChildFragmentManager
+                ?? (typeof(Android.Support.V4.App.Fragment).IsAssignableFrom(type) ? (Context as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager : (Context as Activity)?.FragmentManager);
+            if (manager == null) return;
+            var fragment = (Fragment)Activator.CreateInstance(type);
+            manager.AddNow(fragment, frame.Id, tag);
+            if (fragment.CreatedView != null && fragment.CreatedView.Parent == null) frame.AddView(fragment.CreatedView);
         }
 
         /// <summary>Makes a view from an element name, e.g. "Button", "android.support.v4.view.ViewPager" or a project class's full name.</summary>

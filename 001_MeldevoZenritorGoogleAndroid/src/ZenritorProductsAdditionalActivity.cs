@@ -77,9 +77,10 @@ namespace Meldevo.Zenritor.GoogleAndroid
 			// otherwise it shows a filter message.
 			return OkDialog.NewInstance("", CategoryId == 0 ? string.Format(GetString(Resource.String.search_not_found), Intent.GetStringExtra(AppConst.SearchKey)): GetString(Resource.String.filter_not_found), delegate
 			{
-				// Restores the base filter and sets _updateCategoryList so the reload keeps the
-				// current layout and does not rebuild the category list.
+				// Restores the base filter and the first page, and sets _updateCategoryList so the
+				// reload keeps the current layout and does not rebuild the category list.
 				ProductPagingModel.Filter = _baseFilter;
+				ProductPagingModel.PageID = 0;
 				_updateCategoryList = true;
 				isFromFilter = false;
 

@@ -1,7 +1,8 @@
 // Stands in for TinyIoC's TinyIoCContainer and NamedParameterOverloads, with the members the apps call:
 // Register<TRegister, TImplementation>() (a singleton unless AsMultiInstance(); a later registration of the same
 // type replaces the earlier one), Resolve<T>() (the registered implementation, else a new T) and
-// Resolve<T>(NamedParameterOverloads) (the constructor whose parameter names the overloads give).
+// Resolve<T>(NamedParameterOverloads) (the constructor whose parameter names the overloads give); Current is one
+// container per app start (process) of the Android stand-in.
 // The enums of TinyIoC (NamedResolutionFailureActions, UnregisteredResolutionActions,
 // DuplicateImplementationActions) are in 013_MeldevoUIBaseGoogleAndroid/src/TinyIoC/TinyIoC.cs.
 using System;
@@ -37,7 +38,27 @@ namespace TinyIoC
         readonly Dictionary<Type, Registration> _registrations = new Dictionary<Type, Registration>();
         readonly object _lock = new object();
 
-        public static TinyIoCContainer Current { get; } = new TinyIoCContainer();
+        static TinyIoCContainer _current;
+        static object _process;
+
+        /// <summary>One container per process: the Android stand-in marks each app start with a new AppDomain
+        /// "Android.App.Process" object, and the registrations of an earlier start go with it.</summary>
+        public static TinyIoCContainer Current
+        {
+            get
+            {
+                var process = AppDomain.CurrentDomain.GetData("Android.App.Process");
+                lock (typeof(TinyIoCContainer))
+                {
+                    if (_current == null || !ReferenceEquals(process, _process))
+                    {
+                        _current = new TinyIoCContainer();
+                        _process = process;
+                    }
+                    return _current;
+                }
+            }
+        }
 
         public sealed class RegisterOptions
         {

@@ -111,10 +111,15 @@ namespace Android.App
 
         // ---------------------------------------------------------------- start and stop
 
+        /// <summary>The AppDomain data that stands for the app's process: a new object at each start.</summary>
+        public const string ProcessKey = "Android.App.Process";
+
         /// <summary>Starts the app: resources, its Application object, then its launcher activity (if launch).</summary>
         public static void Boot(Assembly app, string dataDir = null, bool launch = true)
         {
             Shutdown();
+            // Each start is a new process: libraries that keep one object per process (TinyIoC's container) start afresh.
+            AppDomain.CurrentDomain.SetData(ProcessKey, new object());
             App = app;
             PackageName = "com." + app.GetName().Name.ToLowerInvariant();
             DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "meldevo-host", PackageName);

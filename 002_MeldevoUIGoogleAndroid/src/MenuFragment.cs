@@ -88,6 +88,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_qr_code_scanner)) { Value = (int)MenuItem.QrCodeScanner },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_mfc_card)) { Value = (int)MenuItem.MfcCard },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_shipment_and_payment)) { Value = (int)MenuItem.ShippingAndPayment },
+				new ListViewRow(TableRowType.Text, GetString(Resource.String.profile)) { Value = (int)MenuItem.Profile },
 				new ListViewRow(TableRowType.Text, GetString(Resource.String.menuitem_exit)) {Value = (int)MenuItem.Exit }
 			});
 		}
@@ -171,7 +172,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 					Dialog.Close();
 
 					//переходим на стадию авторизации
-					if (LocalSettings.NeedAuthorization(_activity))
+					if (LocalSettings.IsAuthorizationEnabled(_activity))
 					{
 						// Assumes the host is a BaseActivity; any other activity gives null and
 						// the loop below throws.

@@ -246,6 +246,18 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
+        public void PushMessageOpensThePushScreenAndItGoesToTheStart()
+        {
+            AndroidHost.Push("{\"msg\": \"Скидки на куртки\"}");
+            AndroidHost.OpenNotification(0);
+            Assert.IsType<ZenritorPushActivity>(AndroidHost.CurrentActivity);
+            Assert.Equal("Скидки на куртки", Shown("textView"));
+            AndroidHost.Click("goToCatalogButton");
+            Assert.IsType<ZenritorStartActivity>(AndroidHost.CurrentActivity);
+            Assert.Single(AndroidHost.Activities);
+        }
+
+        [Fact]
         public void MapTabsListTheCitysShopsAndOpenOne()
         {
             FromDrawer("Магазины на карте");

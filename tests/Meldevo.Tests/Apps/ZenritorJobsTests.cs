@@ -190,6 +190,7 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Click("orderButton");
             Assert.IsType<ZenritorThanksActivity>(AndroidHost.CurrentActivity);
             Assert.Matches(@"^Спасибо за заказ! Номер вашего заказа: \d+$", Shown("thanksTextView"));
+            Assert.Contains(AndroidHost.AnalyticsHits, h => h.StartsWith("Firebase ecommerce_purchase") && h.Contains("value=501.5 currency=RUB"));
             AndroidHost.Click("orderDetailsButton");
             Assert.Equal("Сумма заказа: 501.50 руб.", Shown("priceLayout"));
             Assert.Equal(new[] { "Футболка детская с принтом | 590 руб." }, Rows("itemsListView"));

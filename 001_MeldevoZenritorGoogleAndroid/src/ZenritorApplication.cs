@@ -25,9 +25,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
 		{
 			base.OnCreate();
 
-			// The category screens map the server's categories to their own model. Android runs
-			// OnCreate once per process; Reset lets a new start of the app map again.
-			Mapper.Reset();
+			// The category screens map the server's categories to their own model.
 			Mapper.Initialize(cfg => cfg.CreateMap<CategoryModel, ZenritorCategoryModel>());
 
 			// Runs before any activity starts, so the base screens resolve the Zenritor subclasses;

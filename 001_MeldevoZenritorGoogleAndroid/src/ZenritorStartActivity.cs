@@ -27,30 +27,31 @@ namespace Meldevo.Zenritor.GoogleAndroid
 			banners.SetNewSize(bannerSize.Height, bannerSize.Width);
 			GetBannersAsync(banners);
 
-			var boysPanel = FindViewById<ZenritorExpPanel>(Resource.Id.boysPanel);
-			boysPanel.InitControll(new ZenritorExpPanel.ZenritorExpPanelParams
-			{
-				Text = GetString(Resource.String.BoysSection),
-				ButtonText1 = GetString(Resource.String.ClothesSection),
-				CategoryId1 = ZenritorConsts.BoysClothesCategoryId,
-				ButtonText2 = GetString(Resource.String.ShoesSection),
-				CategoryId2 = ZenritorConsts.BoysShoesCategoryId,
-				ClickListener = new SectionClickListener(this, ZenritorConsts.MaleCategoryId)
-			});
-
-			var girlsPanel = FindViewById<ZenritorExpPanel>(Resource.Id.girlsPanel);
-			girlsPanel.InitControll(new ZenritorExpPanel.ZenritorExpPanelParams
-			{
-				Text = GetString(Resource.String.GirlsSection),
-				ButtonText1 = GetString(Resource.String.ClothesSection),
-				CategoryId1 = ZenritorConsts.GirlsClothesCategoryId,
-				ButtonText2 = GetString(Resource.String.ShoesSection),
-				CategoryId2 = ZenritorConsts.GirlsShoesCategoryId,
-				ClickListener = new SectionClickListener(this, ZenritorConsts.FemaleCategoryId)
-			});
+			var boysPanel = InitSection(Resource.Id.boysPanel, Resource.String.BoysSection, ZenritorConsts.MaleCategoryId,
+				ZenritorConsts.BoysClothesCategoryId, ZenritorConsts.BoysShoesCategoryId);
+			var girlsPanel = InitSection(Resource.Id.girlsPanel, Resource.String.GirlsSection, ZenritorConsts.FemaleCategoryId,
+				ZenritorConsts.GirlsClothesCategoryId, ZenritorConsts.GirlsShoesCategoryId);
 
 			var startContext = new StartContext(isLandscape ? (IStartActivityStrategy)new StartLandStrategy(this) : new StartPortraitStrategy(this));
 			startContext.CorrectButtonSize(new View[] { boysPanel, girlsPanel });
+		}
+
+		/// <summary>
+		/// A section's panel: its name and the buttons of its clothes and shoes.
+		/// </summary>
+		private ZenritorExpPanel InitSection(int panelId, int textId, long startCategoryId, long clothesCategoryId, long shoesCategoryId)
+		{
+			var panel = FindViewById<ZenritorExpPanel>(panelId);
+			panel.InitControll(new ZenritorExpPanel.ZenritorExpPanelParams
+			{
+				Text = GetString(textId),
+				ButtonText1 = GetString(Resource.String.ClothesSection),
+				CategoryId1 = clothesCategoryId,
+				ButtonText2 = GetString(Resource.String.ShoesSection),
+				CategoryId2 = shoesCategoryId,
+				ClickListener = new SectionClickListener(this, startCategoryId)
+			});
+			return panel;
 		}
 
 		/// <summary>

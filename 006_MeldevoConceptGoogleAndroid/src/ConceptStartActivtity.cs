@@ -6,7 +6,6 @@ using Com.Lilarcor.Cheeseknife;
 using System;
 using System.Linq;
 using Android.Content;
-using Meldevo.UI.Base.GoogleAndroid.Utils;
 
 namespace Meldevo.Concept.GoogleAndroid
 {

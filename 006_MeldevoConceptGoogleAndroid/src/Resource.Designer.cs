@@ -704,6 +704,74 @@ namespace Meldevo.Concept.GoogleAndroid
 			
 			public const int yes = 2131230801;
 			
+			public const int Article = 2131231068;
+			
+			public const int CatalogText = 2131231069;
+			
+			public const int Color = 2131231070;
+			
+			public const int Description = 2131231071;
+			
+			public const int GlobalDescriptionText = 2131231072;
+			
+			public const int GlobalTextFrom = 2131231073;
+			
+			public const int GlobalTextOk = 2131231074;
+			
+			public const int PriceFormat = 2131231075;
+			
+			public const int ProductAddedToBasketText = 2131231076;
+			
+			public const int SaleText = 2131231077;
+			
+			public const int SizeChart = 2131231078;
+			
+			public const int all_russe_region = 2131231079;
+			
+			public const int catalog_text = 2131231080;
+			
+			public const int common_rouble = 2131231081;
+			
+			public const int config_menuVisible = 2131231082;
+			
+			public const int contacts = 2131231083;
+			
+			public const int deliveryInformation = 2131231084;
+			
+			public const int description_css = 2131231085;
+			
+			public const int discount_field_name = 2131231086;
+			
+			public const int headerBasketRedirect = 2131231087;
+			
+			public const int headerCatalogRedirect = 2131231088;
+			
+			public const int headerShopsRedirect = 2131231089;
+			
+			public const int lookbook = 2131231090;
+			
+			public const int name_validation_message = 2131231091;
+			
+			public const int no_price_rub = 2131231092;
+			
+			public const int patronymic_validation_message = 2131231093;
+			
+			public const int price_tmpl = 2131231094;
+			
+			public const int questions = 2131231095;
+			
+			public const int sale = 2131231096;
+			
+			public const int sale_text = 2131231097;
+			
+			public const int setting_main_title = 2131231098;
+			
+			public const int settings = 2131231099;
+			
+			public const int sku_with_title = 2131231100;
+			
+			public const int total_price = 2131231101;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

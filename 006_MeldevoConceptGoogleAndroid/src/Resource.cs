@@ -456,6 +456,43 @@ namespace Meldevo.Concept.GoogleAndroid
 			public const int withoutLoginButton = 2131689739;
 			public const int workTimeTextView = 2131689840;
 			public const int wrap_content = 2131689539;
+			public const int ll_fg_detail_radiogroupContainer = 2131689911;
+			public const int productSizeToggleButton = 2131689912;
+			public const int webViewDescription = 2131689913;
+			public const int tabTitle = 2131689914;
+			public const int FullPriceText = 2131689877;
+			public const int SaleButton = 2131689878;
+			public const int bannersLayout = 2131689880;
+			public const int basketEmptyInfoTextView = 2131689881;
+			public const int basketFinalPriceBackgroundButton = 2131689882;
+			public const int basketFinalPriceOldPrice = 2131689883;
+			public const int basketFinalPriceSepiaBackgroundTextView = 2131689884;
+			public const int basketFinalPromoCodeLayout = 2131689885;
+			public const int basket_button = 2131689886;
+			public const int cart_promocode = 2131689887;
+			public const int cartitem_price = 2131689888;
+			public const int cartitem_size = 2131689889;
+			public const int counterTextView = 2131689890;
+			public const int discount_text_view = 2131689891;
+			public const int imgLayout = 2131689892;
+			public const int itemTextView = 2131689893;
+			public const int layout_promocode = 2131689894;
+			public const int leftBadgeImageView = 2131689895;
+			public const int menu_button = 2131689896;
+			public const int preview_layout_group = 2131689897;
+			public const int productCounterViewTextView = 2131689898;
+			public const int productImage = 2131689899;
+			public const int productInfoImageView = 2131689900;
+			public const int productPlusButton = 2131689901;
+			public const int product_article = 2131689902;
+			public const int product_article_number = 2131689903;
+			public const int product_description_webview = 2131689904;
+			public const int rightBadgeImageView = 2131689905;
+			public const int sectionLayout = 2131689906;
+			public const int show_size_grid_button = 2131689907;
+			public const int spinnerItem = 2131689908;
+			public const int stateView = 2131689909;
+			public const int title_image = 2131689910;
 
 			/// <summary>
 			/// The static constructor runs only when a non-constant static member of this class is
@@ -780,6 +817,22 @@ namespace Meldevo.Concept.GoogleAndroid
 			/// </summary>
 			public const int zxingscanneractivitylayout = 2130903217;
 			public const int zxingscannerfragmentlayout = 2130903218;
+			public const int start = 2130903234;
+			public const int MenuFragment = 2130903219;
+			public const int SettingsSection = 2130903220;
+			public const int conceptProductLayout = 2130903221;
+			public const int conceptProductTabLayout = 2130903222;
+			public const int conceptSizesToggle = 2130903223;
+			public const int descriptionLayout = 2130903224;
+			public const int image_pop_up = 2130903225;
+			public const int lookbook_general_item = 2130903226;
+			public const int no_internet_connection_view = 2130903227;
+			public const int products_category_grid_item = 2130903228;
+			public const int sizeChartFragmentLayout = 2130903229;
+			public const int spinner_item = 2130903230;
+			public const int spinner_item_region = 2130903231;
+			public const int tabLineLayout = 2130903232;
+			public const int top_nav_bar = 2130903233;
 
 			/// <summary>
 			/// Same lazy rule as in `Id`: reading the `const` handles does not trigger this static
@@ -823,6 +876,124 @@ namespace Meldevo.Concept.GoogleAndroid
 			/// The private constructor stops instances from being created.
 			/// </summary>
 			private Raw ()
+			{
+			}
+		}
+
+		public class Color
+		{
+			public const int BackgroundWhite = 2131427328;
+			public const int blue = 2131427329;
+			public const int description_background_color = 2131427330;
+			public const int menuColorOne = 2131427331;
+			public const int menuColorTwo = 2131427332;
+			public const int ProductSpecialOfferPriceLineColor = 2131427333;
+
+			static Color ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private Color ()
+			{
+			}
+		}
+
+		public class Dimension
+		{
+			public const int catalog_panorama_standard_product_height = 2131296256;
+			public const int catalog_panorama_standard_product_width = 2131296257;
+			public const int lookbook_padding = 2131296258;
+			public const int prod_badge_valdenex_padding = 2131296259;
+			public const int prod_img_height = 2131296260;
+			public const int prod_img_width = 2131296261;
+			public const int prod_price_discount_text_size = 2131296262;
+			public const int product_grid_height = 2131296263;
+			public const int product_grid_width = 2131296264;
+			public const int SpecialOfferPriceDimension = 2131296265;
+
+			static Dimension ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private Dimension ()
+			{
+			}
+		}
+
+		public class Drawable
+		{
+			public const int background = 2130837504;
+			public const int concept_logo = 2130837505;
+			public const int imageOff = 2130837506;
+			public const int imageOn = 2130837507;
+			public const int no_image = 2130837508;
+			public const int no_image_loading = 2130837509;
+			public const int no_photo = 2130837510;
+			public const int noimage_list = 2130837511;
+			public const int selectable_list_row = 2130837512;
+
+			static Drawable ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private Drawable ()
+			{
+			}
+		}
+
+		public class Style
+		{
+			public const int OldPrice = 2131492864;
+			public const int SizesText = 2131492865;
+			public const int UITheme_Popup_Menu = 2131492866;
+
+			static Style ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private Style ()
+			{
+			}
+		}
+
+		/// <summary>
+		/// View ids of the product detail layouts, the same numbers as their Id fields.
+		/// </summary>
+		public class ProductDetail
+		{
+			public const int descriptionArticle = Id.descriptionArticle;
+			public const int descriptionColor = Id.descriptionColor;
+			public const int ll_fg_detail_radiogroupContainer = Id.ll_fg_detail_radiogroupContainer;
+			public const int productSizeToggleButton = Id.productSizeToggleButton;
+			public const int webViewDescription = Id.webViewDescription;
+
+			static ProductDetail ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private ProductDetail ()
+			{
+			}
+		}
+
+		/// <summary>
+		/// View ids of the info tab indicator, the same numbers as their Id fields.
+		/// </summary>
+		public class ProductDetailTab
+		{
+			public const int tabTitle = Id.tabTitle;
+
+			static ProductDetailTab ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private ProductDetailTab ()
 			{
 			}
 		}

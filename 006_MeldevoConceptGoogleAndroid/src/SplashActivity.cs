@@ -5,7 +5,6 @@ using Android.Content.PM;
 using Android.OS;
 using Firebase.Analytics;
 using Meldevo.UI.Base.GoogleAndroid;
-using Meldevo.UI.Base.GoogleAndroid.Utils;
 
 namespace Meldevo.Concept.GoogleAndroid
 {

@@ -48,6 +48,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         private NavigationDrawerManager _navigationDrawerManager;
 
+        protected MatManager _matManager;
+
         protected BaseActivity()
         {
             // Taken from the application object at construction, so every activity shares one
@@ -613,6 +615,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             var o = LocalSettings.GetOrientationTypes;
 
             InitMenuCreator();
+            _matManager = new MatManager(this);
 
             AndroidEnvironment.UnhandledExceptionRaiser += new EventHandler<RaiseThrowableEventArgs>(AndroidEnvironment_UnhandledExceptionRaiser);
 

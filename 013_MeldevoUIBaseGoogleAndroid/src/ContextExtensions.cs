@@ -23,6 +23,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public static int GetDimensionInt(this Context context, int dimensionId) => (int)context.GetDimension(dimensionId);
 
+        public static int GetScreenWidthPx(this Context context) => context.Resources.DisplayMetrics.WidthPixels;
+
         public static string[] GetStringArray(this Context context, int arrayId) => context.Resources.GetStringArray(arrayId);
 
         /// <summary>

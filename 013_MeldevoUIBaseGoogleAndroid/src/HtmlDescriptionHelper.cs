@@ -5,7 +5,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// <summary>
         /// Wraps an HTML fragment in a UTF-8 page styled by the given CSS.
         /// </summary>
-        public static string DecorateContent(string content, string css)
+        public static string DecorateContent(this string content, string css)
         {
             return $"<html><head><meta charset=\"utf-8\"/><style>{css}</style></head><body>{content}</body></html>";
         }

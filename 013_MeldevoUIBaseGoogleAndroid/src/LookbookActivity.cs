@@ -76,8 +76,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             // The adapter is created only after the load finishes, so the list stays empty until
             // then.
-            _adapter = new LookbookAdapter(this, _articles);
+            _adapter = CreateAdapter(_articles);
             _recyclerView.SetAdapter(_adapter);
+        }
+
+        /// <summary>
+        /// The rows of the loaded articles; apps show them with their own adapter.
+        /// </summary>
+        protected virtual RecyclerView.Adapter CreateAdapter(List<ArticleModel> articles)
+        {
+            return new LookbookAdapter(this, articles);
         }
     }
 }

@@ -186,7 +186,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             var actionsView = (View)button.Parent;
 
-            var editText = actionsView.FindViewById<TextView>(Resource.Id.productCounterViewTextView);
+            var editText = actionsView.FindViewById<TextView>(Resource.Id.countEditText);
 
             double count = base.GetCount(editText);
 
@@ -203,7 +203,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             // Stepping down from the limit re-enables plus; the count never goes below 1.
             if (count == LimitValue)
-                actionsView.FindViewById<Button>(Resource.Id.productPlusButton).Enabled = true;
+                actionsView.FindViewById<Button>(Resource.Id.plusButton).Enabled = true;
 
             if (count > 1)
             {
@@ -313,7 +313,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             var actionsView = (View)button.Parent;
 
-            var editText = actionsView.FindViewById<TextView>(Resource.Id.productCounterViewTextView);
+            var editText = actionsView.FindViewById<TextView>(Resource.Id.countEditText);
 
             double count = GetCount(editText);
 
@@ -332,7 +332,7 @@ namespace Meldevo.Concept.GoogleAndroid
             // and disables the button.
             if (count + 1 == LimitValue)
             {
-                actionsView.FindViewById<Button>(Resource.Id.productPlusButton).Enabled = false;
+                actionsView.FindViewById<Button>(Resource.Id.plusButton).Enabled = false;
             }
 
             // 999 is a hard cap independent of the limits; tracking fires even when the count does
@@ -382,7 +382,7 @@ namespace Meldevo.Concept.GoogleAndroid
         /// </summary>
         private void SetDisabledPlusButton(View actions, BasketItem basketItem)
         {
-            var editText = actions.FindViewById<TextView>(Resource.Id.productCounterViewTextView);
+            var editText = actions.FindViewById<TextView>(Resource.Id.countEditText);
 
             var count = GetCount(editText);
 
@@ -395,7 +395,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
  
             if (count == LimitValue)
-                actions.FindViewById<Button>(Resource.Id.productPlusButton).Enabled = false;
+                actions.FindViewById<Button>(Resource.Id.plusButton).Enabled = false;
         }
 
         protected override void OnRemoveButtonClick(Object sender, EventArgs e)

@@ -167,6 +167,7 @@ namespace Meldevo.Concept.GoogleAndroid
             if (sizeParamGroup != null)
             {
                 var radioGroup = FindViewById<ViewGroup>(Resource.ProductDetail.ll_fg_detail_radiogroupContainer);
+                radioGroup.RemoveAllViews();
                 var displayValues = ProductParamFilter.GetPossibleParamsDistinct(sizeParamGroup.Key, _products, SelectedParams).Select(x => x.Value)
                     .ToList();
                 // A single value needs no sorting.
@@ -186,6 +187,7 @@ namespace Meldevo.Concept.GoogleAndroid
                     radioBtn.Text = value;
                     radioBtn.TextOff = value;
                     radioBtn.TextOn = value;
+                    radioBtn.Checked = SelectedParams.Any(x => x.Key == ParamNames.SizeRu && x.Value == value);
                     radioBtn.LayoutParameters = new ViewGroup.LayoutParams(radioBtnSize, ViewGroup.LayoutParams.MatchParent);
                     radioGroup.AddView(radioBtn);
                     ToggleButtons.Add(radioBtn);

@@ -480,10 +480,8 @@ namespace Meldevo.Concept.GoogleAndroid
 			public const int leftBadgeImageView = 2131689895;
 			public const int menu_button = 2131689896;
 			public const int preview_layout_group = 2131689897;
-			public const int productCounterViewTextView = 2131689898;
 			public const int productImage = 2131689899;
 			public const int productInfoImageView = 2131689900;
-			public const int productPlusButton = 2131689901;
 			public const int product_article = 2131689902;
 			public const int product_article_number = 2131689903;
 			public const int product_description_webview = 2131689904;

@@ -463,9 +463,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public void StartProgress()
         {
-            // Marshals to the UI thread so it can be called from background work. It assumes
-            // BuildScreen has set ProgressBar.
-            RunOnUiThread(() => { ProgressBar.Visibility = ViewStates.Visible; });
+            // Marshals to the UI thread so it can be called from background work. A screen whose
+            // BuildScreen adds no progress overlay shows none.
+            RunOnUiThread(() => { if (ProgressBar != null) ProgressBar.Visibility = ViewStates.Visible; });
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public void EndProgress()
         {
-            RunOnUiThread(() => { ProgressBar.Visibility = ViewStates.Gone; });
+            RunOnUiThread(() => { if (ProgressBar != null) ProgressBar.Visibility = ViewStates.Gone; });
         }
 
 

@@ -11,6 +11,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
     Stories = (int)MenuItem.Contacts,
     DeliveryPaymentTable = (int)MenuItem.ShippingAndPayment,
     Questions = (int)MenuItem.Feedback,
-    Settings = (int)MenuItem.Settings
+    Settings = (int)MenuItem.Profile
   }
 }

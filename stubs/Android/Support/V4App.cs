@@ -171,8 +171,11 @@ namespace Android.Support.V4.App
         {
             Tabs.Add(tabSpec);
             _contents.Add((clss, args));
-            if (tabSpec.IndicatorView != null) (TabWidget ?? (ViewGroup)this).AddView(tabSpec.IndicatorView);
-            else (TabWidget ?? (ViewGroup)this).AddView(new TextView(Context) { Text = tabSpec.IndicatorLabel });
+            var indicator = tabSpec.IndicatorView ?? new TextView(Context) { Text = tabSpec.IndicatorLabel };
+            (TabWidget ?? (ViewGroup)this).AddView(indicator);
+            // A tap on a tab's indicator shows that tab, as the TabWidget does.
+            var index = Tabs.Count - 1;
+            indicator.Click += (s, e) => SetCurrentTab(index);
             if (Tabs.Count == 1) AndroidHost.Post(() => { if (_current == null) SetCurrentTab(0); });
         }
 

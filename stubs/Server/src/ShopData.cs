@@ -33,6 +33,8 @@ namespace Meldevo.Server
         public List<BeaconRegionModel> Beacons;
         public List<ImageMapModel> ImageMaps;
         public List<RegionMessageModel> LocationMessages;
+        /// <summary>Promo code → percent off the basket.</summary>
+        public Dictionary<string, int> PromoCodes;
     }
 
     /// <summary>

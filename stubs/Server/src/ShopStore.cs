@@ -360,6 +360,31 @@ namespace Meldevo.Server
             return problems;
         }
 
+        /// <summary>
+        /// Keeps the basket's known promo codes, with their percent as the basket's discount, and
+        /// drops the others, one message each.
+        /// </summary>
+        List<string> CheckPromoCodes(BasketModel basket)
+        {
+            var problems = new List<string>();
+            basket.Discount = 0;
+            foreach (var promo in (basket.PromoCodes ?? new List<PromoCode>()).ToList())
+            {
+                int percent;
+                if (promo.Code != null && Data.PromoCodes != null && Data.PromoCodes.TryGetValue(promo.Code.Trim().ToUpperInvariant(), out percent))
+                {
+                    promo.Value = percent;
+                    basket.Discount = percent;
+                }
+                else
+                {
+                    basket.PromoCodes.Remove(promo);
+                    problems.Add($"Промокод «{promo.Code}» не действует");
+                }
+            }
+            return problems;
+        }
+
         public BasketFullVerifyModel VerifyBasket(BasketFullVerifyModel request)
         {
             var basket = request?.Basket;
@@ -370,13 +395,14 @@ namespace Meldevo.Server
             lock (_gate)
             {
                 var problems = CheckLines(basket);
+                problems.AddRange(CheckPromoCodes(basket));
                 return new BasketFullVerifyModel(basket) { IsValid = problems.Count == 0, InfoMessage = string.Join("\n", problems) };
             }
         }
 
         /// <summary>
         /// Checks the basket as VerifyBasket does; an order is taken only when nothing had to change.
-        /// The total is the catalogue prices times quantities, less the discount card's percent,
+        /// The total is the catalogue prices times quantities, less the discount card's percent (else the valid promo code's),
         /// plus the region's delivery price unless the goods reach its free-delivery sum. The goods
         /// leave the stock.
         /// </summary>
@@ -395,7 +421,8 @@ namespace Meldevo.Server
                 }
                 var goods = basket.Products.Sum(x => x.Product.Price * x.Quantity * (decimal)x.UnitQuantity);
                 var card = Data.Cards.FirstOrDefault(x => !x.Blocked && !string.IsNullOrEmpty(basket.DiscountCard) && x.CardNumber == basket.DiscountCard.Trim());
-                int? discount = card == null ? (int?)null : (int)card.Value;
+                CheckPromoCodes(basket);
+                int? discount = card == null ? (basket.Discount > 0 ? basket.Discount : (int?)null) : (int)card.Value;
                 goods -= Math.Round(goods * (discount ?? 0) / 100m, 2);
                 var delivery = DeliveryPrice(basket.RegionID, (int)basket.DeliveryType);
                 var deliveryPrice = delivery == null || (delivery.FreePrice > 0 && goods >= delivery.FreePrice) ? 0 : delivery.Price;

@@ -104,7 +104,9 @@ namespace Android.App
 
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        public virtual void Dismiss() => Manager?.RemoveNow(this);
+        // The removal is committed as a transaction: it runs after the current message, so the
+        // code that dismissed the fragment still has its Activity.
+        public virtual void Dismiss() { var manager = Manager; if (manager != null) AndroidHost.Post(() => manager.RemoveNow(this)); }
         public void DismissAllowingStateLoss() => Dismiss();
         public virtual void OnDismiss(IDialogInterface dialog) => Dismiss();
         public virtual void OnCancel(IDialogInterface dialog) { }

@@ -115,6 +115,9 @@ namespace Android.App
         public static void Boot(Assembly app, string dataDir = null, bool launch = true)
         {
             Shutdown();
+            // A new process: the app's TinyIoC container starts without the last app's registrations.
+            var container = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType("TinyIoC.TinyIoCContainer")).FirstOrDefault(t => t != null);
+            (container?.GetField("_registrations", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(container.GetProperty("Current").GetValue(null)) as System.Collections.IDictionary)?.Clear();
             App = app;
             PackageName = "com." + app.GetName().Name.ToLowerInvariant();
             DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "meldevo-host", PackageName);

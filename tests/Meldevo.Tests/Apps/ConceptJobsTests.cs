@@ -237,5 +237,21 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<ConceptProfileActivity>(AndroidHost.CurrentActivity);
             Assert.Contains("Ваш город: Пермь", AndroidHost.Screen());
         }
+
+        [Theory]
+        [InlineData(4, typeof(ListViewMapActivity), "Meldevo на Ленина")]
+        [InlineData(5, typeof(ConceptContactActivity), "+7 (342) 200-00-00")]
+        [InlineData(6, typeof(PagesActivity), "Оплата")]
+        [InlineData(7, typeof(FeedbackActivity), "Отправить")]
+        public void MenuOpensShopsContactsDeliveryAndQuestions(int row, System.Type screen, string text)
+        {
+            AndroidHost.Click("catalogButton");
+            AndroidHost.Dialog("Да");
+            AndroidHost.Click("menu_button");
+            AndroidHost.Item("listView", row);
+
+            Assert.True(AndroidHost.WaitUntil(() => screen.IsInstanceOfType(AndroidHost.CurrentActivity)));
+            Assert.Contains(text, AndroidHost.Screen());
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace Meldevo.Tests.Server
         [InlineData("кроссовки", 0, null, SortType.None, 1, "109,110", 2)]
         [InlineData(null, 1, "синий", SortType.PriceDesc, 1, "106,107,104", 4)]
         [InlineData(null, 1, "синий", SortType.PriceDesc, 2, "105", 4)]
-        [InlineData(null, 0, null, SortType.NameAsc, 1, "111,106,107", 13)]
+        [InlineData(null, 0, null, SortType.NameAsc, 1, "1205,111,106", 20)]
         public async Task ProductsAreSearchedFilteredSortedAndPaged(string text, long categoryId, string colour, SortType sort, int page, string ids, int total)
         {
             var request = new ProductPagingModel

@@ -52,9 +52,12 @@ namespace Android.App
 
         // ---------------------------------------------------------------- finding views
 
+        /// <summary>The open dialogs a person sees: an activity's dialogs are in its window, hidden while another activity is above it.</summary>
+        static List<Dialog> ShownDialogs() => Dialogs.Where(d => !(d.Context is Activity a) || a == CurrentActivity).ToList();
+
         static IEnumerable<View> Roots()
         {
-            var dialogs = Dialogs.Reverse().Select(d => d.Window.DecorView);
+            var dialogs = ShownDialogs().AsEnumerable().Reverse().Select(d => d.Window.DecorView);
             var top = CurrentActivity;
             return top == null ? dialogs : dialogs.Concat(new[] { top.Window.DecorView });
         }
@@ -259,10 +262,10 @@ namespace Android.App
 
         public static void Dialog(string button)
         {
-            WaitUntil(() => Dialogs.Count > 0, 5000);
+            WaitUntil(() => ShownDialogs().Count > 0, 5000);
             Run(() =>
             {
-                var dialog = Dialogs.LastOrDefault() ?? throw new CommandException("no dialog is open");
+                var dialog = ShownDialogs().LastOrDefault() ?? throw new CommandException("no dialog is open");
                 var key = button.ToLowerInvariant();
                 if (dialog is AlertDialog alert)
                 {
@@ -295,7 +298,7 @@ namespace Android.App
             Run(() =>
             {
                 if (_pendingScan != null) { CancelScan(); return; }
-                var dialog = Dialogs.LastOrDefault();
+                var dialog = ShownDialogs().LastOrDefault();
                 if (dialog != null) { dialog.OnBackPressed(); return; }
                 var activity = CurrentActivity ?? throw new CommandException("no activity");
                 activity.OnKeyDown(Keycode.Back, new KeyEvent(KeyEventActions.Down, Keycode.Back));
@@ -467,7 +470,7 @@ namespace Android.App
                     }
                     catch (Exception e) { Crash(e); }
                 }
-                foreach (var d in Dialogs)
+                foreach (var d in ShownDialogs())
                 {
                     sb.AppendLine("-- dialog" + (string.IsNullOrEmpty(d.TitleText) ? "" : " \"" + OneLine(d.TitleText) + "\"") + (d is ProgressDialog ? " (progress)" : ""));
                     if (d is AlertDialog a)

@@ -222,7 +222,7 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
-        public void MenuShowsItsRowsAndOpensSaleAndSettings()
+        public void MenuShowsItsRowsAndOpensSaleAndTheCityInSettings()
         {
             AndroidHost.Click("menuButton");
             Assert.Equal(new[] { "Каталог", "Sale", "Корзина | 0", "Lookbook", "Магазины", "Контакты", "Доставка и оплата", "Вопросы", "Настройки" },
@@ -235,7 +235,12 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Click("menu_button");
             AndroidHost.Item("listView", 8);
             Assert.IsType<ConceptProfileActivity>(AndroidHost.CurrentActivity);
-            Assert.Contains("Ваш город: Пермь", AndroidHost.Screen());
+            AndroidHost.Click("Ваш город: Пермь");
+            Assert.IsType<RegionsActivity>(AndroidHost.CurrentActivity);
+            Assert.Equal(new[] { "Пермский край", "Пермь", "Москва", "Москва" }, Rows("listView"));
+            AndroidHost.Item("listView", 3);
+            Assert.Equal("Выбран город Москва", Shown("dialogText"));
+            Assert.Equal(83, AndroidHost.Run(() => LocalSettings.Region(Application.Context).Id));
         }
 
         [Theory]

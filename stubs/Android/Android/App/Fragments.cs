@@ -104,9 +104,13 @@ namespace Android.App
 
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        // The removal is committed as a transaction: it runs after the current message, so the
-        // code that dismissed the fragment still has its Activity.
-        public virtual void Dismiss() { var manager = Manager; if (manager != null) AndroidHost.Post(() => manager.RemoveNow(this)); }
+        /// <summary>The dialog goes at once; the fragment leaves after the current message, as Android commits its removal.</summary>
+        public virtual void Dismiss()
+        {
+            if (Dialog != null && Dialog.IsShowing) Dialog.Dismiss();
+            var manager = Manager;
+            if (manager != null) AndroidHost.Post(() => manager.RemoveNow(this));
+        }
         public void DismissAllowingStateLoss() => Dismiss();
         public virtual void OnDismiss(IDialogInterface dialog) => Dismiss();
         public virtual void OnCancel(IDialogInterface dialog) { }

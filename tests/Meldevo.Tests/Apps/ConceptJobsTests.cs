@@ -258,5 +258,19 @@ namespace Meldevo.Tests.Apps
             Assert.True(AndroidHost.WaitUntil(() => screen.IsInstanceOfType(AndroidHost.CurrentActivity)));
             Assert.Contains(text, AndroidHost.Screen());
         }
+
+        [Fact]
+        public void OpenedPushShowsItsTextAndLeadsToTheCatalogue()
+        {
+            AndroidHost.Push("{\"msg\":\"Весенняя распродажа\"}");
+            AndroidHost.OpenNotification(0);
+            Assert.IsType<ConceptPushActivity>(AndroidHost.CurrentActivity);
+            Assert.Equal("Весенняя распродажа", Shown("textView"));
+
+            AndroidHost.Click("goToCatalogButton");
+            AndroidHost.Dialog("Да");
+            Assert.IsType<ConceptCategoryActivity>(AndroidHost.CurrentActivity);
+            Assert.Equal(new[] { "Платья", "Блузы" }, Rows("gridView"));
+        }
     }
 }

@@ -360,21 +360,30 @@ namespace Meldevo.Server
             return problems;
         }
 
+        /// <summary>The percent off of a known promo code, or null.</summary>
+        int? PromoPercent(PromoCode promo)
+        {
+            int percent;
+            return promo?.Code != null && Data.PromoCodes != null && Data.PromoCodes.TryGetValue(promo.Code.Trim().ToUpperInvariant(), out percent) ? percent : (int?)null;
+        }
+
         /// <summary>
-        /// Keeps the basket's known promo codes, with their percent as the basket's discount, and
-        /// drops the others, one message each.
+        /// Keeps the basket's known promo codes, with their percent as the basket's discount (a
+        /// basket with a discount card keeps the card's), and drops the others, one message each.
         /// </summary>
         List<string> CheckPromoCodes(BasketModel basket)
         {
             var problems = new List<string>();
-            basket.Discount = 0;
+            var percent = (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null);
+            if (string.IsNullOrEmpty(basket.DiscountCard))
+            {
+                basket.Discount = percent ?? 0;
+            }
             foreach (var promo in (basket.PromoCodes ?? new List<PromoCode>()).ToList())
             {
-                int percent;
-                if (promo.Code != null && Data.PromoCodes != null && Data.PromoCodes.TryGetValue(promo.Code.Trim().ToUpperInvariant(), out percent))
+                if (PromoPercent(promo) is int value)
                 {
-                    promo.Value = percent;
-                    basket.Discount = percent;
+                    promo.Value = value;
                 }
                 else
                 {
@@ -421,8 +430,7 @@ namespace Meldevo.Server
                 }
                 var goods = basket.Products.Sum(x => x.Product.Price * x.Quantity * (decimal)x.UnitQuantity);
                 var card = Data.Cards.FirstOrDefault(x => !x.Blocked && !string.IsNullOrEmpty(basket.DiscountCard) && x.CardNumber == basket.DiscountCard.Trim());
-                CheckPromoCodes(basket);
-                int? discount = card == null ? (basket.Discount > 0 ? basket.Discount : (int?)null) : (int)card.Value;
+                int? discount = card == null ? (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null) : (int)card.Value;
                 goods -= Math.Round(goods * (discount ?? 0) / 100m, 2);
                 var delivery = DeliveryPrice(basket.RegionID, (int)basket.DeliveryType);
                 var deliveryPrice = delivery == null || (delivery.FreePrice > 0 && goods >= delivery.FreePrice) ? 0 : delivery.Price;

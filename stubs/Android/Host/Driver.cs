@@ -90,10 +90,11 @@ namespace Android.App
             // "android:tabhost": a framework id, as the screen print names it.
             var id = idName == "content" ? Android.Resource.Id.Content
                 : idName.StartsWith("android:") ? ResourceTable.IdOfReference("@android:id/" + idName.Substring(8)) : ResourceTable.FindId(idName);
-            if (id == 0) throw new CommandException("no view id '" + idName + "' in any part");
+            // A view that the code makes without an id (a banner Gallery) is named by its kind.
+            if (id == 0 && LayoutInflater.FindViewType(idName) == null) throw new CommandException("no view id '" + idName + "' in any part");
             return Retry(() => Run(() =>
             {
-                var found = Roots().SelectMany(Walk).Where(v => v.Id == id && Shown(v)).ToList();
+                var found = Roots().SelectMany(Walk).Where(v => (id != 0 ? v.Id == id : v.Id <= 0 && v.GetType().Name == idName) && Shown(v)).ToList();
                 if (found.Count <= index) throw new CommandException("no shown view '" + idName + "'" + (found.Count > 0 ? " #" + index : "") + " on " + CurrentActivity?.GetType().Name);
                 return found[index];
             }));

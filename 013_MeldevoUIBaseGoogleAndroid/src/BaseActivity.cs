@@ -48,6 +48,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         private NavigationDrawerManager _navigationDrawerManager;
 
+        protected MatManager _matManager;
+
         protected BaseActivity()
         {
             // Taken from the application object at construction, so every activity shares one
@@ -458,9 +460,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public void StartProgress()
         {
-            // Marshals to the UI thread so it can be called from background work. It assumes
-            // BuildScreen has set ProgressBar.
-            RunOnUiThread(() => { ProgressBar.Visibility = ViewStates.Visible; });
+            // Marshals to the UI thread so it can be called from background work. A screen whose
+            // BuildScreen adds no progress overlay shows none.
+            RunOnUiThread(() => { if (ProgressBar != null) ProgressBar.Visibility = ViewStates.Visible; });
         }
 
         /// <summary>
@@ -468,7 +470,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         /// </summary>
         public void EndProgress()
         {
-            RunOnUiThread(() => { ProgressBar.Visibility = ViewStates.Gone; });
+            RunOnUiThread(() => { if (ProgressBar != null) ProgressBar.Visibility = ViewStates.Gone; });
         }
 
 
@@ -610,6 +612,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             var o = LocalSettings.GetOrientationTypes;
 
             InitMenuCreator();
+            _matManager = new MatManager(this);
 
             AndroidEnvironment.UnhandledExceptionRaiser += new EventHandler<RaiseThrowableEventArgs>(AndroidEnvironment_UnhandledExceptionRaiser);
 

@@ -33,10 +33,10 @@ namespace Meldevo.Server
         public List<BeaconRegionModel> Beacons;
         public List<ImageMapModel> ImageMaps;
         public List<RegionMessageModel> LocationMessages;
+        /// <summary>Promo code → percent off the basket.</summary>
+        public Dictionary<string, int> PromoCodes;
         /// <summary>Region ID → the circles around its shops whose messages (LocationMessages by RegionId) show on entering.</summary>
         public Dictionary<int, List<LocationRegionModel>> LocationRegions;
-        /// <summary>The promo codes a basket may carry.</summary>
-        public List<PromoCode> PromoCodes;
     }
 
     /// <summary>

@@ -152,9 +152,12 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<ZenritorBasketActivity>(AndroidHost.CurrentActivity);
 
             AndroidHost.Type("promoEditText", "NOSUCH");
+            DialogSays("Промокод «NOSUCH» не действует");
+            AndroidHost.Dialog("OK");
             Assert.Equal("ico_promo_default", AndroidHost.Find<ImageView>("iconImageView").Drawable.Name);
             AndroidHost.Type("promoEditText", "KIDS10");
             Assert.Equal("ico_promo_ok", AndroidHost.Find<ImageView>("iconImageView").Drawable.Name);
+            Assert.Equal("Итого: 1 161 руб. 1 290 руб.", Shown("sumTextView"));
 
             AndroidHost.Click("discountButton");
             DialogSays("Вам предоставлена скидка 15%");

@@ -53,9 +53,12 @@ namespace Android.App
 
         // ---------------------------------------------------------------- finding views
 
+        /// <summary>The open dialogs a person sees: an activity's dialogs are in its window, hidden while another activity is above it.</summary>
+        static List<Dialog> ShownDialogs() => Dialogs.Where(d => !(d.Context is Activity a) || a == CurrentActivity).ToList();
+
         static IEnumerable<View> Roots()
         {
-            var dialogs = Dialogs.Reverse().Select(d => d.Window.DecorView);
+            var dialogs = ShownDialogs().AsEnumerable().Reverse().Select(d => d.Window.DecorView);
             var top = CurrentActivity;
             return top == null ? dialogs : dialogs.Concat(new[] { top.Window.DecorView });
         }
@@ -256,6 +259,13 @@ namespace Android.App
                 var menu = new Menu(activity);
                 if (!activity.OnCreateOptionsMenu(menu)) return null;
                 activity.OptionsMenu = menu;
+                // The action bar shows the items' action views (a search field, a counter) in its toolbar.
+                var toolbar = (activity as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar?.Toolbar;
+                foreach (var i in menu.Items.Where(i => toolbar != null && i.IsVisible && i.ActionView != null))
+                {
+                    (i.ActionView.Parent as ViewGroup)?.RemoveView(i.ActionView);
+                    toolbar.AddView(i.ActionView);
+                }
             }
             activity.OnPrepareOptionsMenu(activity.OptionsMenu);
             return activity.OptionsMenu.Items.Count == 0 ? null : activity.OptionsMenu;
@@ -263,10 +273,10 @@ namespace Android.App
 
         public static void Dialog(string button)
         {
-            WaitUntil(() => Dialogs.Count > 0, 5000);
+            WaitUntil(() => ShownDialogs().Count > 0, 5000);
             Run(() =>
             {
-                var dialog = Dialogs.LastOrDefault() ?? throw new CommandException("no dialog is open");
+                var dialog = ShownDialogs().LastOrDefault() ?? throw new CommandException("no dialog is open");
                 var key = button.ToLowerInvariant();
                 if (dialog is AlertDialog alert)
                 {
@@ -299,7 +309,7 @@ namespace Android.App
             Run(() =>
             {
                 if (_pendingScan != null) { CancelScan(); return; }
-                var dialog = Dialogs.LastOrDefault();
+                var dialog = ShownDialogs().LastOrDefault();
                 if (dialog != null) { dialog.OnBackPressed(); return; }
                 var activity = CurrentActivity ?? throw new CommandException("no activity");
                 activity.OnKeyDown(Keycode.Back, new KeyEvent(KeyEventActions.Down, Keycode.Back));
@@ -489,7 +499,7 @@ namespace Android.App
                     }
                     catch (Exception e) { Crash(e); }
                 }
-                foreach (var d in Dialogs)
+                foreach (var d in ShownDialogs())
                 {
                     sb.AppendLine("-- dialog" + (string.IsNullOrEmpty(d.TitleText) ? "" : " \"" + OneLine(d.TitleText) + "\"") + (d is ProgressDialog ? " (progress)" : ""));
                     if (d is AlertDialog a)

@@ -2,7 +2,6 @@
 // An element names a widget (TextView, android.support.v7.widget.RecyclerView) or a project view by its full
 // class name (Meldevo.Controls.GoogleAndroid.PromocodeView); the view is made through its (Context,
 // IAttributeSet) constructor, else (Context). android:id="@+id/name" gives the number of Resource.Id.name.
-// A <fragment> element in a fragment's layout makes the fragment it names under that fragment's child manager.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -24,8 +23,8 @@ namespace Android.Views
 
         public Context Context { get; }
 
-        /// <summary>The manager a &lt;fragment&gt; element's fragment joins (a fragment's child manager), if any.</summary>
-        internal Android.App.FragmentManager Fragments;
+        /// <summary>The fragment whose view this inflates: a &lt;fragment&gt; in it goes to its child fragment manager.</summary>
+        internal Fragment ParentFragment { get; set; }
 
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
@@ -84,18 +83,29 @@ namespace Android.Views
                     var fid = child.AndroidAttr("id");
                     if (fid != null) frame.Id = ResourceTable.IdOfReference(fid);
                     group.AddView(frame);
-                    var fragmentType = FindFragmentType(child.AndroidAttr("name") ?? child.Attribute("class")?.Value);
-                    if (Fragments != null && fragmentType != null)
-                    {
-                        var fragment = (Android.App.Fragment)Activator.CreateInstance(fragmentType);
-                        Fragments.AddNow(fragment, frame.Id, null);
-                        if (fragment.View != null && fragment.View.Parent == null) frame.AddView(fragment.View);
-                    }
+                    AddFragment(frame, child.AndroidAttr("name") ?? child.Attribute("class")?.Value, child.AndroidAttr("tag"));
                     return;
                 default:
                     group.AddView(Build(child, group));
                     return;
             }
+        }
+
+        /// <summary>The fragment a &lt;fragment&gt; names (by its class name, or a Java name's last part) is made and added
+        /// to the fragment manager of the fragment or activity being inflated, its view placed in the tag's frame.</summary>
+        void AddFragment(FrameLayout frame, string name, string tag)
+        {
+            if (name == null) return;
+            var last = name.Split('.').Last();
+            var type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } })
+                .FirstOrDefault(x => typeof(Fragment).IsAssignableFrom(x) && !x.IsAbstract && (x.FullName == name || x.Name == last));
+            if (type == null) return;
+            var manager = ParentFragment?.ChildFragmentManager
+                ?? (typeof(Android.Support.V4.App.Fragment).IsAssignableFrom(type) ? (Context as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager : (Context as Activity)?.FragmentManager);
+            if (manager == null) return;
+            var fragment = (Fragment)Activator.CreateInstance(type);
+            manager.AddNow(fragment, frame.Id, tag);
+            if (fragment.CreatedView != null && fragment.CreatedView.Parent == null) frame.AddView(fragment.CreatedView);
         }
 
         /// <summary>Makes a view from an element name, e.g. "Button", "android.support.v4.view.ViewPager" or a project class's full name.</summary>
@@ -133,15 +143,6 @@ namespace Android.Views
                 }
                 return null;
             });
-        }
-
-        /// <summary>A fragment class by its Java name's last part, e.g. com.google.android.gms.maps.SupportMapFragment.</summary>
-        static Type FindFragmentType(string name)
-        {
-            if (string.IsNullOrEmpty(name)) return null;
-            var simple = name.Split('.').Last();
-            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .FirstOrDefault(t => t.Name == simple && typeof(Android.App.Fragment).IsAssignableFrom(t));
         }
 
         static string Pascal(string s) => s.Length == 0 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1);

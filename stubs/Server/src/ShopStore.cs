@@ -435,6 +435,17 @@ namespace Meldevo.Server
                 {
                     return new OrderModel { ErrorMessage = string.Join("\n", problems) };
                 }
+                // The code typed on the user data form (BasketModel.PromoCode) counts as one of the basket's
+                // promo codes; one the shop does not know refuses the order.
+                if (!string.IsNullOrWhiteSpace(basket.PromoCode))
+                {
+                    var typed = new PromoCode { Code = basket.PromoCode.Trim() };
+                    if (PromoPercent(typed) == null)
+                    {
+                        return new OrderModel { ErrorMessage = $"Промокод «{typed.Code}» не действует" };
+                    }
+                    (basket.PromoCodes = basket.PromoCodes ?? new List<PromoCode>()).Add(typed);
+                }
                 var goods = basket.Products.Sum(x => x.Product.Price * x.Quantity * (decimal)x.UnitQuantity);
                 var card = Data.Cards.FirstOrDefault(x => !x.Blocked && !string.IsNullOrEmpty(basket.DiscountCard) && x.CardNumber == basket.DiscountCard.Trim());
                 int? discount = card == null ? (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null) : (int)card.Value;

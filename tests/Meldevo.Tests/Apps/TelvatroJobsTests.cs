@@ -138,8 +138,8 @@ namespace Meldevo.Tests.Apps
             Assert.Contains("Плотная ткань, после стирки не села.", Rows("linearLayoutMain")[0]);
         }
 
-        [Fact]
-        public void OrderDetailsShowTheDeliveryPriceAndTheTotalWithDelivery()
+        /// <summary>The T-shirt to the basket, then checkout with courier delivery (and the promo code, if any).</summary>
+        static void CheckOut(string promoCode)
         {
             OpenTShirt();
             AndroidHost.Click("addToBasketButton");
@@ -151,12 +151,30 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Type("nameEditText", "Иван");
             AndroidHost.Type("phoneEditText", "89161234567");
             AndroidHost.Type("mailEditText", "ivan@mail.ru");
+            if (promoCode != null) AndroidHost.Type("promoCodeEditText", promoCode);
             AndroidHost.Click("orderButton");
             Current<ThanksActivity>();
+        }
+
+        [Fact]
+        public void OrderDetailsShowTheDeliveryPriceAndTheTotalWithDelivery()
+        {
+            CheckOut(null);
             AndroidHost.Click("orderDetailsButton");
             Current<TelvatroOrderDetailsActivity>();
             Assert.Equal("Стоимость доставки: 300 руб.", Shown("DeliveryPriceText"));
             Assert.Equal("1 290 руб.", Shown("TotalAmount"));
+        }
+
+        [Theory]
+        [InlineData("telvatro10", "на сумму 1 191 руб. принят", 1)]
+        [InlineData("НЕТ", "Промокод «НЕТ» не действует", 0)]
+        public void PromoCodeIsTakenOrRefusedByTheServer(string code, string shown, int orders)
+        {
+            var before = Server.Store.TakenOrders.Count;
+            CheckOut(code);
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains(shown)), AndroidHost.Screen());
+            Assert.Equal(before + orders, Server.Store.TakenOrders.Count);
         }
 
         [Fact]

@@ -207,6 +207,14 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
+        public void DrawerExitSendsTheAppToTheBackground()
+        {
+            ToCatalogue();
+            FromDrawer("Выход");
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.InBackground));
+        }
+
+        [Fact]
         public void DrawerShopsShowTheListAndTheMapAsTabs()
         {
             ToCatalogue();

@@ -58,13 +58,6 @@ namespace TinyIoC
             }
         }
 
-        /// <summary>Forgets every registration: the host calls it when an app's process ends (AndroidHost.Shutdown),
-        /// so the next app starts with an empty container, as a new process does.</summary>
-        public void Reset()
-        {
-            lock (_lock) _registrations.Clear();
-        }
-
         public RegisterOptions Register<TRegisterType, TRegisterImplementation>()
             where TRegisterType : class
             where TRegisterImplementation : class, TRegisterType

@@ -193,9 +193,6 @@ namespace Android.App
             Android.Gms.Location.LocationClient.Reset();
             AltBeaconOrg.BoundBeacon.BeaconManager.Reset();
             AndroidEnvironment.Reset();
-            // The app's TinyIoC registrations (stubs/TinyIoC, not referenced here) end with its process too.
-            var container = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType("TinyIoC.TinyIoCContainer")).FirstOrDefault(t => t != null);
-            container?.GetMethod("Reset").Invoke(container.GetProperty("Current").GetValue(null), null);
         }
 
         // ---------------------------------------------------------------- the UI thread

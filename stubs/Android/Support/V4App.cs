@@ -63,13 +63,7 @@ namespace Android.Support.V4.App
 
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        /// <summary>The dialog goes at once; the fragment leaves after the current message, as Android commits its removal.</summary>
-        public virtual void Dismiss()
-        {
-            if (Dialog != null && Dialog.IsShowing) Dialog.Dismiss();
-            var manager = Manager;
-            if (manager != null) AndroidHost.Post(() => manager.RemoveNow(this));
-        }
+        public virtual void Dismiss() => Android.App.FragmentManager.DismissDialogFragment(this, Dialog);
         public void DismissAllowingStateLoss() => Dismiss();
         public virtual void OnDismiss(IDialogInterface dialog) => Dismiss();
         public virtual void OnCancel(IDialogInterface dialog) { }

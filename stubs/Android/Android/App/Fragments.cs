@@ -104,13 +104,7 @@ namespace Android.App
 
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        /// <summary>The dialog goes at once; the fragment leaves after the current message, as Android commits its removal.</summary>
-        public virtual void Dismiss()
-        {
-            if (Dialog != null && Dialog.IsShowing) Dialog.Dismiss();
-            var manager = Manager;
-            if (manager != null) AndroidHost.Post(() => manager.RemoveNow(this));
-        }
+        public virtual void Dismiss() => FragmentManager.DismissDialogFragment(this, Dialog);
         public void DismissAllowingStateLoss() => Dismiss();
         public virtual void OnDismiss(IDialogInterface dialog) => Dismiss();
         public virtual void OnCancel(IDialogInterface dialog) { }
@@ -222,6 +216,14 @@ namespace Android.App
                 f.OnResume();
                 f.Resumed = true;
             }
+        }
+
+        /// <summary>A dialog fragment's Dismiss: the dialog goes at once; the fragment leaves after the current message, as Android commits its removal.</summary>
+        internal static void DismissDialogFragment(Fragment f, Dialog dialog)
+        {
+            if (dialog != null && dialog.IsShowing) dialog.Dismiss();
+            var manager = f.Manager;
+            if (manager != null) AndroidHost.Post(() => manager.RemoveNow(f));
         }
 
         internal void RemoveNow(Fragment f)

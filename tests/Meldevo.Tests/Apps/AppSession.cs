@@ -70,9 +70,10 @@ namespace Meldevo.Tests.Apps
         public void Dispose()
         {
             AndroidHost.Shutdown();
-            // The next boot is a new process: the app's container registrations go with this one.
+            // The next boot is a new process: the app's container registrations and AutoMapper set-up go with this one.
             ((System.Collections.IDictionary)typeof(TinyIoC.TinyIoCContainer).GetField("_registrations", BindingFlags.NonPublic | BindingFlags.Instance)
                 .GetValue(TinyIoC.TinyIoCContainer.Current)).Clear();
+            AutoMapper.Mapper.Reset();
         }
     }
 

@@ -18,15 +18,8 @@ namespace Meldevo.Tests.Apps
     /// </summary>
     public class CoffeeShopJobsTests : AppSession
     {
-        public CoffeeShopJobsTests(ShopServerFixture server) : base(server, NewProcess())
+        public CoffeeShopJobsTests(ShopServerFixture server) : base(server, typeof(Meldevo.CoffeeShop.GoogleAndroid.Resource).Assembly)
         {
-        }
-
-        /// <summary>Each boot stands for a new process: the application's AutoMapper set-up runs once per process.</summary>
-        static System.Reflection.Assembly NewProcess()
-        {
-            AutoMapper.Mapper.Reset();
-            return typeof(Meldevo.CoffeeShop.GoogleAndroid.Resource).Assembly;
         }
 
         /// <summary>The screen with its open message dialog.</summary>

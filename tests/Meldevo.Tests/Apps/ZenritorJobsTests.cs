@@ -16,15 +16,8 @@ namespace Meldevo.Tests.Apps
     /// </summary>
     public class ZenritorJobsTests : AppSession
     {
-        public ZenritorJobsTests(ShopServerFixture server) : base(server, NewProcess())
+        public ZenritorJobsTests(ShopServerFixture server) : base(server, typeof(ZenritorApplication).Assembly)
         {
-        }
-
-        /// <summary>Each boot stands for a new process: the application's AutoMapper set-up runs once per process.</summary>
-        static System.Reflection.Assembly NewProcess()
-        {
-            AutoMapper.Mapper.Reset();
-            return typeof(ZenritorApplication).Assembly;
         }
 
         /// <summary>Start → a section's panel → one of its buttons.</summary>

@@ -185,11 +185,14 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 contentView.LayoutParameters.Width = ViewGroup.LayoutParams.MatchParent;
             }
 
-            // Screens marked WorkWithoutInternet skip the offline message; they still get the
-            // progress overlay, which their loading work shows.
+            // Screens marked WorkWithoutInternet return here, which skips both the offline message
+            // and the progress overlay setup.
+            if (WorkWithoutInternet)
+                return;
+
             var cm = (ConnectivityManager)GetSystemService(ConnectivityService);
             NetworkInfo activeNetwork = cm.ActiveNetworkInfo;
-            if (!WorkWithoutInternet && (activeNetwork == null || !activeNetwork.IsConnected))
+            if (activeNetwork == null || !activeNetwork.IsConnected)
             {
                 //Сообщение об ошибке интернета.
                 View noconnectionView = LayoutInflater.Inflate(Resource.Layout.NoInternetConnectionLayout, null);

@@ -95,7 +95,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             StartProgress();
             try
             {
-                regions = await RegionModel.GetRegionsBySearchText(_searchEditView.Text, LocalSettings.CompanyId);
+                regions = await RegionModel.GetRegionsBySearchText(_searchEditView.Text, 0);
                 regions = regions.ExcludeNullList();
 
                 // On an empty search result the "other city" entry is added, so when it is enabled

@@ -4,7 +4,6 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 using Meldevo.Core;
-using Meldevo.UI.Base.GoogleAndroid.Controls;
 
 namespace Meldevo.UI.Base.GoogleAndroid
 {
@@ -95,30 +94,5 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 this.ShowMessageDialog(result?.Message ?? GetString(Resource.String.error));
             }
         }
-    }
-
-    /// <summary>
-    /// Registration of an app's own user model: the subclass fills the model's fields in
-    /// OnRegisterClicked and calls the base to send it.
-    /// </summary>
-    public class RegistrationActivity<TUser> : RegistrationActivity where TUser : UserModel, new()
-    {
-        public override void OnSubmitButtonClick(object sender, EventArgs e)
-        {
-            OnRegisterClicked(new RegisterActivityModel<TUser> { User = new TUser() });
-        }
-
-        protected virtual void OnRegisterClicked(RegisterActivityModel<TUser> registerModel)
-        {
-            Register(registerModel.User);
-        }
-    }
-}
-
-namespace Meldevo.UI.Base.GoogleAndroid.Controls
-{
-    public class RegisterActivityModel<TUser>
-    {
-        public TUser User { get; set; }
     }
 }

@@ -9,9 +9,7 @@ namespace Meldevo.Server
     public class ShopData
     {
         public List<int> CabinetCities;
-        public List<RegionModel> Countries;
         public List<RegionModel> Regions;
-        public List<MetroModel> Metros;
         public List<CategoryModel> Categories;
         public List<ProductModel> Products;
         /// <summary>Product ID → shop ID → quantity in stock.</summary>
@@ -24,14 +22,10 @@ namespace Meldevo.Server
         public List<RssItem> News;
         /// <summary>Region ID → delivery type → price.</summary>
         public Dictionary<int, Dictionary<DeliveryType, DeliveryInfo>> DeliveryPrices;
-        /// <summary>Region ID → the delivery and payment ways offered there.</summary>
-        public Dictionary<int, List<DeliveryAndPaymentModel>> DeliveryAndPayments;
         public List<FeedBackType> FeedbackTypes;
         public List<PushInfo> Pushes;
         public List<Card> Cards;
-        public LinkModel Links;
         public List<BeaconRegionModel> Beacons;
-        public List<ImageMapModel> ImageMaps;
         public List<RegionMessageModel> LocationMessages;
         /// <summary>Promo code → percent off the basket.</summary>
         public Dictionary<string, int> PromoCodes;

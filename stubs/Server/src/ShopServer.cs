@@ -87,11 +87,8 @@ namespace Meldevo.Server
             app.MapGet("company/coffeeshop/getcabinetcities", () => Json(s.Data.CabinetCities));
 
             app.MapGet("Region/GetListCompressed/{c:int}", (int c) => Json(s.Data.Regions));
-            app.MapGet("Region/GetListCompressed/{c:int}/{country:int}", (int c, int country) => Json(s.RegionsOfCountry(country)));
-            app.MapGet("Region/GetCountries/{c:int}", (int c) => Json(s.Data.Countries));
             app.MapGet("Region/GetCurrentByGeoIP/{c:int}/{all:int}", (int c, int all) => Json(s.Data.Regions[0]));
             app.MapPost("Region/GetListBySearchText", async (HttpRequest rq) => Json(s.SearchRegions(await Read<JObject>(rq))));
-            app.MapPost("Region/GetMetros", async (HttpRequest rq) => Json(s.SearchMetros(await Read<JObject>(rq))));
             app.MapGet("Region/GetDeliveryPrice/{c:int}/{r:int}/{type:int}", (int c, int r, int type) => Json(s.DeliveryPrice(r, type)));
 
             app.MapGet("Category/GetListCompressed/{c:int}/{r:int}/{parent:long}", (int c, int r, long parent) => Json(s.ChildCategories(parent)));
@@ -104,15 +101,9 @@ namespace Meldevo.Server
 
             app.MapPost("basket/verifybasket", async (HttpRequest rq) => Json(s.VerifyBasket(await Read<BasketFullVerifyModel>(rq))));
             app.MapPost("basket/createorder", async (HttpRequest rq) => Json(s.CreateOrder(await Read<BasketModel>(rq))));
-            app.MapPost("basket/getdeliveryandpayment", async (HttpRequest rq) => Json(s.DeliveryAndPayment(await Read<BasketDeliveryAndPaymentRequest>(rq))));
-            app.MapPost("basket/getdeliverygroups", async (HttpRequest rq) => Json(s.DeliveryGroups(await Read<BasketDeliveryAndPaymentRequest>(rq))));
 
             app.MapGet("Shop/GetListCompressed/{c:int}/{r:int}/{all:int}/{shopType:int?}", (int c, int r, int all, int? shopType) => Json(s.Shops(r, all == 1)));
             app.MapPost("shop/getbeacons", async (HttpRequest rq) => Json(s.Beacons(await Read<BeaconRegionRequestModel>(rq))));
-            app.MapGet("shop/getlinks/{c:int}", (int c) => Json(s.Data.Links));
-            app.MapPost("shop/issuecoupon/{c:int}", async (int c, HttpRequest rq) => Json(s.IssueCoupon(await Read<CouponUserInfo>(rq))));
-            app.MapGet("ImageMap/GetImageMap/{mall:int}/{r:int}/{floor:int}", (int mall, int r, int floor) => Json(s.ImageMap(floor)));
-            app.MapGet("LocationMessages/GetList/{region:long}/{last:long}", (long region, long last) => Json(s.LocationMessages(region, last)));
             app.MapGet("LocationMessages/Get/{c:int}/{region:long}", (int c, long region) => Json(s.LocationMessage(region)));
 
             app.MapGet("LocationRegions/GetList/{c:int}/{r:int}", (int c, int r) => Json(s.LocationRegions(r)));
@@ -122,7 +113,6 @@ namespace Meldevo.Server
             app.MapGet("Contact/GetListCompressed/{c:int}/{r:int}", (int c, int r) => Json(s.Contacts(r)));
             app.MapGet("Article/{id:int}", (int id) => Json(s.Article(id)));
             app.MapGet("Article/GetList/{c:int}/{r:int}/{type:int}/{sub:int}", (int c, int r, int type, int sub) => Json(s.Articles(type, sub)));
-            app.MapPost("Article/GetListWithPaging", async (HttpRequest rq) => Json(s.ArticlePage(await Read<ArticlePagingModel>(rq))));
             // Only the channel: the model's News and Items are views of it, and Items (interfaces) can't be read back.
             app.MapGet("article/getnews/{c:int}/{r:int}", (int c, int r) => Json(new { s.News().RssChannel }));
 
@@ -136,13 +126,10 @@ namespace Meldevo.Server
             app.MapPost("user/registerforpush", async (HttpRequest rq) => Json(s.RegisterForPush(await Read<PushRegisterModel>(rq))));
 
             app.MapGet("push/get/{id:int}", (int id) => Json(s.Push(id)));
-            app.MapGet("push/getlast/{id}", (string id) => Json(s.LastPush()));
             app.MapGet("push/gethistory/{c:int}/{platform:int}", (int c, int platform) => Json(s.PushHistory()));
 
             app.MapGet("Feedback/GetTypes/{c:long}", (long c) => Json(s.Data.FeedbackTypes));
             app.MapPost("Feedback/PostFeedback/{c:long}", async (long c, HttpRequest rq) => Json(s.PostFeedback(c, await Read<FeedBack>(rq))));
-            app.MapGet("Feedback/GetFeedback/{c:long}", (long c) => Json(s.Feedback(c)));
-            app.MapPost("Feedback/GetListWithPaging", async (HttpRequest rq) => Json(s.FeedbackPage(await Read<FeedBackPagingModel>(rq))));
 
             app.MapPost("appstat/logerror", async (HttpRequest rq) => Json(s.LogError(await Read<ErrorInfoModel>(rq))));
         }

@@ -21,7 +21,6 @@ namespace Meldevo.Server
         private readonly List<FeedBack> _feedback = new List<FeedBack>();
         private readonly List<PushRegisterModel> _pushDevices = new List<PushRegisterModel>();
         private int _lastOrderId = 1000;
-        private int _lastCouponId;
 
         public ShopStore(string dataPath)
         {
@@ -50,21 +49,10 @@ namespace Meldevo.Server
 
         // ---- regions ----
 
-        public List<RegionModel> RegionsOfCountry(int countryId)
-        {
-            return Data.Countries.Any(x => x.ID == countryId) ? Data.Regions : new List<RegionModel>();
-        }
-
         public List<RegionModel> SearchRegions(JObject request)
         {
             var text = (string)request["SearchText"] ?? string.Empty;
             return Data.Regions.Where(x => x.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
-        }
-
-        public List<MetroModel> SearchMetros(JObject request)
-        {
-            var text = (string)request["SearchText"] ?? string.Empty;
-            return Data.Metros.Where(x => x.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
         }
 
         public DeliveryInfo DeliveryPrice(int regionId, int deliveryType)
@@ -491,38 +479,6 @@ namespace Meldevo.Server
             }
         }
 
-        public DeliveryAndPaymentModelResponse DeliveryAndPayment(BasketDeliveryAndPaymentRequest request)
-        {
-            var regionId = request?.Basket?.RegionID ?? 0;
-            List<DeliveryAndPaymentModel> items;
-            if (!Data.DeliveryAndPayments.TryGetValue(regionId, out items))
-            {
-                return new DeliveryAndPaymentModelResponse { Info = "В ваш регион доставки нет", Items = new List<DeliveryAndPaymentModel>() };
-            }
-            var goods = request.Basket.Products?.Sum(x => x.Product.Price * x.Quantity * (decimal)x.UnitQuantity) ?? 0;
-            items = items.Select(Copy).ToList();
-            foreach (var item in items)
-            {
-                // Pick-up ways list the region's shops as their points.
-                if (item.Outposts != null)
-                {
-                    item.Outposts = RegionShops(regionId).ToList();
-                }
-                if (item.MinDeliveryPrice.HasValue && goods >= item.MinDeliveryPrice.Value)
-                {
-                    item.DeliveryPrice = 0;
-                }
-                item.DeliveryPriceExist = item.DeliveryPrice > 0;
-            }
-            return new DeliveryAndPaymentModelResponse { Items = items };
-        }
-
-        public List<DeliveryGroup> DeliveryGroups(BasketDeliveryAndPaymentRequest request)
-        {
-            return DeliveryAndPayment(request).Items.GroupBy(x => x.DeliveryTypeName)
-                .Select(x => new DeliveryGroup { Title = x.Key, DeliveryAndPayments = x.ToList() }).ToList();
-        }
-
         // ---- shops ----
 
         public List<CompanyShop> Shops(int regionId, bool all)
@@ -536,25 +492,6 @@ namespace Meldevo.Server
             var near = Data.Shops.Any(x => x.ShopRegionID == request.RegionId &&
                 Math.Abs(x.Latitude - request.Latitude) < 0.01 && Math.Abs(x.Longitude - request.Longitude) < 0.01);
             return near ? Data.Beacons : new List<BeaconRegionModel>();
-        }
-
-        public CouponModel IssueCoupon(CouponUserInfo request)
-        {
-            lock (_gate)
-            {
-                var id = ++_lastCouponId;
-                return new CouponModel { Id = id, Code = $"MLD-{request.CompanyId}-{id:0000}" };
-            }
-        }
-
-        public ImageMapModel ImageMap(int floor)
-        {
-            return Data.ImageMaps.FirstOrDefault(x => x.Level == floor);
-        }
-
-        public List<RegionMessageModel> LocationMessages(long regionId, long lastMessageId)
-        {
-            return Data.LocationMessages.Where(x => x.RegionId == regionId && x.ID > lastMessageId).ToList();
         }
 
         public List<LocationRegionModel> LocationRegions(int regionId)
@@ -589,11 +526,6 @@ namespace Meldevo.Server
             var articles = type == (int)ArticleType.Any ? Data.Articles.Values.SelectMany(x => x)
                 : Data.Articles.TryGetValue((ArticleType)type, out var list) ? list : new List<ArticleModel>();
             return articles.Where(x => x.ParentID == subId).ToList();
-        }
-
-        public ArticleWrapper ArticlePage(ArticlePagingModel request)
-        {
-            return new ArticleWrapper { Filter = request.Filter };
         }
 
         public RssFeedModel News()
@@ -810,16 +742,6 @@ namespace Meldevo.Server
         public List<FeedBack> StoredFeedback
         {
             get { lock (_gate) return _feedback.ToList(); }
-        }
-
-        public List<MedFeedbackWrapper> Feedback(long companyId)
-        {
-            return new List<MedFeedbackWrapper> { new MedFeedbackWrapper { FeedBackTypes = Data.FeedbackTypes } };
-        }
-
-        public MedFeedbackWrapper FeedbackPage(FeedBackPagingModel request)
-        {
-            return new MedFeedbackWrapper { FeedBackTypes = Data.FeedbackTypes };
         }
 
         public ErrorModel LogError(ErrorInfoModel error)

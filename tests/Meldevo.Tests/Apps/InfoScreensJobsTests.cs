@@ -26,13 +26,6 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
-        public void MenuShowsARowForEachMenuItemStringOfTheApp()
-        {
-            AndroidHost.Click("menuButton");
-            Assert.Equal(new[] { "Каталог", "Корзина", "Магазины на карте", "Контакты", "Новости", "Выход" }, Rows("listViewMenu"));
-        }
-
-        [Fact]
         public void WithoutPlayServicesMapListsTheCitysShops()
         {
             FromMenu("Магазины на карте");

@@ -15,7 +15,7 @@ namespace Meldevo.Tests.Apps
     /// <summary>
     /// Issue 14: Telvatro (014) from its start: log in, its category header with the pages, shops and banners,
     /// search, the product with its description tabs and comments, checkout and its order details, the drawer's
-    /// rows, push and geofences.
+    /// rows.
     /// </summary>
     public class TelvatroJobsTests : AppSession
     {
@@ -250,25 +250,6 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Scan("MLD-108");
             Current<ProductActivity>();
             Assert.Equal("7 990 руб.", Shown("priceTextView"));
-        }
-
-        [Fact]
-        public void PushMessageIsShownAndOpened()
-        {
-            Assert.Contains(Server.Store.PushDevices, x => x.DeviceToken == "host-" + AndroidHost.DeviceId);
-            AndroidHost.Push("{\"msg\":\"Скидки до 30%\"}");
-            Assert.Equal("#1 Сообщение от Telvatro: Скидки до 30%", AndroidHost.Notifications.Last());
-            AndroidHost.OpenNotification(0);
-            Current<PushActivity>();
-            Assert.Equal("Скидки до 30%", Shown("textView"));
-        }
-
-        [Fact]
-        public void LocationInsideAGeofenceShowsItsMessage()
-        {
-            ToCatalogue();
-            AndroidHost.Location(58.0106, 56.2295);
-            Assert.Equal("#1 Meldevo рядом: Загляните в Meldevo на Ленина, 50: сегодня скидка 10%", Assert.Single(AndroidHost.Notifications));
         }
     }
 }

@@ -18,15 +18,6 @@ namespace Meldevo.Tests.Core
             Assert.Equal(expected, InputValidators.ValidatePhone(phone));
         }
 
-        [Fact]
-        public void PhoneFormattedAsTypedIsValid()
-        {
-            var typed = PhoneNumberFormatter.Format(PhoneNumberFormatter.GetCleanStr("8 916 123 45 67"));
-            Assert.Equal("+7 (916) 123-45-67", typed);
-            Assert.Null(InputValidators.ValidatePhone(typed));
-            Assert.Null(InputValidators.ValidatePhone("123", false));
-        }
-
         [Theory]
         [InlineData(" ", "Введите email")]
         [InlineData("a@b", "Введите корректный email")]

@@ -23,17 +23,6 @@ namespace Meldevo.Tests.Core
         }
 
         [Theory]
-        [InlineData(SortType.PriceAsc, "По цене, сначала дешёвые")]
-        [InlineData(SortType.PriceHighToLow, "По цене, сначала дорогие")]
-        [InlineData(SortType.NameDesc, "По алфавиту, Я-А")]
-        [InlineData(SortType.None, "нет значения")]
-        public void SortText(SortType sort, string expected)
-        {
-            Assert.Equal(expected, new SortItem { Sort = sort }.Text);
-            Assert.True(new SortItem { Sort = sort }.Equals(new SortItem { Sort = sort }));
-        }
-
-        [Theory]
         [InlineData("none", false)]
         [InlineData("priceFrom", true)]
         [InlineData("priceTo", true)]

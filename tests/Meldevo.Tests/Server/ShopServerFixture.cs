@@ -12,8 +12,7 @@ namespace Meldevo.Tests.Server
     /// <summary>
     /// Starts stubs/Server in this process on a free loopback port, with a fresh copy of data.json's
     /// shop, points Settings.ApiUrl/SSLApiUrl and the PayOnline gateway at it, and stops it after
-    /// the collection. Those settings are static, so every test that talks to it is in the "Server"
-    /// collection.
+    /// the test class. Those settings are static, so test classes run one at a time (TestSetup.cs).
     /// </summary>
     public sealed class ShopServerFixture : IDisposable
     {
@@ -38,10 +37,5 @@ namespace Meldevo.Tests.Server
             _app.StopAsync().GetAwaiter().GetResult();
             ((IDisposable)_app).Dispose();
         }
-    }
-
-    [CollectionDefinition("Server")]
-    public class ServerCollection : ICollectionFixture<ShopServerFixture>
-    {
     }
 }

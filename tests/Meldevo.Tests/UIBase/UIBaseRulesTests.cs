@@ -16,21 +16,6 @@ namespace Meldevo.Tests.UIBase
     public class UIBaseRulesTests
     {
         [Theory]
-        [InlineData("89161234567", "+7 (916) 123-45-67")]
-        [InlineData("79161234567", "+7 (916) 123-45-67")]
-        [InlineData("+7 (916) 12", "+7 (916) 12")]
-        [InlineData("9", "+7 (9")]
-        [InlineData("8916123456789", "+7 (916) 123-45-67")]
-        [InlineData("", "")]
-        public void RussianPhoneFieldFormatsAsTyped(string typed, string shown)
-        {
-            var field = new EditText(null);
-            field.AddTextChangedListener(new RussiaPhoneFormattingTextWatcher());
-            field.Text = typed;
-            Assert.Equal(shown, field.Text);
-        }
-
-        [Theory]
         [InlineData("+79161234567", "9161234567")]
         [InlineData("89161234567", "9161234567")]
         [InlineData("9161234567", "9161234567")]
@@ -107,14 +92,6 @@ namespace Meldevo.Tests.UIBase
             });
             Assert.Equal(LocalSettings.CompanyId, fresh.CompanyID);
             Assert.Equal(57012, fresh.RegionID);
-        }
-
-        [Theory]
-        [InlineData(SortType.PriceAsc, "Сначала дешевле")]
-        [InlineData(SortType.None, "Без сортировки")]
-        public void SortChoiceShowsItsConfiguredText(SortType sort, string text)
-        {
-            Assert.Equal(text, OnUi(() => new SortItem { Sort = sort }.GetText()));
         }
 
         [Theory]

@@ -236,6 +236,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     // _shops is set on the UI thread together with the markers, so the
                     // nearest-shop search sees the same list.
                     _shops = shops;
+                    Map.SetOnMarkerClickListener(this);
+                    Map.MyLocationChange += OnMyLocationChange;
                 });
             }
 

@@ -266,6 +266,7 @@ namespace Meldevo.Concept.GoogleAndroid
                 // If saving fails, the handler falls back to a new empty basket so storage and the
                 // counter stay consistent.
                 ItemsPanel.RemoveAllViews();
+                Basket.Clear();
                 CheckBasketQuantity();
 
                 BasketHelper.Save(Basket,this);

@@ -42,7 +42,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             // mapSupported is only set here; GetPackageInfo throws when the services package is
             // not installed, and the empty catch keeps the menu opening in that case.
-            bool mapSupported = false;
+            mapSupported = false;
             try
             {
                 Activity.PackageManager.GetPackageInfo("com.google.android.gms", 0);

@@ -133,9 +133,15 @@ namespace Meldevo.Core
             }
         }
 
+        /// <summary>
+        /// Empties the basket for the next order: its products, and the delivery price and pickup
+        /// shop that the last order set.
+        /// </summary>
         public void Clear()
         {
             Products.Clear();
+            DeliveryPrice = 0;
+            CompanyShopID = 0;
         }
 
         public void ClearDiscount()

@@ -5,8 +5,8 @@ namespace Meldevo.Core
     /// </summary>
     public enum DeliveryType
     {
-        Delivery,
         Shop,
+        Delivery,
         InStore,
         Self,
         ToAddress,

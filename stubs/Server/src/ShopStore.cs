@@ -512,7 +512,7 @@ namespace Meldevo.Server
         public ContactsModel Contacts(int regionId)
         {
             ContactsModel contacts;
-            return Data.Contacts.TryGetValue(regionId, out contacts) ? contacts : Data.Contacts.Values.First();
+            return Data.Contacts.TryGetValue(regionId, out contacts) ? contacts : null;
         }
 
         public ArticleModel Article(int id)

@@ -41,7 +41,7 @@ namespace Meldevo.Tests.Apps
             Assert.Equal("Ваш город — Пермь?", Shown("dialogText"));
             AndroidHost.Dialog("Выбрать другой");
             Assert.IsType<RegionsActivity>(AndroidHost.CurrentActivity);
-            Assert.Equal(new[] { "Пермский край", "Пермь", "Москва", "Москва" }, Rows("listView"));
+            Assert.Equal(new[] { "Пермский край", "Пермь", "Москва", "Москва", "Санкт-Петербург", "Санкт-Петербург" }, Rows("listView"));
             if (search != null)
             {
                 AndroidHost.Type("searchEditView", search);

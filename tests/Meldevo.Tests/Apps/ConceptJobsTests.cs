@@ -147,6 +147,16 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
+        public void ClearBasketEmptiesTheBasket()
+        {
+            OpenBasketWithLinenDress();
+            AndroidHost.Click("clearBasket");
+
+            Assert.Equal("Корзина пуста", Shown("basketEmptyInfoTextView"));
+            Assert.Empty(AndroidHost.Run(() => BasketHelper.Basket(Application.Context)).Products);
+        }
+
+        [Fact]
         public void BasketPlusStopsAtTheLimit()
         {
             OpenBasketWithLinenDress();
@@ -203,7 +213,7 @@ namespace Meldevo.Tests.Apps
 
             Assert.IsType<ThanksActivity>(AndroidHost.CurrentActivity);
             var (basket, order) = Server.Store.TakenOrders.Last();
-            Assert.Equal($"Спасибо за заказ! Заказ №{order.ID} на сумму 4 990 руб. принят", Shown("thanksTextView"));
+            Assert.Equal($"Спасибо за заказ! Заказ №{order.ID} на сумму 5 290 руб. принят", Shown("thanksTextView"));
             Assert.Equal(("Анна", "Иванова", "Петровна"), (basket.UserModel.Name, basket.UserModel.Surname, basket.UserModel.MiddleName));
             AndroidHost.Click("orderDetailsButton");
             Assert.IsType<OrderDetailsActivity>(AndroidHost.CurrentActivity);
@@ -237,7 +247,7 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<ConceptProfileActivity>(AndroidHost.CurrentActivity);
             AndroidHost.Click("Ваш город: Пермь");
             Assert.IsType<RegionsActivity>(AndroidHost.CurrentActivity);
-            Assert.Equal(new[] { "Пермский край", "Пермь", "Москва", "Москва" }, Rows("listView"));
+            Assert.Equal(new[] { "Пермский край", "Пермь", "Москва", "Москва", "Санкт-Петербург", "Санкт-Петербург" }, Rows("listView"));
             AndroidHost.Item("listView", 3);
             Assert.Equal("Выбран город Москва", Shown("dialogText"));
             Assert.Equal(83, AndroidHost.Run(() => LocalSettings.Region(Application.Context).Id));
@@ -245,11 +255,13 @@ namespace Meldevo.Tests.Apps
 
         [Theory]
         [InlineData(4, typeof(ListViewMapActivity), "Meldevo на Ленина")]
+        [InlineData(4, typeof(MapActivity), "MapView map", true)]
         [InlineData(5, typeof(ConceptContactActivity), "+7 (342) 200-00-00")]
         [InlineData(6, typeof(PagesActivity), "Оплата")]
         [InlineData(7, typeof(FeedbackActivity), "Отправить")]
-        public void MenuOpensShopsContactsDeliveryAndQuestions(int row, System.Type screen, string text)
+        public void MenuOpensShopsContactsDeliveryAndQuestions(int row, System.Type screen, string text, bool playServices = false)
         {
+            AndroidHost.PlayServicesInstalled = playServices;
             AndroidHost.Click("catalogButton");
             AndroidHost.Dialog("Да");
             AndroidHost.Click("menu_button");

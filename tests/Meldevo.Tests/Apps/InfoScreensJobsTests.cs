@@ -47,10 +47,17 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<MapActivity>(AndroidHost.CurrentActivity);
             // The map comes up after the shops have been fetched, as on a phone, a moment after the screen.
             Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("MapView map @58.0105,56.2294: #0 Пермь, ул. Ленина, 50 @58.0105,56.2294; #1 Пермь, Комсомольский пр-т, 22 @58.0069,56.2389\n")));
+            // A tapped marker brings its shop to the middle.
+            AndroidHost.Item("mapLayout", 1);
+            Assert.Contains("MapView map @58.0069,56.2389:", AndroidHost.Screen());
 
+            // A shop picked in the list stays in the middle when the first fix comes, even nearer another shop.
             AndroidHost.Click("listViewButton");
             AndroidHost.Click("Meldevo на Компросе");
             Assert.IsType<MapActivity>(AndroidHost.CurrentActivity);
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("#1 Пермь, Комсомольский пр-т, 22")));
+            AndroidHost.Location(58.0106, 56.2295);
+            Assert.Contains("MapView map @58.0069,56.2389:", AndroidHost.Screen());
         }
 
         [Fact]

@@ -104,7 +104,9 @@ namespace Meldevo.Tests.Apps
             Assert.Equal(new[] { ("Футболка базовая белая", 1), ("Сумка-шопер", 1) }, order.BasketItems.Select(x => (x.Name, x.Quantity)));
             Assert.Equal((type, shopId, "Иван", "+7 (916) 123-45-67", "ivan@example.ru"),
                 (basket.DeliveryType, basket.CompanyShopID, basket.UserName, basket.Phone, basket.Email));
-            Assert.Empty(AndroidHost.Run(() => BasketHelper.Basket(Application.Context)).Products);
+            // The next order starts from an empty basket: no products, delivery price or pickup shop of this one.
+            var next = AndroidHost.Run(() => BasketHelper.Basket(Application.Context));
+            Assert.Equal((0, 0m, 0L), (next.Products.Count, next.DeliveryPrice, next.CompanyShopID));
         }
 
         [Theory]

@@ -236,6 +236,8 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Click("Доставка по адресу");
             Current<UserDataActivity>();
             Assert.Equal(1, AndroidHost.CurrentActivity.Intent.GetIntExtra(AppConst.DeliveryKey, 0));
+            Assert.Equal("ДОСТАВКА", Shown("titleTextView"));
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.FindText("Стоимость доставки: 300 руб.") != null), AndroidHost.Screen());
             AndroidHost.Back();
             AndroidHost.Item("deliveryListView", 1);
             Current<UserDataActivity>();

@@ -221,7 +221,8 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<LookbookActivity>(AndroidHost.CurrentActivity);
             FromDrawer("Контакты");
             Assert.IsType<ZenritorContactsActivity>(AndroidHost.CurrentActivity);
-            Assert.Equal("Электронная почта", Shown("type#2"));
+            // A new user is in the default city (Санкт-Петербург) and gets its contacts.
+            Assert.NotNull(AndroidHost.FindText("spb@meldevo.local"));
             FromDrawer("Каталог");
             Assert.IsType<ZenritorStartActivity>(AndroidHost.CurrentActivity);
             Assert.Single(AndroidHost.Activities);

@@ -55,6 +55,13 @@ namespace Meldevo.Tests.Apps
 
         protected static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
 
+        /// <summary>Waits for the screen of type T (a screen opened from a worker thread comes a moment later).</summary>
+        protected static T Current<T>() where T : Activity
+        {
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.CurrentActivity is T), "on " + AndroidHost.CurrentActivity?.GetType().Name);
+            return (T)AndroidHost.CurrentActivity;
+        }
+
         static IEnumerable<string> Texts(View v) =>
             v.Visibility != ViewStates.Visible ? Enumerable.Empty<string>()
             : v is TextView t ? new[] { t.Text }

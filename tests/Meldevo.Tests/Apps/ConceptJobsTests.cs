@@ -23,20 +23,6 @@ namespace Meldevo.Tests.Apps
         {
         }
 
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
-        /// <summary>The texts of the rows a list or grid shows, each row's texts joined by " | ".</summary>
-        static string[] Rows(string id) => AndroidHost.Run(() =>
-        {
-            var list = AndroidHost.Find<ViewGroup>(id);
-            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)))).ToArray();
-        });
-
-        static string[] Texts(View v) =>
-            v.Visibility != ViewStates.Visible ? new string[0]
-            : v is TextView t ? (string.IsNullOrEmpty(t.Text) ? new string[0] : new[] { t.Text })
-            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Texts(g.GetChildAt(i))).ToArray() : new string[0];
-
         /// <summary>Start → Каталог, taking the offered city → Платья → the n-th product.</summary>
         static void OpenProduct(int row)
         {

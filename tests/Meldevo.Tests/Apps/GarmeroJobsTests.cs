@@ -21,26 +21,6 @@ namespace Meldevo.Tests.Apps
         {
         }
 
-        static string Shown(string id) => AndroidHost.Find<TextView>(id).Text;
-
-        static T Current<T>() where T : Activity
-        {
-            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.CurrentActivity is T), "on " + AndroidHost.CurrentActivity?.GetType().Name);
-            return (T)AndroidHost.CurrentActivity;
-        }
-
-        /// <summary>The rows of a list or grid, each as its shown texts joined by " | ".</summary>
-        static string[] Rows(string id) => AndroidHost.Run(() =>
-        {
-            var list = AndroidHost.Find<ViewGroup>(id);
-            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)))).ToArray();
-        });
-
-        static System.Collections.Generic.IEnumerable<string> Texts(View v) =>
-            v.Visibility != ViewStates.Visible ? Enumerable.Empty<string>()
-            : v is TextView t ? (string.IsNullOrEmpty(t.Text) ? Enumerable.Empty<string>() : new[] { t.Text })
-            : v is ViewGroup g ? Enumerable.Range(0, g.ChildCount).SelectMany(i => Texts(g.GetChildAt(i))) : Enumerable.Empty<string>();
-
         /// <summary>Одежда → Футболки → the white T-shirt.</summary>
         static void OpenTShirt()
         {

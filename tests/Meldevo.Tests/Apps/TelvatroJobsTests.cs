@@ -23,12 +23,6 @@ namespace Meldevo.Tests.Apps
         {
         }
 
-        static T Current<T>() where T : Activity
-        {
-            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.CurrentActivity is T), "on " + AndroidHost.CurrentActivity?.GetType().Name);
-            return (T)AndroidHost.CurrentActivity;
-        }
-
         /// <summary>From the login screen to the catalogue without registration, taking the offered city (Perm).</summary>
         static void ToCatalogue()
         {

@@ -362,6 +362,12 @@ namespace Meldevo.Server
             return promo?.Code != null && Data.PromoCodes != null && Data.PromoCodes.TryGetValue(promo.Code.Trim().ToUpperInvariant(), out percent) ? percent : (int?)null;
         }
 
+        /// <summary>The percent off of the basket's first known promo code, or null.</summary>
+        int? BasketPromoPercent(BasketModel basket)
+        {
+            return (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null);
+        }
+
         /// <summary>
         /// Keeps the basket's known promo codes, with their percent as the basket's discount (a
         /// basket with a discount card keeps the card's), and drops the others, one message each.
@@ -369,7 +375,7 @@ namespace Meldevo.Server
         List<string> CheckPromoCodes(BasketModel basket)
         {
             var problems = new List<string>();
-            var percent = (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null);
+            var percent = BasketPromoPercent(basket);
             if (string.IsNullOrEmpty(basket.DiscountCard))
             {
                 basket.Discount = percent ?? 0;
@@ -436,7 +442,7 @@ namespace Meldevo.Server
                 }
                 var goods = basket.Products.Sum(x => x.Product.Price * x.Quantity * (decimal)x.UnitQuantity);
                 var card = Data.Cards.FirstOrDefault(x => !x.Blocked && !string.IsNullOrEmpty(basket.DiscountCard) && x.CardNumber == basket.DiscountCard.Trim());
-                int? discount = card == null ? (basket.PromoCodes ?? new List<PromoCode>()).Select(PromoPercent).FirstOrDefault(x => x != null) : (int)card.Value;
+                int? discount = card == null ? BasketPromoPercent(basket) : (int)card.Value;
                 goods -= Math.Round(goods * (discount ?? 0) / 100m, 2);
                 var delivery = DeliveryPrice(basket.RegionID, (int)basket.DeliveryType);
                 var deliveryPrice = delivery == null || (delivery.FreePrice > 0 && goods >= delivery.FreePrice) ? 0 : delivery.Price;

@@ -21,9 +21,8 @@ namespace Meldevo.Zenritor.GoogleAndroid
 
 			webView.Settings.DefaultTextEncodingName = "utf-8";
 			webView.SetBackgroundColor(context.Resources.GetColor(Android.Resource.Color.White));
-			// Html.FromHtml strips the markup to plain text, so the page gets that text rather
-			// than tags.
-			webView.LoadData(Html.FromHtml(content).ToString(), "text/html; charset=utf-8", "utf-8");
+			// The decorated markup is loaded as is, so the page renders the tags and styling.
+			webView.LoadData(content, "text/html; charset=utf-8", "utf-8");
 		}
 	}
 

@@ -88,8 +88,8 @@ namespace Meldevo.Zenritor.GoogleAndroid
         {
             var budgeParam = product.GetSingleParam(ParamType.Badge);
 
-            // With no badge parameter neither view is touched, so a recycled cell keeps the
-            // visibility it had for its previous product.
+            // With no badge parameter both views are hidden, so a recycled cell does not keep
+            // the badge of its previous product.
             if (budgeParam != null)
             {
                 var drawable = Activity.GetDrawableByName("ico_badge_" + budgeParam.Value);
@@ -108,6 +108,11 @@ namespace Meldevo.Zenritor.GoogleAndroid
                     leftImgView.Visibility = ViewStates.Visible;
                     rightImgView.Visibility = ViewStates.Gone;
                 }
+            }
+            else
+            {
+                leftImgView.Visibility = ViewStates.Gone;
+                rightImgView.Visibility = ViewStates.Gone;
             }
         }
 

@@ -77,12 +77,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
             if (imageView != null)
             {
                 WebImageView oldWebImageView = null;
-                // A download still running for this ImageView is cancelled first so a late result
-                // cannot overwrite the image for the new row.
-                if (_webImageViews.TryGetValue(imageView, out oldWebImageView))
+                var oldImageView = convertView != null ? convertView.FindViewById<ImageView>(Resource.Id.imageViewProduct) : null;
+                // A download still running for the ImageView of the replaced row is cancelled and
+                // dropped first, since that row is discarded in favour of the new one.
+                if (oldImageView != null && _webImageViews.TryGetValue(oldImageView, out oldWebImageView))
                 {
                     oldWebImageView.CancelGettingData();
-                    _webImageViews.Remove(imageView);
+                    _webImageViews.Remove(oldImageView);
                 }
 
                 if (item.Product.HasImages)

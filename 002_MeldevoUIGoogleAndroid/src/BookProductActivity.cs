@@ -114,6 +114,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
             {
                 OnDownloadProductCompleted(product);
             }
+            else
+            {
+                OnCreateOrderCompleted(null);
+            }
         }
 
         private void OnDownloadProductCompleted(ProductModel product)
@@ -148,9 +152,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 orderModel = await basketModel.CreateOrderAsync();
             }catch(Exception ex){ }
             
-            if(orderModel != null){
-                OnCreateOrderCompleted(orderModel);
-            }
+            OnCreateOrderCompleted(orderModel);
         }
 
         private void OnCreateOrderCompleted(OrderModel order)

@@ -80,6 +80,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     oldWebImageView.DownloadImage (item.ImageUrl (_imageSize, _imageSize, LocalSettings.CompanyID(_context), true), Resource.Drawable.transparent);
                     _webImageViews.Add (imageView, oldWebImageView);
                 }
+            } else {
+                var imageView = view.FindViewById<ImageView> (Resource.Id.imageViewCategoryImage);
+                imageView.Visibility = ViewStates.Gone;
+                lock (_webImageViews) {
+                    WebImageView oldWebImageView = null;
+                    if (_webImageViews.TryGetValue (imageView, out oldWebImageView)) {
+                        oldWebImageView.CancelGettingData ();
+                        _webImageViews.Remove (imageView);
+                    }
+                }
             }
 
             var title = view.FindViewById<TextView>(Resource.Id.textViewTitle);

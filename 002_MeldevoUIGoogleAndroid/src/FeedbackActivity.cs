@@ -56,9 +56,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
         async void GetFeedbackType()
         {
             StartProgress();
-            var types = await FeedBackType.GetFeedBackTypes(LocalSettings.CompanyID(this));
-            _feedbackType = types.FirstOrDefault();
-            EndProgress();
+            try {
+                var types = await FeedBackType.GetFeedBackTypes(LocalSettings.CompanyID(this));
+                _feedbackType = types.FirstOrDefault();
+            }
+            catch (Exception) {
+                // _feedbackType stays null when the types cannot be loaded.
+            }
+            finally {
+                EndProgress();
+            }
         }
 
         async void OnSendButtonClick(object sender, EventArgs e)
@@ -79,10 +86,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 alert.Show(SupportFragmentManager, "alertBuilder");
             }
             else {
+                if (_feedbackType == null)
+                    return;
                 StartProgress();
                 var feedback = new FeedBack();
                 // Uses the first feedback type loaded at start-up; sending before that load
-                // finishes reads ID from a null field.
+                // finishes does nothing.
                 await feedback.PostFeedback(new DefaultUser(userName.Text, mail.Text), new DefaultContents(message.Text), _feedbackType.ID, DateTime.Now, LocalSettings.CompanyID(this)); 
                 EndProgress();
                 FindViewById<View>(Resource.Id.thankTextView).Visibility = ViewStates.Visible;

@@ -80,7 +80,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		    }
 
 			_progressDialog.Set();
-			// Any exception is swallowed so that the progress dialog is always closed afterwards.
+			// Any exception is caught and reported so that the progress dialog is always closed afterwards.
 			try
 			{
 				var user = await authUserModel.Auth();
@@ -109,6 +109,14 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			}
 			catch (Exception)
 			{
+				var alert = new CustomAlert(
+						this,
+						LocalSettings.LoginFailedMessage,
+						false,
+						null,
+						Resource.String.ok,
+						() => { });
+				alert.Show(SupportFragmentManager, "alertBuilder");
 			}
 			_progressDialog.Close();
 		}

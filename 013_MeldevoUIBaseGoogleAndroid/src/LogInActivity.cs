@@ -88,7 +88,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             ProgressDialogExtension.Set(ProgressDialog);
 
-            // Any exception from the request is swallowed so execution always reaches the dialog
+            // Any exception from the request is reported, and execution always reaches the dialog
             // close below.
             try
             {
@@ -109,6 +109,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             }
             catch (Exception)
             {
+                new CustomAlert(this, LocalSettings.LoginFailedMessage, false, null, Resource.String.ok, () => { }).Show(SupportFragmentManager, "alertBuilder");
             }
 
             ProgressDialogExtension.Close(ProgressDialog);

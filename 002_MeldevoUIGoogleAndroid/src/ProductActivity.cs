@@ -51,7 +51,7 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			// Loading runs off the UI thread because GetProducts blocks on .Result; the
 			// continuation then moves back to the UI thread to build the view.
 			var task1 = new Task(() => { GetProducts(); });
-			var task2 = task1.ContinueWith(t => { Test(); });
+			var task2 = task1.ContinueWith(t => { Test(); }, TaskContinuationOptions.OnlyOnRanToCompletion);
 			task1.Start();
 		}
 
@@ -67,18 +67,25 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 					p.ApplyParamsProductID();
 				}
 				// The first variant stands in for the page until GetProductInfoAndInitView
-				// replaces it with the full record; an empty list makes _products[0] throw.
+				// replaces it with the full record; an empty list leaves nothing to load.
 				_productInfo = _products.FirstOrDefault();
-				GetProductInfoAndInitView(_products[0].ID);
+				if (_productInfo == null) return;
+				GetProductInfoAndInitView(_productInfo.ID);
 			});
 		}
 
 		private async Task GetProductInfoAndInitView(long productId) {
 			StartProgress();
 
-			_productInfo = await ProductModel.GetProductAsync(productId, LocalSettings.CompanyID(this), LocalSettings.Region(this).ID);
-			
-			EndProgress();
+			try {
+				_productInfo = await ProductModel.GetProductAsync(productId, LocalSettings.CompanyID(this), LocalSettings.Region(this).ID);
+			}
+			catch (Exception) {
+				return;
+			}
+			finally {
+				EndProgress();
+			}
 
 			// A null result leaves the view uninitialised, so no buttons or filters get wired.
 			if (_productInfo != null) {

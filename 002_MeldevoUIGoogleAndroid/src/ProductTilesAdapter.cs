@@ -119,6 +119,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
             {
                 // A recycled row still holds the tiles of the row it showed before, so it is
                 // emptied before the new tiles are added.
+                for (int i = 0; i < tilesLinearLayout.ChildCount; i++)
+                {
+                    var oldImageView = tilesLinearLayout.GetChildAt(i).FindViewById<ImageView>(Resource.Id.imageViewProductSectionImage);
+                    WebImageView oldWebImage = null;
+                    if (oldImageView != null && _webImageViews.TryGetValue(oldImageView, out oldWebImage))
+                    {
+                        oldWebImage.CancelGettingData();
+                        _webImageViews.Remove(oldImageView);
+                    }
+                }
                 tilesLinearLayout.RemoveAllViews();
 
                 foreach (var item in ProductSection)

@@ -128,6 +128,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		/// </summary>
 		private void OnAddButtonClick(object sender, EventArgs e)
 		{
+			if (_selectedProduct == null)
+			{
+				return;
+			}
             var basket = LocalSettings.Basket(this);
 		    var basketItem = basket.Find(_selectedProduct);
 
@@ -186,12 +190,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 		    FindViewById<TextView>(Resource.Id.titleTextView).Text = _selectedProduct.Name;
             FindViewById<TextView>(Resource.Id.priceTextView).Text = string.Format(GetString(Resource.String.currencyFormat), _selectedProduct.StringPrice);
-            UpdateSummaryPrice();
 			// Returns at once after the first call, so the parameter strip is built only once.
 			InitializeParametersLayout();
 			// Resets the count field to the basket quantity, or to 1 if the product is not in the
 			// basket.
 			UpdateProductCount(_selectedProduct);
+			UpdateSummaryPrice();
 		}
 
         /// <summary>
@@ -290,6 +294,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 		private void UpdateSummaryPrice()
 		{
+			if (_selectedProduct == null)
+			{
+				return;
+			}
 			int count = Count;
 			// Total is unit price times quantity; a price of 150 and a count of 3 give 450.
 			FindViewById<TextView>(Resource.Id.summaryPriceTextView).Text = string.Format(GetString(Resource.String.currencyFormat), (_selectedProduct.Price * count).StringPrice());

@@ -148,18 +148,22 @@ namespace Meldevo.UI.Base.GoogleAndroid
             // The region is saved before the adapter is told, so rows redrawn by
             // NotifyDataSetChanged see the new selection.
             SetNewRegion(item);
+            var regionChanged = adapter.SelectedRegionId != item.Value;
             adapter.SelectedRegionId = item.Value;
             adapter.NotifyDataSetChanged();
 
-            // The basket is cleared because its contents belong to the previous region; it is
-            // saved back even when it was null.
-            var basket = InternalStorage.Get<BasketModel>(this, LocalSettings.BasketKey);
-            if (basket != null)
+            // The basket is cleared when the region changes, because its contents belong to the
+            // previous region; it is saved back even when it was null.
+            if (regionChanged)
             {
-                basket.Clear();
+                var basket = InternalStorage.Get<BasketModel>(this, LocalSettings.BasketKey);
+                if (basket != null)
+                {
+                    basket.Clear();
+                }
+                InternalStorage.Save(LocalSettings.BasketKey, this, basket);
+                UpdateBasketCount();
             }
-            InternalStorage.Save(LocalSettings.BasketKey, this, basket);
-            UpdateBasketCount();
 
             DialogFragment alertbuilder = GetCitySelectedDialog(item.Text);
             alertbuilder.Show(SupportFragmentManager, "alertBuilder");

@@ -118,15 +118,19 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
                     // Marking the selection and refreshing the adapter redraws the checked row
                     // without reloading the list.
+                    var regionChanged = !Equals(adapter.RegionIDSelected, row.Value);
                     adapter.RegionIDSelected = row.Value;
 
                     adapter.NotifyDataSetChanged();
 
-                    var basket = LocalSettings.Basket(this);
-                    basket.Clear();
+                    if (regionChanged)
+                    {
+                        var basket = LocalSettings.Basket(this);
+                        basket.Clear();
 
-                    InternalStorage.Save(LocalSettings.BasketKey, this, basket);
-                    UpdateBasketCount();
+                        InternalStorage.Save(LocalSettings.BasketKey, this, basket);
+                        UpdateBasketCount();
+                    }
 
                     var message = new CustomAlert(this, String.Format(GetString(Resource.String.city), row.Text), false, null, Resource.String.goToCatalogMessage,
                         delegate { StartActivity(typeof (CategoryActivity)); });

@@ -185,14 +185,19 @@ namespace Meldevo.UI.Base.GoogleAndroid
             SetNewRegion(item);
             SetPageHeaderText(string.Format(GetString(Resource.String.selectedCityTitleFormatted), item.Text));
 
+            var regionChanged = adapter.SelectedRegionId != item.Value;
             adapter.SelectedRegionId = item.Value;
             adapter.NotifyDataSetChanged();
 
-            // The basket is cleared because its contents belong to the previous city.
-            var basket = BasketHelper.Basket(this);
-            basket.Clear();
-            BasketHelper.Save(basket, this);
-            UpdateBasketCount();
+            // The basket is cleared when the city changes, because its contents belong to the
+            // previous city.
+            if (regionChanged)
+            {
+                var basket = BasketHelper.Basket(this);
+                basket.Clear();
+                BasketHelper.Save(basket, this);
+                UpdateBasketCount();
+            }
             GetCitySelectedDialog(item.Text).Show(SupportFragmentManager, "alertBuilder");
         }
 

@@ -60,6 +60,23 @@ namespace Meldevo.Tests.Apps
         }
 
         [Fact]
+        public void PickingTheSameCityAgainKeepsTheBasket()
+        {
+            OpenTShirts();
+            AndroidHost.Item("gridView", 0);
+            AndroidHost.Item("spinner#0", 2);
+            AndroidHost.Item("spinner#1", 2);
+            AndroidHost.Click("addToBasketButton");
+            AndroidHost.Dialog("ok");
+
+            AndroidHost.Click("menuButton");
+            AndroidHost.Click("Выбор города");
+            AndroidHost.Item("listView", 1);
+            Assert.Equal("Выбран город Пермь", Shown("dialogText"));
+            Assert.Equal((57012, "103"), StoredBasket());
+        }
+
+        [Fact]
         public void CategoriesOpenTheirSubcategoriesAndProducts()
         {
             AndroidHost.Dialog("Да");

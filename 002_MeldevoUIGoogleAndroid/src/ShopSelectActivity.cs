@@ -64,17 +64,26 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             StartProgress();
 
-            // Unlike the booking screen, a failure here is not caught, so an exception propagates
-            // out of the async void method and EndProgress is skipped.
-            var product = await ProductModel.GetProductAsync(productId, LocalSettings.CompanyID(activity),
-                                                                    LocalSettings.Region(activity).ID, httpsMode: false);
-            
-            if (product != null)
+            // A failure here is caught so it does not propagate out of the async void method,
+            // and EndProgress always runs.
+            try
             {
-                listView.Adapter = new SelectShopAdapter(activity, product.ShopQuantities,
-                                                         LocalSettings.IsBookingProductEnable(activity));
+                var product = await ProductModel.GetProductAsync(productId, LocalSettings.CompanyID(activity),
+                                                                        LocalSettings.Region(activity).ID, httpsMode: false);
+                
+                if (product != null)
+                {
+                    listView.Adapter = new SelectShopAdapter(activity, product.ShopQuantities,
+                                                             LocalSettings.IsBookingProductEnable(activity));
+                }
             }
-            EndProgress();
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                EndProgress();
+            }
         }
         
         private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)

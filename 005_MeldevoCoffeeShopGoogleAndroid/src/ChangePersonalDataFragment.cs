@@ -106,8 +106,11 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
             var regions = await RegionModel.GetRegions(LocalSettings.CompanyId);
 
-            // Subways may be null if the XML failed to load, which makes ContainsKey throw here.
-            if (Subways.ContainsKey(_user.City))
+            if (YourCitySpinner == null || SubwaySpinner == null || _phoneEditText == null)
+                return;
+
+            // Subways may be null if the XML failed to load; then no station is looked up.
+            if (Subways != null && Subways.ContainsKey(_user.City))
                 _currentSubway = Subways[_user.City].FirstOrDefault(x => x.Code.Trim() == _user.MetroId.ToString());
 
             // Adapters are set before selecting the user's city, so the city handler can then fill
@@ -235,14 +238,14 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
               (s, e) =>
               {
                   _currentCity = YourCitySpinner.GetSelectedText();
-                  if (!string.IsNullOrEmpty(_currentCity) && Subways.ContainsKey(_currentCity))
+                  if (!string.IsNullOrEmpty(_currentCity) && Subways != null && Subways.ContainsKey(_currentCity))
                   {
                       SubwaySpinner.Adapter = new CoffeeShopSpinnerAdapter(Activity,
                         Subways[_currentCity].Select(x => x.Name).ToList());
 
-                      // Preselects the user's saved station; in a city other than the user's it is
-                      // not in the list and stays unselected.
-                      if (Subways.ContainsKey(_user.City))
+                      // Preselects the user's saved station only when the user's own city is
+                      // selected; other cities are left unselected.
+                      if (string.Equals(_currentCity, _user.City) && Subways.ContainsKey(_user.City))
                       {
                           var index = Array.IndexOf(Subways[_user.City], _currentSubway);
                           SubwaySpinner.SetSelection(index);

@@ -81,6 +81,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
             }
 		    catch (Exception)
 		    {
+                new CustomAlert(this, LocalSettings.LoginFailedMessage, positiveButtonCode: () => { }).Show(SupportFragmentManager, "alertBuilder");
 		    }
 
             ProgressDialog.Close();

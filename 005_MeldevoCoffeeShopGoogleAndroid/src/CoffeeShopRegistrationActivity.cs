@@ -249,7 +249,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 					// station can be resolved.
 					_currentCity = GetTextFromControll (Resource.Id.citySpinner);
 					var subwaySpinner = RegisterViews [Resource.Id.metroSpinner] as Spinner;
-					if (!string.IsNullOrEmpty(_currentCity) && Subways.ContainsKey(_currentCity)) 
+					if (!string.IsNullOrEmpty(_currentCity) && Subways != null && Subways.ContainsKey(_currentCity)) 
 					{
 						if(subwaySpinner != null)
 						{
@@ -479,7 +479,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 			if (spinnerView != null) 
 			{
 				// The spinner text is trimmed, and callers compare it against trimmed names.
-				return spinnerView.SelectedItem.ToString().Trim();
+				return spinnerView.SelectedItem?.ToString().Trim();
 			}
 			return null;
 		}

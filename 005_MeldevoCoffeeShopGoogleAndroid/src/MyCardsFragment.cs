@@ -540,8 +540,8 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
             itemView.FindViewById<TextView>(Resource.Id.tv_date).Text = item.Date.ToString("dd.MM.yy");
             // The shop line is appended only when ShopName has more than one character; a null
-            // ShopName throws here.
-            itemView.FindViewById<TextView>(Resource.Id.tv_header).Text = item.OrderTypeName + (item.ShopName.Length > 1 ? " в кофейне:\n" + item.ShopName : String.Empty);
+            // ShopName is treated as empty.
+            itemView.FindViewById<TextView>(Resource.Id.tv_header).Text = item.OrderTypeName + (item.ShopName != null && item.ShopName.Length > 1 ? " в кофейне:\n" + item.ShopName : String.Empty);
             var tv_income_title = "+" + item.Income + "  ★";
             itemView.FindViewById<TextView>(Resource.Id.tv_income).Text = tv_income_title;
             itemView.FindViewById<TextView>(Resource.Id.tv_summ).Text = String.Format("{0} р.", item.OrderAmount);

@@ -166,7 +166,7 @@ namespace Meldevo.Concept.GoogleAndroid
             var sizeParamGroup = filterParameters.FirstOrDefault(x => x.Key == ParamNames.SizeRu);
             if (sizeParamGroup != null)
             {
-                var radioGroup = FindViewById<ViewGroup>(Resource.ProductDetail.ll_fg_detail_radiogroupContainer);
+                var radioGroup = FindViewById<ViewGroup>(Resource.Id.ll_fg_detail_radiogroupContainer);
                 radioGroup.RemoveAllViews();
                 var displayValues = ProductParamFilter.GetPossibleParamsDistinct(sizeParamGroup.Key, _products, SelectedParams).Select(x => x.Value)
                     .ToList();
@@ -183,7 +183,7 @@ namespace Meldevo.Concept.GoogleAndroid
                 foreach (var value in displayValues)
                 {
                     var view = LayoutInflater.Inflate(Resource.Layout.conceptSizesToggle, null);
-                    var radioBtn = view.FindViewById<ToggleButton>(Resource.ProductDetail.productSizeToggleButton);
+                    var radioBtn = view.FindViewById<ToggleButton>(Resource.Id.productSizeToggleButton);
                     radioBtn.Text = value;
                     radioBtn.TextOff = value;
                     radioBtn.TextOn = value;

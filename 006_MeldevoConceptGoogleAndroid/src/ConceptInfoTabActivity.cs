@@ -49,7 +49,7 @@ namespace Meldevo.Concept.GoogleAndroid
 		View CreateIndicator (string text)
 		{
 			var view = LayoutInflater.Inflate (Resource.Layout.tabLineLayout, null);
-			var title = view.FindViewById<TextView> (Resource.ProductDetailTab.tabTitle);
+			var title = view.FindViewById<TextView> (Resource.Id.tabTitle);
 			title.Text = text;
 			return view;
 		}

@@ -21,10 +21,10 @@ namespace Meldevo.Concept.GoogleAndroid
 	/// </summary>
 	public sealed class DescriptionFragment : Fragment
 	{
-        [InjectView(Resource.ProductDetail.descriptionArticle)]
+        [InjectView(Resource.Id.descriptionArticle)]
 		private TextView descriptionArticle;
 
-        [InjectView(Resource.ProductDetail.descriptionColor)]
+        [InjectView(Resource.Id.descriptionColor)]
         private TextView descriptionColor;
 
         public override  View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -58,7 +58,7 @@ namespace Meldevo.Concept.GoogleAndroid
                 htmlDescription = product?.Description;
             }
 
-			var webView = view.FindViewById<WebView> (Resource.ProductDetail.webViewDescription);
+			var webView = view.FindViewById<WebView> (Resource.Id.webViewDescription);
 			webView.Settings.DefaultTextEncodingName = "utf-8";
 			webView.SetBackgroundColor (Resources.GetColor (Resource.Color.BackgroundWhite));
 			webView.LoadDataWithBaseURL (null, htmlDescription, "text/html", "utf-8", null);

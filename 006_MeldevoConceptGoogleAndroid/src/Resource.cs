@@ -957,44 +957,6 @@ namespace Meldevo.Concept.GoogleAndroid
 			{
 			}
 		}
-
-		/// <summary>
-		/// View ids of the product detail layouts, the same numbers as their Id fields.
-		/// </summary>
-		public class ProductDetail
-		{
-			public const int descriptionArticle = Id.descriptionArticle;
-			public const int descriptionColor = Id.descriptionColor;
-			public const int ll_fg_detail_radiogroupContainer = Id.ll_fg_detail_radiogroupContainer;
-			public const int productSizeToggleButton = Id.productSizeToggleButton;
-			public const int webViewDescription = Id.webViewDescription;
-
-			static ProductDetail ()
-			{
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
-			}
-
-			private ProductDetail ()
-			{
-			}
-		}
-
-		/// <summary>
-		/// View ids of the info tab indicator, the same numbers as their Id fields.
-		/// </summary>
-		public class ProductDetailTab
-		{
-			public const int tabTitle = Id.tabTitle;
-
-			static ProductDetailTab ()
-			{
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
-			}
-
-			private ProductDetailTab ()
-			{
-			}
-		}
 	}
 }
 #pragma warning restore 1591

@@ -47,11 +47,9 @@ namespace Meldevo.Concept.GoogleAndroid
                 if (orientationTypes.Count() == 1)
                     RequestedOrientation = orientations[orientationTypes.Single()];
 
-                // Two entries are combined with a bitwise OR; each entry must be a key of
-                // orientations or the lookup throws.
+                // Two entries allow both orientations, following the device sensor.
                 if (orientationTypes.Count() == 2)
-                    RequestedOrientation = orientations[orientationTypes[0]] |
-                                           orientations[orientationTypes[1]];
+                    RequestedOrientation = ScreenOrientation.Sensor;
             }
         }
     }

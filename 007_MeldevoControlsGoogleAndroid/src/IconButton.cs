@@ -39,7 +39,7 @@ namespace Meldevo.Controls.GoogleAndroid
 
             // SetCompoundDrawables uses these bounds as given, so the icon size comes only from
             // these attributes.
-            iconSrc.SetBounds(0, 0, (int)iconWidth, (int)iconHeight);
+            iconSrc?.SetBounds(0, 0, (int)iconWidth, (int)iconHeight);
             SetCompoundDrawables(iconSrc, null, null, null);
         }
     }

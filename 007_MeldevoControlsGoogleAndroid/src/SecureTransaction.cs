@@ -62,16 +62,19 @@ namespace Meldevo.Controls.GoogleAndroid
                     return false;
                 }
 
-                // Validation requires a WebRequest sender to look up the URL; any other sender is
-                // rejected.
+                // Validation requires a WebRequest sender to look up the URL; any other sender
+                // gets the default certificate validation result.
                 var request = sender as WebRequest;
                 if (request == null)
                 {
-                    return false;
+                    return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
                 }
                 // Lookup is by AbsoluteUri, so the registered url string must match that
                 // normalized form exactly.
-                UrlKeysDictionary.TryGetValue(request.RequestUri.AbsoluteUri, out var publicKey);
+                if (!UrlKeysDictionary.TryGetValue(request.RequestUri.AbsoluteUri, out var publicKey))
+                {
+                    return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
+                }
 
                 if (string.IsNullOrEmpty(publicKey))
                 {

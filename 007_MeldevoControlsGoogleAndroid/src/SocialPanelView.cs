@@ -25,6 +25,7 @@ namespace Meldevo.Controls.GoogleAndroid
         private readonly Dictionary<string, string> AppIds;
         private readonly Dictionary<string, string> UrlPrefix;
         private readonly Dictionary<string, string> AppPrefix;
+        private int lastInitWidth = -1;
 
         public SocialPanelView(Context context) : base(context)
         {
@@ -97,19 +98,24 @@ namespace Meldevo.Controls.GoogleAndroid
         }
 
         /// <summary>
-        /// Init runs on every measure pass and AddView appends without clearing, so each pass adds
-        /// another full set of icons.
+        /// Init runs on a measure pass only when the width changes, and it clears the previous icons
+        /// before adding a new set.
         /// </summary>
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
             var width = MeasureSpec.GetSize(widthMeasureSpec);
-            Init(width);
+            if (width != lastInitWidth)
+            {
+                lastInitWidth = width;
+                Init(width);
+            }
         }
 
         public void Init(int parentWidth)
         {
             var context = Context;
+            RemoveAllViews();
             string[] itemsData = context.Resources.GetStringArray(Resource.Array.social_panel_data);
 
             var iconSizeProvider = new SocialIconSizeProvider(itemsData.Length, parentWidth);

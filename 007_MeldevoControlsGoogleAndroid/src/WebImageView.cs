@@ -33,6 +33,9 @@ namespace Meldevo.Controls.GoogleAndroid
 
         public void DownloadImage(string imageUrl, int resourceID)
         {
+            CancelGettingData();
+            _webClient = null;
+            _disposing = true;
             _cacheKey = imageUrl;
 
             // A cache hit sets the bitmap at once and starts no download.
@@ -78,6 +81,11 @@ namespace Meldevo.Controls.GoogleAndroid
                 // posted to it.
                 _activity.RunOnUiThread(() =>
                 {
+                    if (sender != _webClient)
+                    {
+                        return;
+                    }
+
                     try
                     {
                         var bitmapOptions = new Android.Graphics.BitmapFactory.Options

@@ -77,7 +77,7 @@ namespace Meldevo.Core
 
             if (House != 0)
             {
-                sb.AppendFormat("{0}, ", House);
+                sb.AppendFormat("{0}{1}, ", House, HouseStr);
             }
             if (!string.IsNullOrEmpty(Corpus))
             {

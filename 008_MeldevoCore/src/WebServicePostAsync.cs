@@ -44,26 +44,37 @@ namespace Meldevo.Core
         private void ProcessHttpResponse(IAsyncResult iar)
         {
             var httpWebRequest = (HttpWebRequest)iar.AsyncState;
-            // An HTTP error status throws here, outside any catch in this method.
-            var httpResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(iar);
-            var dataStream = httpResponse.GetResponseStream();
-
-            if (dataStream != null)
+            // An HTTP error status throws here and is caught below, so failures raise nothing.
+            try
             {
-                var strReader = new StreamReader(dataStream);
-                var respText = strReader.ReadToEnd();
-
-                if (Completed != null)
+                using (var httpResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(iar))
                 {
-                    try
+                    var dataStream = httpResponse.GetResponseStream();
+
+                    if (dataStream != null)
                     {
-                        var response = JsonConvert.DeserializeObject<T>(respText);
-                        Completed(this, response);
-                    }
-                    catch
-                    {
+                        string respText;
+                        using (var strReader = new StreamReader(dataStream))
+                        {
+                            respText = strReader.ReadToEnd();
+                        }
+
+                        if (Completed != null)
+                        {
+                            try
+                            {
+                                var response = JsonConvert.DeserializeObject<T>(respText);
+                                Completed(this, response);
+                            }
+                            catch
+                            {
+                            }
+                        }
                     }
                 }
+            }
+            catch
+            {
             }
         }
     }

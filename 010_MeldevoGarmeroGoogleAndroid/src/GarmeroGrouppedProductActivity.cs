@@ -125,10 +125,12 @@ namespace Meldevo.Garmero.GoogleAndroid
                     }
                 }
                 var productModel = ProductParamFilter.GetFiteredProducts(_products, SelectedParams).FirstOrDefault();
+                // The price and image are only shown when a product matches the current selection.
                 if (productModel != null)
+                {
                     ShowPrice(productModel);
-                // This runs even when no product matches, passing null to BuildSimpleView.
-                BuildSimpleView(productModel);
+                    BuildSimpleView(productModel);
+                }
             }
 		}
 	    private void AddPageGarmeroHeader(string title)

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Net;
 using System.Text;
 
 namespace Meldevo.PayOnline
@@ -23,12 +24,12 @@ namespace Meldevo.PayOnline
                 var index = AuthUrl.LastIndexOf('/');
                 var url = AuthUrl.Substring(0, index + 1);
                 var sb = new StringBuilder(AuthUrl.Substring(index + 2, AuthUrl.Length - url.Length - 1));
-                sb.AppendFormat("&Email={0}", Email);
-                sb.AppendFormat("&CardHolderName={0}", CardHolderName);
-                sb.AppendFormat("&CardNumber={0}", CardNumber);
-                sb.AppendFormat("&CardExpDate={0}", CardExpDate);
-                sb.AppendFormat("&CardCvv={0}", CardCvv);
-                sb.AppendFormat("&Phone={0}", Phone);
+                sb.AppendFormat("&Email={0}", WebUtility.UrlEncode(Email));
+                sb.AppendFormat("&CardHolderName={0}", WebUtility.UrlEncode(CardHolderName));
+                sb.AppendFormat("&CardNumber={0}", WebUtility.UrlEncode(CardNumber));
+                sb.AppendFormat("&CardExpDate={0}", WebUtility.UrlEncode(CardExpDate));
+                sb.AppendFormat("&CardCvv={0}", WebUtility.UrlEncode(CardCvv));
+                sb.AppendFormat("&Phone={0}", WebUtility.UrlEncode(Phone));
                 sb.Append("&ContentType=xml");
                 sb.AppendFormat("&CompanyID={0}", CompanyID);
                 return sb.ToString();

@@ -61,6 +61,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
             Log.Debug(logTag, "Now sending location updates");
         }
 
+        public override void OnDestroy()
+        {
+            _locMgr.RemoveUpdates(this);
+            base.OnDestroy();
+        }
+
         public override IBinder OnBind(Intent intent)
         {
             // Each bind creates a new binder that exposes this service instance.
@@ -70,9 +76,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         public void OnLocationChanged(Android.Locations.Location location)
         {
-            // Blocks the thread that delivers the callback for the whole latency, so the event and
-            // the saved coordinates lag by that amount.
-            Java.Lang.Thread.Sleep(_coordinateLatency);
+            // Defers handling on the thread that delivers the callback for the whole latency, so the
+            // event and the saved coordinates lag by that amount.
+            new Handler(Looper.MyLooper()).PostDelayed(() =>
+            {
             LocationChanged(this, new LocationChangedEventArgs(location));
             var coordinates = new Coordinates()
             {
@@ -88,6 +95,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             Log.Debug(logTag, string.Format("Speed is {0}", location.Speed));
             Log.Debug(logTag, string.Format("Accuracy is {0}", location.Accuracy));
             Log.Debug(logTag, string.Format("Bearing is {0}", location.Bearing));
+            }, _coordinateLatency);
         }
 
         public void OnProviderDisabled(string provider) { }

@@ -99,9 +99,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
       var countText = view.FindViewById<TextView>(Resource.Id.countEditText);
       countText.Text = _basket.Products[position].Quantity.ToString();
-      // The count view's Id is overwritten with the position, so a later lookup by countEditText
-      // inside this row will not find it.
-      countText.Id = position;
+      // The count view keeps its Id so a later lookup by countEditText inside this row finds it;
+      // the position is kept in its Tag.
+      countText.Tag = position;
 
       return view;
     }

@@ -41,6 +41,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
 		{
 			Log.Debug("GEO", "Location service started");
+			if (intent == null)
+				return base.OnStartCommand(intent, flags, startId);
 			// The action is kept in a field because OnConnected, not this method, decides whether
 			// to add or remove.
 			_action = intent.GetStringExtra(ExtraAction);
@@ -65,7 +67,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                                 LocationRegionModel.GetLocationRegions(LocalSettings.CompanyId,
                                     LocalSettings.Region(this).Id);
                         // A null region list leaves nothing queued, yet the client still connects
-                        // and AddGeofences runs with the list as it stands.
+                        // and AddGeofences runs with whatever was queued before, if anything.
                         if (geofencesToAdd != null)
                             foreach (var geofenceModel in geofencesToAdd)
                             {
@@ -117,7 +119,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 					Log.Debug("GEO", "Location client adds geofence");
 					// Every transition for these geofences is delivered to
 					// ReceiveTransitionsIntentService through one shared pending intent.
-					locationClient.AddGeofences(_geofenceListsToAdd, GetPendingIntent(), this);
+					if (_geofenceListsToAdd.Count == 0)
+					{
+						locationClient.Disconnect();
+						StopSelf();
+					}
+					else
+						locationClient.AddGeofences(_geofenceListsToAdd, GetPendingIntent(), this);
 				}
 					break;
 				case GeofenceAction.Remove:

@@ -46,6 +46,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     if (adapter != null) {
                         adapter.Clear();
                     }
+                    FillData();
                 }
             }
             base.OnActivityResult(requestCode, resultCode, data);

@@ -462,9 +462,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         protected virtual void ShowOldPrice(List<ProductModel> products)
         {
-            // This checks the field directly, not the property, so nothing is shown unless the
-            // view was already looked up.
-            if (_oldPriceTextView != null)
+            // This checks the property, so the view is looked up on first use.
+            if (OldPriceTextView != null)
             {
                 var oldPriceParam = products[0].GetSingleParam(ParamType.OldPrice);
 

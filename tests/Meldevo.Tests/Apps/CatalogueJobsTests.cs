@@ -90,6 +90,9 @@ namespace Meldevo.Tests.Apps
             Assert.IsType<ProductsAdditionalActivity>(AndroidHost.CurrentActivity);
             Assert.Equal("Куртки", Shown("titleTextView"));
             Assert.Equal(new[] { "Куртка демисезонная | 7 990 руб." }, Rows("gridView"));
+            AndroidHost.Item("gridView", 0);
+            Assert.Equal(("9 990 руб.", "7 990 руб."), (Shown("oldPriceTextView"), Shown("priceTextView")));
+            AndroidHost.Back();
             AndroidHost.Back();
             AndroidHost.Back();
             Assert.Equal(new[] { "Футболки", "Джинсы", "Верхняя одежда" }, Rows("gridView"));

@@ -35,8 +35,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 paramValues.Sort(sizeParamsComparer);
 
                 // Splits the width equally, e.g. 1080 px over 4 sizes gives 270 px each. With no
-                // sizes this divides by zero.
-                int buttonWidth = GetParamsWidth(sizesPanel) / paramValues.Count;
+                // sizes no buttons are made.
+                int buttonWidth = paramValues.Count == 0 ? 0 : GetParamsWidth(sizesPanel) / paramValues.Count;
                 var buttons = new List<ToggleButton>();
                 foreach (string parameter in paramValues)
                 {

@@ -863,7 +863,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 var alarmManager = (AlarmManager)GetSystemService(AlarmService);
                 var intent = new Intent(this, typeof(AlarmReceiver));
                 intent.PutExtra(AppConst.PushBasketMessage, pushItem.Text);
-                PendingIntent pendingIntent = PendingIntent.GetBroadcast(this, 0, intent, 0);
+                PendingIntent pendingIntent = PendingIntent.GetBroadcast(this, 0, intent, PendingIntentFlags.UpdateCurrent);
                 // The delay is counted in elapsed realtime, which keeps running while the device
                 // sleeps, and the wakeup type wakes the device when it fires. For example,
                 // MinutesDelay 30 gives 30 × 60000 = 1,800,000 ms after the current time.

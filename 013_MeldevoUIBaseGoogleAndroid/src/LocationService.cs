@@ -121,6 +121,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         public override void OnDestroy()
         {
+            LocMgr.RemoveUpdates(this);
             base.OnDestroy();
             Log.Debug(logTag, "Service has been terminated");
         }
@@ -247,7 +248,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             notificationVersion12.Defaults = NotificationDefaults.Vibrate;
 #pragma warning restore CS0618 // Type or member is obsolete
 #pragma warning disable CS0618 // Type or member is obsolete
-            notificationVersion12.SetLatestEventInfo(this, title, desc, PendingIntent.GetActivity(this, 0, intent, 0));
+            notificationVersion12.SetLatestEventInfo(this, title, desc, PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.UpdateCurrent));
 #pragma warning restore CS0618 // Type or member is obsolete
 
             var RemoteView = new RemoteViews(this.PackageName, Resource.Layout.NotificationBigContentView);

@@ -17,6 +17,7 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 	/// </summary>
 	public class MenuSearchCreator : IDisposable {
 		protected Activity _activity;
+		private TextView _subscribedSearchText;
 
 		public MenuSearchCreator(Activity activity) {
 			_activity = activity;
@@ -38,6 +39,10 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			var search = item.ActionView as SearchView;
 
 			var searchText = (TextView)search.GetSearchTextArea();
+			if (searchText == _subscribedSearchText) {
+				return;
+			}
+			_subscribedSearchText = searchText;
 
 			// Handled stays false for other IME actions and for blank queries, so the text view
 			// keeps its default behaviour for them.

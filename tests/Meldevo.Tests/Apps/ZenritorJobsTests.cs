@@ -110,6 +110,10 @@ namespace Meldevo.Tests.Apps
             AndroidHost.Item("gridView", 0);
             Assert.IsType<ZenritorProductActivity>(AndroidHost.CurrentActivity);
             Assert.Equal("Платье детское летнее", Shown("StickHeaderTextView"));
+            // The second search opened one results screen, not one per tap on the search action.
+            AndroidHost.Back();
+            AndroidHost.Back();
+            Assert.IsType<ZenritorStartActivity>(AndroidHost.CurrentActivity);
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 _checkedItems = checkedItems,
                 _okClick = okClick
             };
+            frag.RetainInstance = true;
             return frag;
         }
 
@@ -35,6 +36,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
             builder.SetMultiChoiceItems(_brands, _checkedItems, this);
             builder.SetPositiveButton(Resource.String.ok, this);
             return builder.Create();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (Dialog != null && RetainInstance)
+                Dialog.SetDismissMessage(null);
+            base.OnDestroyView();
         }
 
         public void OnClick(IDialogInterface dialog, int which)

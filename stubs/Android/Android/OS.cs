@@ -111,6 +111,10 @@ namespace Android.OS
     {
     }
 
+    public class Message : Java.Lang.Object
+    {
+    }
+
     public interface IParcelable : Android.Runtime.IJavaObject
     {
     }

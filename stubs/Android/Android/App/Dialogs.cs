@@ -58,6 +58,7 @@ namespace Android.App
         public void SetCancelable(bool flag) => Cancelable = flag;
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => _dismissListener = listener;
+        public void SetDismissMessage(Message msg) { }
         public bool RequestWindowFeature(int featureId) => true;
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }

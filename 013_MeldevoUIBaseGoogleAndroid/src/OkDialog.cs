@@ -17,16 +17,31 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         public static OkDialog NewInstance(string title, string message, EventHandler<DialogClickEventArgs> onClick = null)
         {
-            return new OkDialog { _title = title, _message = message, _positiveButton = Application.Context.GetString(Resource.String.ok), _handler = onClick};
+            return Create(title, message, Application.Context.GetString(Resource.String.ok), onClick);
         }
 
         public static OkDialog NewInstance(string title, string message, string okText, EventHandler<DialogClickEventArgs> onClick = null)
         {
-            return new OkDialog { _title = title, _message = message, _positiveButton = okText, _handler = onClick};
+            return Create(title, message, okText, onClick);
+        }
+
+        private static OkDialog Create(string title, string message, string okText, EventHandler<DialogClickEventArgs> onClick)
+        {
+            var args = new Bundle();
+            args.PutString("title", title);
+            args.PutString("message", message);
+            args.PutString("positiveButton", okText);
+            return new OkDialog { _title = title, _message = message, _positiveButton = okText, _handler = onClick, Arguments = args };
         }
 
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
+            if (Arguments != null)
+            {
+                _title = Arguments.GetString("title");
+                _message = Arguments.GetString("message");
+                _positiveButton = Arguments.GetString("positiveButton");
+            }
             var builder = new AlertDialog.Builder(Activity);
             if (!string.IsNullOrEmpty(_title))
             {

@@ -134,6 +134,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
             }
             catch (Exception)
             {
+                OkDialog.NewInstance(
+                        activity.GetString(Resource.String.error),
+                        activity.GetString(Resource.String.error_message_opeation_not_done),
+                        null)
+                    .Show(activity.SupportFragmentManager, "error_payment");
             }
 
             // Reached after success and after any caught exception; the early returns end progress

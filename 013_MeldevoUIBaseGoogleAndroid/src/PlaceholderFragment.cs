@@ -39,10 +39,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		void CallBackButtonClick(object sender, EventArgs e)
 		{
 			var context = Activity;
-			// Parsing uses the current culture and throws on empty or malformed text.
-			double latitude = double.Parse(_latitudeView.Text);
-			double longitude = double.Parse(_longtitudeView.Text);
-			float radius = float.Parse(_radiusView.Text);
+			// Parsing uses the current culture; empty or malformed text adds no geofence.
+			double latitude;
+			double longitude;
+			float radius;
+			if (!double.TryParse(_latitudeView.Text, out latitude)
+				|| !double.TryParse(_longtitudeView.Text, out longitude)
+				|| !float.TryParse(_radiusView.Text, out radius))
+			{
+				return;
+			}
 			// Manually added geofences use transition type 3, unlike the regions loaded by the
 			// service.
 			int transitionType = 3;

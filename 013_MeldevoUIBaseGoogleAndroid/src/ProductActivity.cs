@@ -140,9 +140,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             try
             {
-                // Reads the product key as a long with a default of 0, then stores the fetched
+                // Takes the product ID from the serialized product under the product key, or reads the
+                // key as a long with a default of 0, then stores the fetched
                 // product back into the same intent key as JSON.
-                SelectedProduct = await ProductModel.GetProductAsync(Intent.GetLongExtra(AppConst.ProductKey, 0), LocalSettings.CompanyId, LocalSettings.Region(this).Id, false);
+                var productString = Intent.GetStringExtra(AppConst.ProductKey);
+                var productId = productString != null ? ProductModel.Get(productString).ID : Intent.GetLongExtra(AppConst.ProductKey, 0);
+                SelectedProduct = await ProductModel.GetProductAsync(productId, LocalSettings.CompanyId, LocalSettings.Region(this).Id, false);
                 Intent.PutExtra(AppConst.ProductKey, JsonHelper.Serialize(SelectedProduct));
             }
             catch (System.Exception ex)

@@ -182,7 +182,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             if (!string.IsNullOrEmpty(_selectedProduct.Description))
             {
-                value |= ProductDescription.Parameters;
+                value |= ProductDescription.TextDescription;
             }
 
             if (!LocalSettings.HideParametersDescription)
@@ -286,6 +286,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 .GetParamsDistinctGroup(ParamType.BasicParameters)?
                 .ToList();
             
+            if (parameters == null)
+            {
+                return true;
+            }
+
             var sb = new StringBuilder();
             sb.AppendLine(this.GetString(Resource.String.paramsNotSetMessage));
 

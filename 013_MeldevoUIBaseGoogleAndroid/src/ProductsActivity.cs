@@ -163,6 +163,12 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 _customScrollListener.LoadMoreListItems += StartLoadData;
                 _listView.SetOnScrollListener(_customScrollListener);
             }
+            else if (_customScrollListener == null)
+            {
+                _customScrollListener = new CustomScrollListener();
+                _customScrollListener.LoadMoreListItems += StartLoadData;
+                _listView.SetOnScrollListener(_customScrollListener);
+            }
         }
 
         async void LoadPortionData()

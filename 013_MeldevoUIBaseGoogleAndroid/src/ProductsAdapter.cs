@@ -85,10 +85,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
       }
 
       var priceTextView = view.FindViewById<TextView>(Resource.Id.priceTextView);
-      // A zero or negative price leaves the recycled row's previous price text in place.
-      if (priceTextView != null && item.Price > 0)
+      // A zero or negative price clears the price text, since a recycled row still holds the previous price.
+      if (priceTextView != null)
       {
-        priceTextView.Text = item.FullStringPrice(Activity.GetString(Resource.String.currency));
+        priceTextView.Text = item.Price > 0 ? item.FullStringPrice(Activity.GetString(Resource.String.currency)) : string.Empty;
       }
 
       if (LocalSettings.ShowParamsOnProductSection)

@@ -57,6 +57,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             else
             {
                 // Products without images get the no_photo drawable.
+                Picasso.With(Activity).CancelRequest(holder.ProductImageView);
                 holder.ProductImageView.SetImageResource(Resource.Drawable.no_photo);
             }
 

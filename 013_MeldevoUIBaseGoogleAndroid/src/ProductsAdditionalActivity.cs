@@ -402,6 +402,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     GridView.SetOnScrollListener(_customScrollListener);
                 }
             }
+
+            if (_customScrollListener == null)
+            {
+                _customScrollListener = new CustomScrollListener();
+                _customScrollListener.LoadMoreListItems += StartLoadData;
+                GridView.SetOnScrollListener(_customScrollListener);
+            }
         }
         #endregion
 

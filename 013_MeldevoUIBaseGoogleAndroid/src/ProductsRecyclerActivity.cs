@@ -71,10 +71,23 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			}
 		}
 
-		protected override void OnActivityResult(int requestCode, Result resultCode, Intent data) {
+		protected override async void OnActivityResult(int requestCode, Result resultCode, Intent data) {
 			if (resultCode == Result.Ok && data != null && requestCode == AppConst.RequestCodeFilter) {
 				var productFilterModel = ProductFilterModel.Deserialize(data.GetStringExtra(AppConst.FilterKey));
 				_productPagingModel.Filter = productFilterModel;
+
+				ProductsWrapper productsWrapper = null;
+				StartProgress();
+				try {
+					productsWrapper = await _productPagingModel.GetProductsAsync();
+				} catch (Exception e) {
+					HandleException(this, e);
+				}
+				EndProgress();
+
+				if (productsWrapper != null) {
+					RunOnUiThread(() => UpdateListView(productsWrapper));
+				}
 
 				if (_recyclerView.GetAdapter() != null) {
 					_recyclerView.GetAdapter();
@@ -89,9 +102,8 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 		public void OnClick(View v) {
 			var position = _recyclerView.GetChildAdapterPosition(v);
 			var adapter = _recyclerView.GetAdapter() as ProductsRecyclerAdapter;
-			// Position is -1 when the view is no longer bound; GetProduct would then throw on the
-			// list index.
-			if (adapter != null && position < adapter.ItemCount) {
+			// Position is -1 when the view is no longer bound, and such a click is ignored.
+			if (adapter != null && position >= 0 && position < adapter.ItemCount) {
 				var item = adapter.GetProduct(position);
 				if (item != null) {
 					ProductActivityLoadFactory.StartProductActivity(item.ID, this);

@@ -63,6 +63,7 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			} else {
 				// Products without images get a placeholder so a recycled row never shows the
 				// previous image.
+				Picasso.With(_activity).CancelRequest(imgView);
 				imgView.SetImageResource(Resource.Drawable.no_photo);
 			}
 		}

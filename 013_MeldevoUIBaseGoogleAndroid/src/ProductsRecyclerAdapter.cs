@@ -51,6 +51,7 @@ namespace Meldevo.UI.Base.GoogleAndroid {
 			} else {
 				// Products without images show a fixed placeholder so a recycled row never keeps
 				// the previous product's picture.
+				Picasso.With(_activity).CancelRequest(viewHolder.ProductImageView);
 				viewHolder.ProductImageView.SetImageResource(Resource.Drawable.no_photo);
 			}
 			viewHolder.TitleTextView.Text = item.Name.HtmlClear();

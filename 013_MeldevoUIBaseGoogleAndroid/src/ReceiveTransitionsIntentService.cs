@@ -51,7 +51,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			// Request ids must be numeric; a non-numeric id throws here.
 			var id = int.Parse(geofence.RequestId);
 			Log.Debug("GEO", "Transition type: " + GetTransitionTypeString(transitionType));
-			Toast.MakeText(this, "Transition type: " + GetTransitionTypeString(transitionType), ToastLength.Long).Show();
+			var toastText = "Transition type: " + GetTransitionTypeString(transitionType);
+			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => Toast.MakeText(ApplicationContext, toastText, ToastLength.Long).Show());
 			builder.SetContentTitle("Geofence id: " + id)
 				.SetContentText("Transition type: " + GetTransitionTypeString(transitionType))
 				.SetVibrate(new[] { 500L, 500L })

@@ -20,6 +20,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		private List<CompanyShop> _shops;
         private GoogleMap _map;
 
+		public ShopMapFragment() : this(new List<CompanyShop>())
+		{
+		}
+
 		public ShopMapFragment(List<CompanyShop> shops)
 		{
 			_shops = shops;
@@ -62,10 +66,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		    else
 		    {
 		        // With no known location the camera falls back to the first shop; an empty shop
-		        // list makes First() throw here.
-		        var lastShop = _shops.First();
-		        map.MoveCamera(CameraUpdateFactory.NewLatLngZoom(
-		            new LatLng(lastShop.Latitude, lastShop.Longitude), 9));
+		        // list leaves the camera where it is.
+		        var lastShop = _shops.FirstOrDefault();
+		        if (lastShop != null)
+		            map.MoveCamera(CameraUpdateFactory.NewLatLngZoom(
+		                new LatLng(lastShop.Latitude, lastShop.Longitude), 9));
 		    }
 		   
              // The handler unsubscribes itself on the first fix, so the map zooms to the nearest
@@ -125,8 +130,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             float[] results = new float[3];
 
             float minDistance = float.MaxValue;
-            // Starts at index 0, so with an empty list _shops[0] below throws rather than skipping
-            // the zoom.
+            // Starts at index 0; with an empty list the nearest-shop zoom below is skipped.
             int nearestIndex = 0;
 
             for (int i = 0; i < _shops.Count; ++i)
@@ -143,8 +147,11 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 }
             }
 
-            CompanyShop halyavshik = _shops[nearestIndex];
-            _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(halyavshik.Latitude, halyavshik.Longitude), 10));
+            if (_shops.Count > 0)
+            {
+                CompanyShop halyavshik = _shops[nearestIndex];
+                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(halyavshik.Latitude, halyavshik.Longitude), 10));
+            }
 
             // A shop passed in the intent wins: its zoom-14 animation is issued after the
             // nearest-shop zoom and replaces it.

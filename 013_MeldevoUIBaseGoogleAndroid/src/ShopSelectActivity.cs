@@ -106,7 +106,22 @@ namespace Meldevo.UI.Base.GoogleAndroid
         protected virtual void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             // The target is an intent URI passed by the caller. Without one, clicks do nothing.
-            var intent = Intent.GetIntent(this.Intent.GetStringExtra(AppConst.SelectShopTargetKey));
+            var target = this.Intent.GetStringExtra(AppConst.SelectShopTargetKey);
+            if (string.IsNullOrEmpty(target))
+            {
+                return;
+            }
+
+            Intent intent;
+            try
+            {
+                intent = Intent.GetIntent(target);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+
             if (intent == null)
             {
                 return;

@@ -98,7 +98,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             try
             {
-                //#5472(2), #9222
                 isFromFilter = SharedPrefsHelper.GetInt(AppConst.FilterUsedForResult, 0) == 1;
                 SharedPrefsHelper.SetInt(AppConst.FilterUsedForResult, 0);
             }
@@ -237,7 +236,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
                 _baseFilter = productsWrapper.Filter;
 
-                //#9222
                 if (ProductPagingModel.Filter.HasData)
                 {
                     isProductExist = false;
@@ -370,7 +368,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             try
             {
-                //#5472(2)
                 SharedPrefsHelper.SetInt(AppConst.FilterUsedForResult, 1);
             }
             catch (Exception exc)
@@ -383,7 +380,6 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
-            //#5472(2)
             SharedPrefsHelper.SetInt(AppConst.FilterUsedForResult, 0);
 
             if (resultCode == Result.Ok && data != null)

@@ -7,7 +7,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 9 in Belvetra (authorization on): the app opens on the login screen; log in, registration, going on
+    /// Belvetra (authorization on): the app opens on the login screen; log in, registration, going on
     /// without registration, the profile with the orders history, log out.
     /// </summary>
     public class AccountJobsTests : AppSession

@@ -8,7 +8,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 6's first half in Belvetra (UI.Base's own screens): the region choice, the catalogue, a category's
+    /// Belvetra (UI.Base's own screens): the region choice, the catalogue, a category's
     /// products with paging, sort and filter, the product screen and adding to the basket.
     /// </summary>
     public class CatalogueJobsTests : BelvetraSession

@@ -13,7 +13,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 12 in CoffeeShop (005), from its start: the start screen, the city and the cabinet cities, the menu's
+    /// CoffeeShop (005), from its start: the start screen, the city and the cabinet cities, the menu's
     /// purchase, and each row of coffeeshop_menu_enum (pushes, QR feedback, feedback, profile, send coffee).
     /// </summary>
     public class CoffeeShopJobsTests : AppSession

@@ -13,7 +13,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 11: Concept (006) from its start: the start screen, the catalogue and the sale, the filter, the product
+    /// Concept (006) from its start: the start screen, the catalogue and the sale, the filter, the product
     /// with its sizes, limit and info tabs, the basket with its promo code, limit and reminder, checkout, the
     /// lookbook and the menu.
     /// </summary>

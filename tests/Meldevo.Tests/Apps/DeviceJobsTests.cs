@@ -7,7 +7,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 9 in Belvetra, the jobs that need the phone's camera, push delivery or position: the MFC card, the
+    /// Belvetra, the jobs that need the phone's camera, push delivery or position: the MFC card, the
     /// QR code scanner, push messages and geofences.
     /// </summary>
     public class DeviceJobsTests : BelvetraSession

@@ -12,7 +12,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 10: Garmero (010) from its start: the catalogue in Perm with banners, products with Garmero's filter,
+    /// Garmero (010) from its start: the catalogue in Perm with banners, products with Garmero's filter,
     /// the product, the basket and checkout, and the menu's screens.
     /// </summary>
     public class GarmeroJobsTests : AppSession

@@ -9,7 +9,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 9's first half in Multivarka (screens both apps hold, reached from the popup menu): the shops list and
+    /// Multivarka (screens both apps hold, reached from the popup menu): the shops list and
     /// the map, contacts, news, feedback and the header's search.
     /// </summary>
     public class InfoScreensJobsTests : AppSession
@@ -125,7 +125,7 @@ namespace Meldevo.Tests.Apps
     }
 
     /// <summary>
-    /// Issue 9's first half in Belvetra: the menu rows only Belvetra holds and the shipping and payment articles.
+    /// Belvetra: the menu rows only Belvetra holds and the shipping and payment articles.
     /// </summary>
     public class BelvetraMenuJobsTests : BelvetraSession
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 6's second half in Belvetra (UI.Base's own screens): the basket, checkout with delivery or pickup,
+    /// Belvetra (UI.Base's own screens): the basket, checkout with delivery or pickup,
     /// the user data checks, the order, thanks and order details, and the basket kept over a restart.
     /// </summary>
     public class OrderJobsTests : BelvetraSession

@@ -7,7 +7,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 9's online card payment in Belvetra: UI.Base's PayMethod.PayButtonClick, a library call no screen of
+    /// The online card payment in Belvetra: UI.Base's PayMethod.PayButtonClick, a library call no screen of
     /// the tree makes, called as a card screen would with the app's basket, over the PayOnline gateway stand-in.
     /// </summary>
     public class PaymentJobsTests : BelvetraSession

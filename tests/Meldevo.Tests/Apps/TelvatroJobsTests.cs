@@ -13,7 +13,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 14: Telvatro (014) from its start: log in, its category header with the pages, shops and banners,
+    /// Telvatro (014) from its start: log in, its category header with the pages, shops and banners,
     /// search, the product with its description tabs and comments, checkout and its order details, the drawer's
     /// rows.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace Meldevo.Tests.Apps
 {
     /// <summary>
-    /// Issue 13: Zenritor (001) from its start — the start screen, the catalogue in the boys' and girls' colours,
+    /// Zenritor (001) from its start — the start screen, the catalogue in the boys' and girls' colours,
     /// products with the filter, the grid search, the product with its size table and limit, the basket with the
     /// promo code and the mobile discount, the order, and the drawer's rows.
     /// </summary>

@@ -290,8 +290,8 @@ namespace Meldevo.Zenritor.GoogleAndroid
 
             if (!basketItem.Product.AllowToBuy)
             {
-                var bigSoon = view.FindViewById<TextView>(Resource.Id.noBuyTextView);
-                bigSoon.Visibility = ViewStates.Visible;
+                var noBuyTextView = view.FindViewById<TextView>(Resource.Id.noBuyTextView);
+                noBuyTextView.Visibility = ViewStates.Visible;
             }
             SetDisabledPlusButton(view, basketItem);
         }

@@ -103,8 +103,8 @@ namespace Meldevo.Concept.GoogleAndroid
                 {
                 });
 
-                Dialog srting = builder.Create();
-                srting.Show();
+                Dialog dialog = builder.Create();
+                dialog.Show();
             }
         }
 

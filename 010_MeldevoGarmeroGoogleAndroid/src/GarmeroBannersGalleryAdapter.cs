@@ -104,10 +104,10 @@ namespace Meldevo.Garmero.GoogleAndroid
       // and the width uses a 13:5 ratio; for example 260px high gives 260 * 13 / 5 = 676px wide.
       if (_imageSize.Y < _imageSize.X)
       {
-          var la = LocalSettings.DisplayCategories == DisplayCategoriesRule.AllLevels ?
+          var categoryImageSize = LocalSettings.DisplayCategories == DisplayCategoriesRule.AllLevels ?
                    LocalSettings.CategoryImageSize :
                    LocalSettings.AdditionalCategoryImageSize;
-          var navigationHeight = ImageSizeHelper.GetSize(_context, la).Height * 2;
+          var navigationHeight = ImageSizeHelper.GetSize(_context, categoryImageSize).Height * 2;
           _imageH = _imageSize.Y - navigationHeight - Dimension.ConvertDpToPixel(_context, 71);
           _imageW = _imageH * 13 / 5;
       }

@@ -159,8 +159,8 @@ namespace Meldevo.Garmero.GoogleAndroid
             // other filters' options depend on it.
             if (e.Position == 0 && SelectedParams.Any(x => x.Key == key))
             {
-                var sq = SelectedParams.Single(x => x.Key == key);
-                SelectedParams.Remove(sq);
+                var selectedParam = SelectedParams.Single(x => x.Key == key);
+                SelectedParams.Remove(selectedParam);
                 RebuildAllFilterControls();
                 return;
             }

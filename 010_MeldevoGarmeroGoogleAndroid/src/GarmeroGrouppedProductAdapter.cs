@@ -57,14 +57,14 @@ namespace Meldevo.Garmero.GoogleAndroid
 		        {
 		            // This assumes GetOldPrice("{0}") is non-null here, since Replace runs on it
 		            // directly. Spaces are stripped so a grouped number like "1 500" parses.
-		            string testr = model.GetOldPrice("{0}").Replace(" ", String.Empty);
-		            decimal tes = 0;
-		            decimal.TryParse(testr, out tes);
+		            string oldPriceText = model.GetOldPrice("{0}").Replace(" ", String.Empty);
+		            decimal oldPriceValue = 0;
+		            decimal.TryParse(oldPriceText, out oldPriceValue);
 		            decimal price = model.Price;
 		            // Discount percentage relative to the old price. Price 750 with old price 1000
 		            // gives 100 - 75000/1000 = 25, shown as "-25%". An unparsable or zero old
 		            // price gives 0.
-		            var val = tes != 0 ? 100 - (price*100)/tes : 0;
+		            var val = oldPriceValue != 0 ? 100 - (price*100)/oldPriceValue : 0;
 		            view.FindViewById<TextView>(Resource.Id.Discount).Text = String.Format("-{0:f0}%", val);
 		            // A zero discount leaves visibility unchanged. On a recycled row, the label
 		            // may keep its state from the previous item.

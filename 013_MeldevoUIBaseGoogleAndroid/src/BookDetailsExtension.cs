@@ -7,49 +7,49 @@ namespace Meldevo.UI.Base.GoogleAndroid
 	{
 		public static IEnumerable<Param> GetParameters(this BookDetails bookDetails)
 		{
-			var ss = new List<Param>();
+			var bookParams = new List<Param>();
 			// A null book yields an empty list rather than null; otherwise exactly seven entries
 			// come back in this fixed order.
 			if (bookDetails != null)
 			{
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.PublisherParam,
 					Value = bookDetails.Publisher
 				});
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.SeriesParam,
 					Value = bookDetails.Series
 				});
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.AuthorParam,
 					Value = bookDetails.Author
 				});
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.IsbnParam,
 					Value = bookDetails.ISBN
 				});
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.BindingParam,
 					Value = bookDetails.Binding
 				});
 				// A missing year or page count still adds an entry, with an empty value.
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.YearParam,
 					Value = bookDetails.Year.HasValue ? bookDetails.Year.Value.ToString() : string.Empty
 				});
-				ss.Add(new Param
+				bookParams.Add(new Param
 				{
 					Name = LocalSettings.PageExtentParam,
 					Value = bookDetails.PageExtent.HasValue ? bookDetails.PageExtent.Value.ToString() : string.Empty
 				});
 			}
-			return ss;
+			return bookParams;
 		}
 	}
 }

@@ -663,8 +663,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     // becomes 0).
                     if (param == null) //Если нет в фильтре указываем что любой
                     {
-                        var par = SelectedParams.Single(x => x.Key == key);
-                        SelectedParams.Remove(par);
+                        var selectedParam = SelectedParams.Single(x => x.Key == key);
+                        SelectedParams.Remove(selectedParam);
                     }
 
                     // Position 0 of every dropdown is the "select ..." prompt, so value positions

@@ -149,8 +149,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             if (_shops.Count > 0)
             {
-                CompanyShop halyavshik = _shops[nearestIndex];
-                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(halyavshik.Latitude, halyavshik.Longitude), 10));
+                CompanyShop nearestShop = _shops[nearestIndex];
+                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(nearestShop.Latitude, nearestShop.Longitude), 10));
             }
 
             // A shop passed in the intent wins: its zoom-14 animation is issued after the

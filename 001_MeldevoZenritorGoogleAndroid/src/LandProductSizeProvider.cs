@@ -11,7 +11,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
 		{
 			get
 			{
-				return (int)base.Height / 2;
+				return base.Height / 2;
 			}
 		}
 
@@ -19,7 +19,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
 		{
 			get
 			{
-				return (int)this.Height;
+				return Height;
 			}
 		}
 	}

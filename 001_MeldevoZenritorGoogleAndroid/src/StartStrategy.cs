@@ -91,7 +91,7 @@ namespace Meldevo.Zenritor.GoogleAndroid
         {
             var generalProvider = new SizeProvider();
             // Each button gets a third of the screen width.
-            int buttonsHeights = (int) (generalProvider.Width/3);
+            int buttonsHeights = generalProvider.Width/3;
             var zenritorSizeProvider = new ZenritorLandSizeProvider();
 
             foreach (View button in buttons)

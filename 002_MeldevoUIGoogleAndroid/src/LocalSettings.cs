@@ -438,8 +438,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             get
             {
-                bool result = Context.Resources.GetBoolean(Resource.Boolean.isSingleSelectedShopInMap);
-                return result;
+                return Context.Resources.GetBoolean(Resource.Boolean.isSingleSelectedShopInMap);
             }
         }
 
@@ -447,8 +446,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             get
             {
-                bool result = Context.Resources.GetBoolean(Resource.Boolean.show_regions);
-                return result;
+                return Context.Resources.GetBoolean(Resource.Boolean.show_regions);
             }
         }
 

@@ -137,7 +137,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             RegionsAdapter adapter = (RegionsAdapter)ListView.Adapter;
             // e.Position indexes the adapter's own Rows, which for TownsAdapter contains no
             // section rows.
-            ListViewRow item = (ListViewRow)adapter.Rows[e.Position];
+            ListViewRow item = adapter.Rows[e.Position];
 
             // Игнорируем click по секции
             if (item.TableRowType == TableRowType.Section)
@@ -219,7 +219,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             // LocalSettings.Region must return a region here; a null one would throw.
             RegionsAdapter.SelectedRegionId = LocalSettings.Region(this).Id;
 
-            ListView.Adapter = (IListAdapter)RegionsAdapter;
+            ListView.Adapter = RegionsAdapter;
         }
 
         private async void GetData()

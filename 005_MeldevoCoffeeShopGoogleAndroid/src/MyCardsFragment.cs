@@ -72,7 +72,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
                 elvMain.Visibility = ViewStates.Gone;
                 // Looked up on the host activity, not on this fragment's view, so that activity's
                 // layout must contain CardsListNew.
-                var parentToAddCards = ((Activity) Activity).FindViewById<ViewGroup>(Resource.Id.CardsListNew); 
+                var parentToAddCards = Activity.FindViewById<ViewGroup>(Resource.Id.CardsListNew); 
                 // Clearing first keeps a reload after adding a card from duplicating rows.
                 parentToAddCards.RemoveAllViews();
                 for (var i = 0; i < cardModel.Cards.Count; i++)
@@ -136,7 +136,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
         /// </summary>
         private void CreateHeader(ViewGroup header, CardModelResponse card)
         {
-            var inflater = ((Activity)Activity).LayoutInflater;
+            var inflater = Activity.LayoutInflater;
             var theHeader = inflater.Inflate(Resource.Layout.my_cards_header, null);
             var model = card.Cards[0];
 
@@ -147,7 +147,7 @@ namespace Meldevo.CoffeeShop.GoogleAndroid
 
         private void CreateContent(ViewGroup content, CardModelResponse card)
         {
-            var inflater = ((Activity)Activity).LayoutInflater;
+            var inflater = Activity.LayoutInflater;
             var theContent = inflater.Inflate(Resource.Layout.my_cards_content_model, null);
             var model = card.Cards[0];
 

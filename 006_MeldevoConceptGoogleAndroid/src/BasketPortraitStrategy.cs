@@ -110,7 +110,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
         public void ShowFinalPrice(View view, bool isBasketEmpty)
         {
-            var finishPriceTextView = (BasketActivity as Activity).FindViewById<TextView>(Resource.Id.FullPriceText);
+            var finishPriceTextView = BasketActivity.FindViewById<TextView>(Resource.Id.FullPriceText);
             if (finishPriceTextView != null)
             {
                 finishPriceTextView.Visibility = isBasketEmpty ? ViewStates.Gone : ViewStates.Visible;
@@ -200,7 +200,7 @@ namespace Meldevo.Concept.GoogleAndroid
                 var status = (result?.Basket?.PromoCodes != null && result.Basket.PromoCodes.Count() > 0) ? true : false;
 
                 SharedPrefsHelper.SetBoolean(AppConst.IsPromocodeValid, status);
-                (_basketActivity as Activity).RunOnUiThread(() =>
+                _basketActivity.RunOnUiThread(() =>
                     {
                         _promocodeView.EndProgress();
                         _promocodeView.PromoStatus = status;

@@ -15,8 +15,7 @@ namespace Meldevo.Concept.GoogleAndroid
 		public static bool IsBestia(this Core.ProductModel product)
 		{
 			var list = product.GetParams(ParamType.ICON);
-			var flag = list.Where(x => x.Value == Meldevo.Concept.GoogleAndroid.BadgeType.Bestia).Any();
-			return flag;
+			return list.Where(x => x.Value == Meldevo.Concept.GoogleAndroid.BadgeType.Bestia).Any();
 		}
 
 		/// <summary>

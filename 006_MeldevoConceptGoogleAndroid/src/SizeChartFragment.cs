@@ -12,8 +12,7 @@ namespace Meldevo.Concept.GoogleAndroid
 	{
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			var view = inflater.Inflate (Resource.Layout.sizeChartFragmentLayout, null);
-			return view;
+			return inflater.Inflate (Resource.Layout.sizeChartFragmentLayout, null);
 		}
 	}
 }

@@ -42,7 +42,7 @@ namespace Meldevo.Controls.GoogleAndroid
             {
                 // When the size can't be read, a fixed 32767 is charged so the entry still counts
                 // against the limit.
-                return (Int32)32767;
+                return 32767;
             }
         }
     }

@@ -84,8 +84,7 @@ namespace Meldevo.Core
 
                 // Unlike the other calls here, this await does not use ConfigureAwait(false), so
                 // it resumes on the caller's context.
-                var response = await Meldevo.Core.WebServiceAsyncAwait<Meldevo.Core.ErrorModel>.Post(url, this);
-                return response;
+                return await Meldevo.Core.WebServiceAsyncAwait<Meldevo.Core.ErrorModel>.Post(url, this);
             }
             catch (Exception)
             {

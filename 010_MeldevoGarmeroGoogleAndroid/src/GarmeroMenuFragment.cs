@@ -120,7 +120,7 @@ namespace Meldevo.Garmero.GoogleAndroid
             if (e.View.Tag == null)
                 return;
             // The Tag must be an integer string; anything else makes int.Parse throw.
-            var menuItem = (MenuItem)int.Parse((string)e.View.Tag.ToString());
+            var menuItem = (MenuItem)int.Parse(e.View.Tag.ToString());
 
             switch (menuItem)
             {

@@ -23,8 +23,7 @@ namespace Meldevo.PayOnline
 
         static byte[] StringToUtf8ByteArray(string xmlString, Encoding encoding)
         {
-            byte[] byteArray = encoding.GetBytes(xmlString);
-            return byteArray;
+            return encoding.GetBytes(xmlString);
         }
     }
 }

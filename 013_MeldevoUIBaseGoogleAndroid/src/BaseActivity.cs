@@ -903,8 +903,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 return;
 
             // Scan periods come from settings and are cast to long as the beacon manager requires.
-            IBeaconManager.SetForegroundBetweenScanPeriod((long)LocalSettings.GetForegroundBetweenScanPeriod(this));
-            IBeaconManager.SetBackgroundScanPeriod((long)LocalSettings.GetBackgroundScanPeriod(this));
+            IBeaconManager.SetForegroundBetweenScanPeriod(LocalSettings.GetForegroundBetweenScanPeriod(this));
+            IBeaconManager.SetBackgroundScanPeriod(LocalSettings.GetBackgroundScanPeriod(this));
             IBeaconManager.SetMonitorNotifier(MonitorNotifier);
             IBeaconManager.SetRangeNotifier(RangeNotifier);
             // Without saved coordinates, a default Coordinates is used for the lookup.

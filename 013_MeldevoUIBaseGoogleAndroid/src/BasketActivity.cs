@@ -196,8 +196,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
     protected virtual string GetBasketItemImageUrl(ProductModel item)
     {
       Size imageSize = ImageSizeHelper.GetSize(this, LocalSettings.ProductPreviewSize(this));
-      var imageUrl = item.MainImageUrl(imageSize.Width, imageSize.Height);
-      return imageUrl;
+      return item.MainImageUrl(imageSize.Width, imageSize.Height);
     }
 
     protected virtual void BuildDeleteButton(View view, ProductModel item)

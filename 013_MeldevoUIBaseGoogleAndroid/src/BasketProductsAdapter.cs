@@ -122,7 +122,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
     private void OnMinusButtonClick(object sender, EventArgs e)
     {
-      View actions = (View)((View)((Button)sender).Parent);
+      View actions = (View)((Button)sender).Parent;
       var countText = actions.FindViewById<TextView>(Resource.Id.countEditText);
       var count = GetCount(countText);
       if (count > 1)
@@ -135,7 +135,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
     private void OnPlusButtonClick(object sender, EventArgs e)
     {
-      View actions = (View)((View)((Button)sender).Parent);
+      View actions = (View)((Button)sender).Parent;
       var countText = actions.FindViewById<TextView>(Resource.Id.countEditText);
 
       var count = GetCount(countText);

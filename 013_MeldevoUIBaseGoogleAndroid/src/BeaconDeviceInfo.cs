@@ -76,8 +76,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			int major = beacon.Id2.ToInt();
 			int minor = beacon.Id3.ToInt();
 
-            var b = Beacons.FirstOrDefault(x => x.Beacon.UUID.ToUpper() == uuid && x.Beacon.Major == major && x.Beacon.Minor == minor);
-            return b;
+            return Beacons.FirstOrDefault(x => x.Beacon.UUID.ToUpper() == uuid && x.Beacon.Major == major && x.Beacon.Minor == minor);
         }
 
         public void Save()

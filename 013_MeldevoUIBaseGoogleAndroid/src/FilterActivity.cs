@@ -290,23 +290,23 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 if (child.Id == Resource.Id.priceFilter)
                 {
                     var priceFromEditText = child.FindViewById<EditText>(Resource.Id.priceFromEditText);
-                    if (_baseFilter.PriceFrom != (decimal)0)
+                    if (_baseFilter.PriceFrom != 0)
                     {
                         priceFromEditText.Hint = _baseFilter.PriceFrom.StringPrice();
                     }
 
                     var priceToEditText = child.FindViewById<EditText>(Resource.Id.priceToEditText);
-                    if (_baseFilter.PriceTo != (decimal)0)
+                    if (_baseFilter.PriceTo != 0)
                     {
                         priceToEditText.Hint = _baseFilter.PriceTo.StringPrice();
                     }
 
-                    if (_selectedFilter.PriceFrom != (decimal)0)
+                    if (_selectedFilter.PriceFrom != 0)
                     {
                         priceFromEditText.Text = string.Format("{0:0}", _selectedFilter.PriceFrom);
                     }
 
-                    if (_selectedFilter.PriceTo != (decimal)0)
+                    if (_selectedFilter.PriceTo != 0)
                     {
                         priceToEditText.Text = string.Format("{0:0}", _selectedFilter.PriceTo);
                     }
@@ -390,13 +390,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
             var priceToEditText = FindViewById<EditText>(Resource.Id.priceToEditText);
             // Base limits are written as text here; RestoreFilter later replaces them with picked
             // values only when those are non-zero.
-            if (_baseFilter.PriceFrom != (decimal)0)
+            if (_baseFilter.PriceFrom != 0)
             {
                 priceFromEditText.Hint = _baseFilter.PriceFrom.StringPrice();
                 priceFromEditText.Text = string.Format("{0:0}", _baseFilter.PriceFrom);
             }
 
-            if (_baseFilter.PriceTo != (decimal)0)
+            if (_baseFilter.PriceTo != 0)
             {
                 priceToEditText.Hint = _baseFilter.PriceTo.StringPrice();
                 priceToEditText.Text = string.Format("{0:0}", _baseFilter.PriceTo);

@@ -36,8 +36,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		{
 			// The grouping is copied to an array so order and count stay fixed for the
 			// index-aligned flags.
-			var fragment = new ParamFragment { _selectedFilter = selectedFilter, _params = prms.Select (x => x).ToArray (), _paramName = prms.Key };
-			return fragment;
+			return new ParamFragment { _selectedFilter = selectedFilter, _params = prms.ToArray (), _paramName = prms.Key };
 		}
 
 		protected ParamFragment ()

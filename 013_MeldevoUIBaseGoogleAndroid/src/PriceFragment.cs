@@ -23,8 +23,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 		public static PriceFragment NewInstance (ProductFilterModel baseFilter, ProductFilterModel selectedFilter)
 		{
-			var fragment = new PriceFragment { _baseFilter = baseFilter, _selectedFilter = selectedFilter };
-			return fragment;
+			return new PriceFragment { _baseFilter = baseFilter, _selectedFilter = selectedFilter };
 		}
 
 		protected PriceFragment ()

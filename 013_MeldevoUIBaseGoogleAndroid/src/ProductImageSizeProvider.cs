@@ -22,8 +22,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             // Multiplying before dividing keeps precision. On a 1080x1920 screen with 60 percent
             // the result is 1080 * 60 / 100 = 648. A percent above 100 gives a size larger than
             // the short side.
-            int squareSize = Math.Min(display.WidthPixels, display.HeightPixels) * percent / 100;
-            return squareSize;
+            return Math.Min(display.WidthPixels, display.HeightPixels) * percent / 100;
         }
     }
 }

@@ -40,8 +40,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
           if (Items.Count > position)
           {
-            ProductModel result = Items[position];
-            return result;
+            return Items[position];
           }
           return null;
         }

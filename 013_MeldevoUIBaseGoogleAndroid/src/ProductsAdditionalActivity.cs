@@ -220,7 +220,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             Log.Debug(Tag, "is_from_filter category id  " + ProductPagingModel.CategoryID);
             if (ProductPagingModel.CategoryID == 0)
             {
-                ProductPagingModel.SearchText = ((Activity)this).Intent.GetStringExtra(AppConst.SearchKey);
+                ProductPagingModel.SearchText = Intent.GetStringExtra(AppConst.SearchKey);
             }
             try
             {
@@ -495,7 +495,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
         {
             if (categoryId == 0)
             {
-                ProductPagingModel.SearchText = ((Activity)this).Intent.GetStringExtra(AppConst.SearchKey);
+                ProductPagingModel.SearchText = Intent.GetStringExtra(AppConst.SearchKey);
             }
 
             var productsWrapper = new ProductsWrapper();

@@ -30,8 +30,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		}
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.FragmentMap, null);
-            return view;
+            return inflater.Inflate(Resource.Layout.FragmentMap, null);
         }
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
@@ -155,7 +154,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
             // A shop passed in the intent wins: its zoom-14 animation is issued after the
             // nearest-shop zoom and replaces it.
-            string selectedLocation = ((Activity)Activity).Intent.GetStringExtra(AppConst.ShopLocation);
+            string selectedLocation = Activity.Intent.GetStringExtra(AppConst.ShopLocation);
             if (!string.IsNullOrEmpty(selectedLocation))
             {
                 CompanyShop defaultShop = CompanyShop.Deserialize(selectedLocation);

@@ -28,8 +28,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
 		public static SortFragment NewInstance (ProductFilterModel baseFilter, ProductFilterModel selectedFilter)
 		{
-			var fragment = new SortFragment { _baseFilter = baseFilter, _selectedFilter = selectedFilter };
-			return fragment;
+			return new SortFragment { _baseFilter = baseFilter, _selectedFilter = selectedFilter };
 		}
 
 		protected SortFragment ()

@@ -36,11 +36,11 @@ namespace Meldevo.Concept.GoogleAndroid.Adapters
             {
                 // Main lookbook items are capped at 960 px wide to limit the requested image size.
                 itemWidth = itemWidth > 960 ? 960 : itemWidth;
-                itemHeight = (int)((double)itemWidth / 1.334728);
+                itemHeight = (int)(itemWidth / 1.334728);
             }
             else
             {
-                itemHeight = (int)((double)itemWidth / 1.334728);
+                itemHeight = (int)(itemWidth / 1.334728);
             }
         }
 

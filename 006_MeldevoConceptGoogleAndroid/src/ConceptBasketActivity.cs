@@ -199,7 +199,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             var promoTags = item.Product.GetParams(ParamType.PromoTag);
 
-            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || item.Product.CategoryID == 125 ? LimitBestia : LimitConcept;
+            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || item.Product.CategoryID == ConceptSettings.ValdeNexCategoryId ? LimitBestia : LimitConcept;
 
             // Stepping down from the limit re-enables plus; the count never goes below 1.
             if (count == LimitValue)
@@ -327,7 +327,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             var promoTags = item.Product.GetParams(ParamType.PromoTag);
 
-            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || item.Product.CategoryID == 125 ? LimitBestia : LimitConcept;
+            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || item.Product.CategoryID == ConceptSettings.ValdeNexCategoryId ? LimitBestia : LimitConcept;
 
             // Plus is disabled as the count reaches the limit: at limit 5, pressing at 4 makes 5
             // and disables the button.
@@ -392,7 +392,7 @@ namespace Meldevo.Concept.GoogleAndroid
 
             var promoTags = basketItem.Product.GetParams(ParamType.PromoTag);
 
-            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || basketItem.Product.CategoryID == 125 ? LimitBestia : LimitConcept;
+            var LimitValue = promoTags.Where(x => x.Value == BadgeType.Bestia).Any() || basketItem.Product.CategoryID == ConceptSettings.ValdeNexCategoryId ? LimitBestia : LimitConcept;
 
  
             if (count == LimitValue)

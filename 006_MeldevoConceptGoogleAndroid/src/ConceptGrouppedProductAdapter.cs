@@ -202,7 +202,7 @@ namespace Meldevo.Concept.GoogleAndroid
 		{
 			var sales = badgesSet.Where(x => x == "4" || x == "8").ToList();
 
-			if(product.CategoryID == 125 && sales.Contains("4") && sales.Count == 1)
+			if(product.CategoryID == ConceptSettings.ValdeNexCategoryId && sales.Contains("4") && sales.Count == 1)
 			{			
 				return new Tuple<string, string>($"4l", "-1");
 			}

@@ -180,8 +180,8 @@ namespace Meldevo.Garmero.GoogleAndroid
                 return;
             }
             var category = item.Item as CategoryModel;
-            // Category id 300 opens the sale screen instead of its subcategories.
-            if (category.ID == 300)
+            // The sale category opens the sale screen instead of its subcategories.
+            if (category.ID == GarmeroSaleActivity.SaleCategoryId)
             {
                 var intent = new Intent(this, typeof(GarmeroSaleActivity));
                 StartActivity(intent);

@@ -77,7 +77,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                                     Latitude = geofenceModel.Latitude,
                                     Longtitude = geofenceModel.Longitude,
                                     Radius = (float) geofenceModel.Radius,
-                                    TransitionType = 1
+                                    TransitionType = Geofence.GeofenceTransitionEnter
                                 };
                                 // The list is a field, so geofences queued by an earlier add
                                 // command on the same instance are sent again.

@@ -452,7 +452,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
             DescriptionButton.Tag = ((int)productDescriptions).ToString();
             // Invisible rather than Gone keeps the button's space in the layout when there is
             // nothing to show.
-            DescriptionButton.Visibility = (int)productDescriptions == 0 ? ViewStates.Invisible : ViewStates.Visible;
+            DescriptionButton.Visibility = productDescriptions == ProductDescription.None ? ViewStates.Invisible : ViewStates.Visible;
 
             ShowOldPrice(products);
 

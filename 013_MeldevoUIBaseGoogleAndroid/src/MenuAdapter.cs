@@ -60,7 +60,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
       // the view.
       convertView2.Tag = arrayItem.Value.ToString();
 
-      if (LocalSettings.IsBasketItemCounterEnabled && arrayItem.Value == 2)
+      if (LocalSettings.IsBasketItemCounterEnabled && arrayItem.Value == (int)MenuItem.Basket)
       {
         var additionalTextView = convertView2.FindViewById<TextView>(Resource.Id.additionalMenuTextView);
         additionalTextView.Visibility = ViewStates.Visible;

@@ -1,5 +1,6 @@
 using System;
 using Android.Content;
+using Android.Gms.Location;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Views;
@@ -49,9 +50,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 			{
 				return;
 			}
-			// Manually added geofences use transition type 3, unlike the regions loaded by the
+			// Manually added geofences watch both enter and exit, unlike the regions loaded by the
 			// service.
-			int transitionType = 3;
+			int transitionType = Geofence.GeofenceTransitionEnter | Geofence.GeofenceTransitionExit;
 			var androidGeofence = new AndroidGeofence
 			{
 				Id = mId,

@@ -24,9 +24,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 
         public ProductV2ParamsBuilder GetProductParamsBuilder()
         {
-            // Only type 1 is handled; any other value returns null, and the caller dereferences
-            // the result without a check.
-            if (LocalSettings.V2.ProductV2ParamsType == 1)
+            // Only the horizontal type is handled; any other value returns null, and the caller
+            // dereferences the result without a check.
+            if (LocalSettings.V2.ProductV2ParamsType == (int)ProductV2ParamsType.Horizontal)
             {
                 return new HorizontalParamsBuilder(_activity, _products, _selectedParams, _selectedProduct);
             }

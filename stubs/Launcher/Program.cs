@@ -71,15 +71,15 @@ namespace Meldevo.Launcher
         /// it is referenced there, else from its folder's build output, with its libraries and Resources beside it.</summary>
         static readonly (string name, string assembly, string folder)[] Parts =
         {
-            ("Zenritor", "Meldevo.Zenritor.GoogleAndroid", "001_MeldevoZenritorGoogleAndroid"),
-            ("CoffeeShop", "Meldevo.CoffeeShop.GoogleAndroid", "005_MeldevoCoffeeShopGoogleAndroid"),
-            ("Concept", "Meldevo.Concept.GoogleAndroid", "006_MeldevoConceptGoogleAndroid"),
-            ("Belvetra", "Meldevo.Belvetra.Android", "009_MeldevoBelvetraAndroid"),
-            ("Garmero", "Meldevo.Garmero.GoogleAndroid", "010_MeldevoGarmeroGoogleAndroid"),
-            ("Multivarka", "Meldevo.Multivarka.GoogleAndroid", "011_MeldevoMultivarkaGoogleAndroid"),
-            ("Telvatro", "Meldevo.Telvatro.GoogleAndroid", "014_MeldevoTelvatroGoogleAndroid"),
-            ("UIBase", "Meldevo.UI.Base.GoogleAndroid", "013_MeldevoUIBaseGoogleAndroid"),
-            ("Controls", "Meldevo.Controls.GoogleAndroid", "007_MeldevoControlsGoogleAndroid"),
+            ("Zenritor", "Meldevo.Zenritor.GoogleAndroid", "Meldevo.Zenritor.GoogleAndroid"),
+            ("CoffeeShop", "Meldevo.CoffeeShop.GoogleAndroid", "Meldevo.CoffeeShop.GoogleAndroid"),
+            ("Concept", "Meldevo.Concept.GoogleAndroid", "Meldevo.Concept.GoogleAndroid"),
+            ("Belvetra", "Meldevo.Belvetra.Android", "Meldevo.Belvetra.Android"),
+            ("Garmero", "Meldevo.Garmero.GoogleAndroid", "Meldevo.Garmero.GoogleAndroid"),
+            ("Multivarka", "Meldevo.Multivarka.GoogleAndroid", "Meldevo.Multivarka.GoogleAndroid"),
+            ("Telvatro", "Meldevo.Telvatro.GoogleAndroid", "Meldevo.Telvatro.GoogleAndroid"),
+            ("UIBase", "Meldevo.UI.Base.GoogleAndroid", "Meldevo.UI.Base.GoogleAndroid"),
+            ("Controls", "Meldevo.Controls.GoogleAndroid", "Meldevo.Controls.GoogleAndroid"),
         };
 
         static Assembly Load(string name)

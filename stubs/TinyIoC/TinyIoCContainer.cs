@@ -3,7 +3,7 @@
 // type replaces the earlier one), Resolve<T>() (the registered implementation, else a new T) and
 // Resolve<T>(NamedParameterOverloads) (the constructor whose parameter names the overloads give).
 // The enums of TinyIoC (NamedResolutionFailureActions, UnregisteredResolutionActions,
-// DuplicateImplementationActions) are in 013_MeldevoUIBaseGoogleAndroid/src/TinyIoC/TinyIoC.cs.
+// DuplicateImplementationActions) are in Meldevo.UI.Base.GoogleAndroid/src/TinyIoC/TinyIoC.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -161,6 +161,8 @@ namespace Meldevo.UI.Base.GoogleAndroid
             try
             {
                 string deliveryInfoText;
+                // The basket carries only the price charged now, so an earlier charge is dropped.
+                Basket.DeliveryPrice = 0;
                 // Delivery is free only when the basket total is strictly above the threshold; at
                 // exactly FreePrice the price is still charged.
                 if (deliveryInfo.HasPrice)
@@ -170,8 +172,7 @@ namespace Meldevo.UI.Base.GoogleAndroid
                     else
                     {
                         deliveryInfoText = string.Format(GetString(Resource.String.deliveryPriceFormatted), deliveryInfo.Price.StringPrice());
-                        // The delivery price is written to the basket only when it is charged;
-                        // free shipping leaves any earlier value in place.
+                        // The delivery price is written to the basket only when it is charged.
                         Basket.DeliveryPrice = deliveryInfo.Price;
                     }
                 }

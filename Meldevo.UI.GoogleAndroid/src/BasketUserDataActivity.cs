@@ -99,9 +99,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		private async void FillData ()
 		{
 			StartProgress ();
-			// The cost is always requested for DeliveryType.Self, whatever delivery type the
-			// basket holds. A null result leaves the delivery text unchanged.
-			var deliveryInfo = await DeliveryInfo.GetDeliveryInfoAsync (LocalSettings.CompanyID (this), LocalSettings.Region (this).Id, DeliveryType.Self);
+			// The cost is requested for the delivery type the basket holds. A null result leaves
+			// the delivery text unchanged.
+			var deliveryInfo = await DeliveryInfo.GetDeliveryInfoAsync (LocalSettings.CompanyID (this), LocalSettings.Region (this).Id, _basket.DeliveryType);
 			EndProgress ();
 			if (deliveryInfo != null) 
 			{
@@ -115,12 +115,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		private void ProcessDeliveryInfo (DeliveryInfo deliveryInfo)
 		{
 			string message;
+			// The basket carries only the price charged now, so an earlier charge is dropped.
+			_basket.DeliveryPrice = 0;
 			
 			if (deliveryInfo.HasPrice) 
 			{
 				// Free shipping needs a total strictly above FreePrice: with FreePrice 1000, a
-				// basket of exactly 1000 still pays delivery. In that case the basket's
-				// DeliveryPrice is left as it was.
+				// basket of exactly 1000 still pays delivery.
 				if (deliveryInfo.HasFreePrice && _basket.FullPrice > deliveryInfo.FreePrice) 
 				{
 					message = GetString (Resource.String.freeShipping);

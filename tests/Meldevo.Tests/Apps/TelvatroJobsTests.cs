@@ -160,6 +160,28 @@ namespace Meldevo.Tests.Apps
             Assert.Equal("1 290 руб.", Shown("TotalAmount"));
         }
 
+        [Fact]
+        public void FreeDeliveryDropsTheChargeLeftFromARefusedOrder()
+        {
+            CheckOut("НЕТ");
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.Screen().Contains("не действует")), AndroidHost.Screen());
+            AndroidHost.Dialog("OK");
+            AndroidHost.Back();
+            FromDrawer("Сканер штрихкодов");
+            AndroidHost.Scan("MLD-108");
+            Current<ProductActivity>();
+            AndroidHost.Click("addToBasketButton");
+            AndroidHost.Dialog("OK");
+            AndroidHost.Click("actionBasketButton");
+            AndroidHost.Click("orderButton");
+            AndroidHost.Click("Доставка курьером");
+            Assert.True(AndroidHost.WaitUntil(() => AndroidHost.FindText("Доставка бесплатно") != null), AndroidHost.Screen());
+            AndroidHost.Click("orderButton");
+            AndroidHost.Click("orderDetailsButton");
+            Current<TelvatroOrderDetailsActivity>();
+            Assert.Equal("8 980 руб.", Shown("TotalAmount"));
+        }
+
         [Theory]
         [InlineData("telvatro10", "на сумму 1 191 руб. принят", 1)]
         [InlineData("НЕТ", "Промокод «НЕТ» не действует", 0)]

@@ -388,18 +388,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
             priceFilter.Visibility = ViewStates.Visible;
             var priceFromEditText = FindViewById<EditText>(Resource.Id.priceFromEditText);
             var priceToEditText = FindViewById<EditText>(Resource.Id.priceToEditText);
-            // Base limits are written as text here; RestoreFilter later replaces them with picked
-            // values only when those are non-zero.
+            // Base limits are shown as hints only, so an untouched field sends no price limit;
+            // RestoreFilter later writes picked values as text when those are non-zero.
             if (_baseFilter.PriceFrom != 0)
             {
                 priceFromEditText.Hint = _baseFilter.PriceFrom.StringPrice();
-                priceFromEditText.Text = string.Format("{0:0}", _baseFilter.PriceFrom);
             }
 
             if (_baseFilter.PriceTo != 0)
             {
                 priceToEditText.Hint = _baseFilter.PriceTo.StringPrice();
-                priceToEditText.Text = string.Format("{0:0}", _baseFilter.PriceTo);
             }
         }
 

@@ -45,16 +45,13 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		public override void OnActivityCreated (Bundle savedInstanceState)
 		{
 			base.OnActivityCreated (savedInstanceState);
-			// Zero means no bound, so the field is left empty; nonzero values fill both the hint
-			// and the text.
+			// Zero means no bound, so the hint is left empty; nonzero values fill the hint only,
+			// so an untouched field sends no price limit.
 			if (_baseFilter.PriceFrom != 0) {
 				_priceFromEditText.Hint = _baseFilter.PriceFrom.StringPrice ();
-				// The {0:0} format drops the fraction, e.g. 1499.90 shows as 1500.
-				_priceFromEditText.Text = string.Format ("{0:0}", _baseFilter.PriceFrom);
 			}
 			if (_baseFilter.PriceTo != 0) {
 				_priceTillEditText.Hint = _baseFilter.PriceTo.StringPrice ();
-				_priceTillEditText.Text = string.Format ("{0:0}", _baseFilter.PriceTo);
 			}
 		}
 		#endregion

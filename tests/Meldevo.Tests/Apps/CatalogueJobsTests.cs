@@ -111,13 +111,14 @@ namespace Meldevo.Tests.Apps
 
                 AndroidHost.Click("filterImageButton");
                 Assert.IsType<FilterActivity>(AndroidHost.CurrentActivity);
-                Assert.Equal(("990", "1290"), (Shown("priceFromEditText"), Shown("priceToEditText")));
+                Assert.Equal(("990", "1 290"), (AndroidHost.Find<EditText>("priceFromEditText").Hint, AndroidHost.Find<EditText>("priceToEditText").Hint));
                 AndroidHost.Click("Сначала дороже");
                 AndroidHost.Click("M");
                 AndroidHost.Click("applyFilterButton");
                 Assert.Equal(new[] { "Футболка с принтом «Кама» | 1 290 руб.", "Футболка базовая белая | 990 руб.", "Футболка базовая чёрная | 990 руб." }, Rows("gridView"));
 
                 AndroidHost.Click("filterImageButton");
+                Assert.Equal(("", ""), (Shown("priceFromEditText"), Shown("priceToEditText")));
                 AndroidHost.Type("priceFromEditText", "1000");
                 AndroidHost.Click("applyFilterButton");
                 Assert.Equal(new[] { "Футболка с принтом «Кама» | 1 290 руб." }, Rows("gridView"));

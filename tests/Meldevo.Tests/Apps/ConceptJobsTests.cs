@@ -69,6 +69,7 @@ namespace Meldevo.Tests.Apps
 
             AndroidHost.Click("filterImageButton");
             Assert.IsType<ConceptFilterActivity>(AndroidHost.CurrentActivity);
+            Assert.Equal(("", "8 990"), (Shown("priceTillEditText"), AndroidHost.Find<EditText>("priceTillEditText").Hint));
             AndroidHost.Type("priceTillEditText", "5000");
             AndroidHost.Click("applyButton");
             Assert.IsType<ConceptProductsAdditionalActivity>(AndroidHost.CurrentActivity);

@@ -539,6 +539,16 @@ namespace Meldevo.UI.Base.GoogleAndroid
             // handler added in OnCreate.
             AndroidEnvironment.UnhandledExceptionRaiser -= new EventHandler<RaiseThrowableEventArgs>(AndroidEnvironment_UnhandledExceptionRaiser);
 
+            // The location handlers added in OnCreate and OnLocationServiceConnected go too, so
+            // the process-wide App and service keep no destroyed activity.
+            App.Current.LocationServiceConnected -= OnLocationServiceConnected;
+            if (App.Current.LocationService != null)
+            {
+                App.Current.LocationService.ProviderDisabled -= HandleProviderDisabled;
+                App.Current.LocationService.ProviderEnabled -= HandleProviderEnabled;
+                App.Current.LocationService.StatusChanged -= HandleStatusChanged;
+            }
+
             if (RootLayout != null)
             {
                 UnBindDrawables(RootLayout);

@@ -25,6 +25,9 @@ namespace Meldevo.UI.Base.GoogleAndroid
 		public override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
+			// Retained across configuration changes, so the filters and parameters set by
+			// NewInstance survive rotation.
+			RetainInstance = true;
 			// Registering in OnCreate and removing in OnDestroy keeps destroyed fragments out of
 			// the broadcast.
 			FilterActionSubject.Instance.AddObserver (this);

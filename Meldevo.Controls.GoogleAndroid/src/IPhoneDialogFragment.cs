@@ -81,11 +81,20 @@ namespace Meldevo.Controls.GoogleAndroid
         }
 
         /// <summary>
-        /// Private, so instances come only from the static factories that fill the fields.
+        /// Public for the fragment framework; the screens use the static factories that fill the
+        /// fields.
         /// </summary>
-        private IPhoneDialogFragment()
+        public IPhoneDialogFragment()
             : base()
         {
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            // Retained across configuration changes, so the fields set by the factories survive
+            // rotation.
+            RetainInstance = true;
+            base.OnCreate(savedInstanceState);
         }
 
         public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)

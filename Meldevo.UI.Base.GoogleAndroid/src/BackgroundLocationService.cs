@@ -52,8 +52,10 @@ namespace Meldevo.UI.Base.GoogleAndroid
                 Accuracy = Accuracy.NoRequirement,
                 PowerRequirement = Power.Low
             };
-            // With enabledOnly true, only a provider that is enabled now can be chosen.
+            // With enabledOnly true, only a provider that is enabled now can be chosen; with none
+            // enabled, nothing is requested.
             var locationProvider = _locMgr.GetBestProvider(criteriaForLocationService, true);
+            if (string.IsNullOrEmpty(locationProvider)) return;
 
             Log.Debug(logTag, string.Format("You are about to get location updates via {0}", locationProvider));
             // Asks for an update at most every 2 s, with no minimum distance.
